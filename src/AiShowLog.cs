@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class AiShowLog : MonoBehaviour {
+
+	/// <summary>
+	/// Static, so the most recent Start among all instances sets it.
+	/// </summary>
+	private static bool openShowLog = false;
+
+	private bool openAiLog{
+		get{
+			return SHOW_AI_LOG;
+		}
+	}
+
+	public bool SHOW_AI_LOG = false;
+	// Use this for initialization
+	void Start () {
+		if (openShowLog != openAiLog) {
+			openShowLog = openAiLog;
+		}
+	}
+
+
+	public static void Log(string log,params object[] args){
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// 子弹
+/// </summary>
+public class Bullet : MonoBehaviour
+{
+}

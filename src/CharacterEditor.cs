@@ -1,0 +1,9 @@
+using UnityEngine;
+
+/// <summary>
+/// 角色编辑器
+/// </summary>
+public class CharacterEditor : MonoBehaviour
+{
+
+}

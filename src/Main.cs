@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty behaviour. It adds nothing to an object it is attached to.
+/// </summary>
+public class Main : MonoBehaviour {
+
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+/// <summary>
+/// 皮肤部件
+/// </summary>
+public class SkinComponent
+{
+}

@@ -1,0 +1,35 @@
+using Game.TextEngine;
+using System.Text.RegularExpressions;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Text block with emoji but no link elements.
+/// </summary>
+public class TextBlockNoLink : TextBlock
+{
+    public TextBlockNoLink(float blockWidth, FontData fontData, Color fontColor)
+        : base(GRAPHIC_PATTERN, blockWidth, fontData, fontColor)
+    {
+        
+    }
+
+    /// <summary>
+    /// A fixed literal pattern, so only this exact tag becomes a graphic element.
+    /// </summary>
+    public static Regex GRAPHIC_PATTERN = new Regex(@"\[6319qm&rp\]");
+    public static Regex EMOJI_PATTERN = new Regex(@"\[e\d{1,2}\]");
+
+    protected override GraphicElement CreateGraphicElement(string elementContent, TextGenerationSettings textGenerationSettings, int index)
+    {
+        if (EMOJI_PATTERN.IsMatch(elementContent))
+        {
+            return new DemoEmojiElement(elementContent, textGenerationSettings, index);
+        }
+        else
+        {
+            // Non-emoji matches become plain graphic elements with no click handling.
+            return new GraphicElement(elementContent, textGenerationSettings, index);
+        }
+    }
+}

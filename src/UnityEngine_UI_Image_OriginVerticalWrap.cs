@@ -1,0 +1,68 @@
+using NLua;
+using NLua.Exceptions;
+using NorneLix;
+using AOT;
+using KeraLua;
+
+
+/// <summary>
+/// Exposes the UnityEngine.UI.Image.OriginVertical values to Lua as read-only fields with
+/// IntToEnum.
+/// </summary>
+public class UnityEngine_UI_Image_OriginVerticalWrap
+{
+
+    public UnityEngine_UI_Image_OriginVerticalWrap() { }
+
+    static LuaField[] enums = new LuaField[]
+    {        
+        new LuaField ( "Bottom" , get_Bottom , null ) ,        
+        new LuaField ( "Top" , get_Top , null ) ,        
+    };
+
+    static LuaMethod[] methods = new LuaMethod[]
+    {
+        new LuaMethod ( "IntToEnum" , IntToEnum ) ,
+    };
+
+
+    public static void Regist(Lua lua)
+    {
+        // The registered name is the path Lua scripts use to find this table.
+        lua.RegistLib("UnityEngine.UI.Image.OriginVertical" , typeof(UnityEngine.UI.Image.OriginVertical) , methods , enums , null );
+    }
+
+    /// <summary>
+    /// Each getter pushes one enum value and returns 1, the number of results left on the Lua
+    /// stack.
+    /// </summary>
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    static int get_Bottom(LuaState L)
+    {
+        Lua lua = Lua.Inst;
+        lua.Translator.Push(UnityEngine.UI.Image.OriginVertical.Bottom);
+        return 1;
+    }
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    static int get_Top(LuaState L)
+    {
+        Lua lua = Lua.Inst;
+        lua.Translator.Push(UnityEngine.UI.Image.OriginVertical.Top);
+        return 1;
+    }
+
+    /// <summary>
+    /// Truncates argument 1 to int and casts it with no range check, so values beyond Bottom and
+    /// Top are passed through.
+    /// </summary>
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    static int IntToEnum(LuaState L)
+    {
+        var lua = Lua.Inst;
+        int arg0 = (int)LuaLib.LuaToNumber(L, 1);
+        UnityEngine.UI.Image.OriginVertical obj = (UnityEngine.UI.Image.OriginVertical)arg0;
+        lua.Translator.Push(obj);
+        return 1;
+    }
+
+}

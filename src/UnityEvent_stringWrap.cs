@@ -1,0 +1,106 @@
+using System;
+using AOT;
+using LuaNativeFunction = KeraLua.LuaNativeFunction;
+using LuaState = KeraLua.LuaState;
+using LuaLib = NLua.LuaLib;
+using LuaTypes = NLua.LuaTypes;
+using LuaFunction = NorneLix.LuaFunction;
+
+/// <summary>
+/// Binds UnityEvent&lt;string&gt; to Lua. Handlers can be added, removed and fired, and
+/// construction is refused.
+/// </summary>
+public class UnityEvent_stringWrap {
+	static Type classType = typeof(UnityEngine.Events.UnityEvent<System.String>);
+
+	public UnityEvent_stringWrap() {}
+
+	/// <summary>
+	/// Registers under "UnityEvent_string", with UnityEventBase as the base type and no fields.
+	/// </summary>
+	public static void Regist(NorneLix.Lua lua) {
+		LuaMethod[] regs = new LuaMethod [] {
+			new LuaMethod("New", _CreateUnityEvent_string),
+			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("AddListener", AddListener),
+			new LuaMethod("RemoveListener", RemoveListener),
+			new LuaMethod("Invoke", Invoke),
+		};
+
+		LuaField[] fields = new LuaField [] {
+		};
+
+		lua.RegistLib("UnityEvent_string", typeof(UnityEngine.Events.UnityEvent<System.String>), regs, fields, typeof(UnityEngine.Events.UnityEventBase));
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int _CreateUnityEvent_string(LuaState L) {
+		// "New" always raises a Lua error, so scripts work only with existing events.
+		LuaLib.LuaLError(L, "UnityEngine.Events.UnityEvent<string> class does not have a constructor function");
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L) {
+		NorneLix.Lua.Inst.Translator.Push(classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int AddListener(LuaState L) {
+		NorneLix.Lua lua = NorneLix.Lua.Inst;
+		// Exactly two slots are expected: the event, then the handler.
+		lua.CheckArgsCount(2);
+		UnityEngine.Events.UnityEvent<System.String> obj = lua.Translator.ToObject<UnityEngine.Events.UnityEvent<System.String>>(1);
+		UnityEngine.Events.UnityAction<System.String> arg0 = null;
+		LuaTypes funcType2 = LuaLib.LuaType(L,2);
+
+		// Values that are not Lua functions must already be a UnityAction<string> delegate.
+		if (funcType2 != LuaTypes.Function) {
+			arg0 = lua.Translator.ToObject<UnityEngine.Events.UnityAction<System.String>>(2);
+		} else {
+			LuaFunction func = lua.Translator.ToFunction(2);
+			// Passes the string to the Lua function and ignores whatever it returns.
+			arg0 = (String param0) =>
+			{
+				    object[] objs = lua.CallFunction(func, param0);
+			};
+		}
+
+		obj.AddListener(arg0);
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int RemoveListener(LuaState L) {
+		NorneLix.Lua lua = NorneLix.Lua.Inst;
+		lua.CheckArgsCount(2);
+		UnityEngine.Events.UnityEvent<System.String> obj = lua.Translator.ToObject<UnityEngine.Events.UnityEvent<System.String>>(1);
+		UnityEngine.Events.UnityAction<System.String> arg0 = null;
+		LuaTypes funcType2 = LuaLib.LuaType(L,2);
+
+		if (funcType2 != LuaTypes.Function) {
+			arg0 = lua.Translator.ToObject<UnityEngine.Events.UnityAction<System.String>>(2);
+		} else {
+			LuaFunction func = lua.Translator.ToFunction(2);
+			arg0 = (String param0) =>
+			{
+				    object[] objs = lua.CallFunction(func, param0);
+			};
+		}
+
+		obj.RemoveListener(arg0);
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int Invoke(LuaState L) {
+		NorneLix.Lua lua = NorneLix.Lua.Inst;
+		// Slot 1 is the event and slot 2 is the text to fire.
+		lua.CheckArgsCount(2);
+		var obj = lua.Translator.ToObject<UnityEngine.Events.UnityEvent<System.String>>(1);
+		var arg0 = lua.Translator.GetString(2);
+		obj.Invoke(arg0);
+		return 0;
+	}
+}
