@@ -75,6 +75,7 @@ public struct Exporter
 		TimeWrap.Regist(lua);
 		RenderSettingsWrap.Regist(lua);
 		SleepTimeoutWrap.Regist(lua);
+		YieldInstructionWrap.Regist(lua);
 		AsyncOperationWrap.Regist(lua);
 		AssetBundleWrap.Regist(lua);
 		BlendWeightsWrap.Regist(lua);
@@ -98,7 +99,6 @@ public struct Exporter
 		EventTriggerListenerWrap.Regist(lua);
 		UnityEvent_stringWrap.Regist(lua);
 		UnityEvent_floatWrap.Regist(lua);
-		UnityEngine_UI_Button_ButtonClickedEventWrap.Regist(lua);
 		ISerializationCallbackReceiverWrap.Regist(lua);
 		UnityEngine_EventSystems_IEventSystemHandlerWrap.Regist(lua);
 		UnityEngine_EventSystems_IPointerEnterHandlerWrap.Regist(lua);
@@ -128,7 +128,6 @@ public struct Exporter
 		AnimatorCullingModeWrap.Regist(lua);
 		CanvasGroupWrap.Regist(lua);
 		ICanvasRaycastFilterWrap.Regist(lua);
-		YieldInstructionWrap.Regist(lua);
 		CoroutineWrap.Regist(lua);
 		FontWrap.Regist(lua);
 		NavMeshAgentWrap.Regist(lua);
@@ -142,7 +141,6 @@ public struct Exporter
 		RayWrap.Regist(lua);
 		ObstacleAvoidanceTypeWrap.Regist(lua);
 		NavMeshPathWrap.Regist(lua);
-		UnityEngine_UI_Scrollbar_ScrollEventWrap.Regist(lua);
 		LightmapSettingsWrap.Regist(lua);
 		LightmapDataWrap.Regist(lua);
 		HrefClickEventWrap.Regist(lua);
@@ -159,6 +157,7 @@ public struct Exporter
 		UnityEngine_UI_InputField_SubmitEventWrap.Regist(lua);
 		UnityEngine_UI_InputField_ContentTypeWrap.Regist(lua);
 		UnityEngine_UI_ButtonWrap.Regist(lua);
+		UnityEngine_UI_Button_ButtonClickedEventWrap.Regist(lua);
 		UnityEngine_UI_GraphicWrap.Regist(lua);
 		UnityEngine_UI_MaskableGraphicWrap.Regist(lua);
 		UnityEngine_UI_RawImageWrap.Regist(lua);
@@ -174,6 +173,7 @@ public struct Exporter
 		UnityEngine_UI_Image_Origin360Wrap.Regist(lua);
 		UnityEngine_UI_Image_RotationWrap.Regist(lua);
 		UnityEngine_UI_ScrollbarWrap.Regist(lua);
+		UnityEngine_UI_Scrollbar_ScrollEventWrap.Regist(lua);
 		UnityEngine_UI_SliderWrap.Regist(lua);
 		UnityEngine_EventSystems_BaseRaycasterWrap.Regist(lua);
 		UnityEngine_UI_GraphicRaycasterWrap.Regist(lua);
@@ -271,8 +271,8 @@ public struct Exporter
 		DG_Tweening_TweenSettingsExtensionsWrap.Regist(lua);
 		DG_Tweening_RotateModeWrap.Regist(lua);
 		SystemInfoWrap.Regist(lua);
-		FightLand_LandData_LandBorderWrap.Regist(lua);
 		FightLand_LandDataWrap.Regist(lua);
+		FightLand_LandData_LandBorderWrap.Regist(lua);
 		FightLand_LandPosWrap.Regist(lua);
 		FightLand_LandWrap.Regist(lua);
 		FightLand_WalkOnLandResultWrap.Regist(lua);

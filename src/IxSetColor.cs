@@ -4,6 +4,7 @@ using UnityEngine;
 /// 描述：调色板编辑
 /// </summary>
 
+#if false // Matrix3x3 stands twice: the copy in IzHSVC.cs is the one built.
 internal class Matrix3x3
 {
 	public float m00;
@@ -44,6 +45,7 @@ internal class Matrix3x3
 		m22 += kIn.m22;
 	}
 }
+#endif
 
 /// <summary>
 /// Operation ids for the palette editor. Only some of them have Chinese comments.

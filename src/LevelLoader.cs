@@ -5,7 +5,6 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 
 using NorneLix;
-using Debugger = nLogger.Debugger;
 using Application = UnityEngine.Application;
 
 

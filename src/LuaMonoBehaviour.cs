@@ -2,7 +2,6 @@ using UnityEngine;
 using System;
 using NLua.Exceptions;
 using NorneLix;
-using Debugger = nLogger.Debugger;
 
 /// <summary>
 /// Runs a Lua module as a component: luaPath must return a table with a create function that builds

@@ -45,6 +45,7 @@ public class NetworkManager
     private static uint MessageIndex = 1;
     public void InitProtocol(string content)
     {
+        if (ProtocolReadWriter.DataTypeInfo.Count == 0) protocolReadWriter.Init();
         this.networkProtocolGroup = resolver.ParseProtocolString(content);
     }
 

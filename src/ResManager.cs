@@ -233,7 +233,7 @@ public class ResManager {
         _lr.event_name = "is_over";
         WWW _www = result._task._www;
         // The callback gets only an "is_over" event. The loaded data is not passed along.
-        loaded((object)_lr);
+        loaded(_lr);
     }
 }
 

@@ -32,8 +32,6 @@ public class TextPic : Text, IPointerClickHandler
     private static readonly Regex s_Regex =
         new Regex(@"<quad name=(.+?) abname=(.+?) size=(\d*\.?\d+%?) width=(\d*\.?\d+%?) />", RegexOptions.Singleline);
 
-    [Serializable]
-    public class HrefClickEvent : UnityEvent<string> { }
     private string m_oldOutPutText;
     public float realWidht;
     public float realHeight;

@@ -7,7 +7,7 @@ namespace NLua
     /// </summary>
     public interface ILuaGeneratedType
     {
-        LuaTable LuaInterfaceGetLuaTable();
+        NorneLix.LuaTable LuaInterfaceGetLuaTable();
     }
 
     internal struct LuaClassType

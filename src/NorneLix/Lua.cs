@@ -44,7 +44,7 @@ namespace NorneLix
 
 		public void Dispose()
 		{
-			KeraLua.Lua.LuaClose(lua);
+			NLua.LuaLib.LuaClose(lua);
 		}
 
 		public ObjectTranslator Translator

@@ -367,7 +367,7 @@ namespace NorneLix {
         ///<summary>
         ///Enumerates the table's key/value pairs
         ///</summary>
-        public IDictionaryEnumerator GetEnumerator()
+        public System.Collections.IDictionaryEnumerator GetEnumerator()
         {
             return _Interpreter.GetTableDic(this).GetEnumerator();
         }

@@ -1,0 +1,62 @@
+using System;
+using NorneLix;
+using AOT;
+using LuaState = KeraLua.LuaState;
+using LuaNativeFunction = KeraLua.LuaNativeFunction;
+using LuaLib = NLua.LuaLib;
+
+/// <summary>
+/// Registers UnityEngine.RenderSettings (an Object subclass in Unity that only holds static
+/// members).
+/// </summary>
+public class RenderSettingsWrap
+{
+	private static Type classType = typeof(UnityEngine.RenderSettings);
+
+	public static void Regist(Lua lua)
+	{
+		LuaMethod[] methods = new LuaMethod[]
+		{
+			new LuaMethod("New", _CreateRenderSettings),
+			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("__eq", Lua_Eq),
+		};
+
+		LuaField[] fields = new LuaField[]
+		{
+		};
+
+		// UnityEngine.Object is the super, so members registered on it resolve for RenderSettings
+		// too.
+		lua.RegistLib("UnityEngine.RenderSettings", typeof(UnityEngine.RenderSettings), methods, fields, typeof(UnityEngine.Object));
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int _CreateRenderSettings(LuaState L)
+	{
+		// RenderSettings only has static members, so New raises a Lua error.
+		LuaLib.LuaLError(L, "UnityEngine.RenderSettings class does not have a constructor function");
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L)
+	{
+		Lua.Inst.Translator.Push(classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int Lua_Eq(LuaState L)
+	{
+		Lua lua = Lua.Inst;
+
+		lua.CheckArgsCount(2);
+		UnityEngine.Object obj1 = lua.Translator.ToObject(1) as UnityEngine.Object;
+		UnityEngine.Object obj2 = lua.Translator.ToObject(2) as UnityEngine.Object;
+		// UnityEngine.Object's == is used, so a destroyed object compares equal to nil.
+		bool o = obj1 == obj2;
+		lua.Translator.Push(o);
+		return 1;
+	}
+}

@@ -1,0 +1,71 @@
+using System;
+using NorneLix;
+using AOT;
+using LuaState = KeraLua.LuaState;
+using LuaNativeFunction = KeraLua.LuaNativeFunction;
+using LuaLib = NLua.LuaLib;
+
+/// <summary>
+/// Registers UnityEngine.Renderer, the super of the mesh, skinned mesh and particle renderers.
+/// </summary>
+public class RendererWrap
+{
+	private static Type classType = typeof(UnityEngine.Renderer);
+
+	public static void Regist(Lua lua)
+	{
+		LuaMethod[] methods = new LuaMethod[]
+		{
+			new LuaMethod("New", _CreateRenderer),
+			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("__eq", Lua_Eq),
+		};
+
+		LuaField[] fields = new LuaField[]
+		{
+		};
+
+		// UnityEngine.Component is the super, so members registered on it resolve for Renderer
+		// too.
+		lua.RegistLib("UnityEngine.Renderer", typeof(UnityEngine.Renderer), methods, fields, typeof(UnityEngine.Component));
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int _CreateRenderer(LuaState L)
+	{
+		Lua lua = Lua.Inst;
+		int count = LuaLib.LuaGetTop(L);
+
+		// Only the argument-less constructor is offered; any argument raises a Lua error.
+		if (count == 0)
+		{
+			UnityEngine.Renderer obj = new UnityEngine.Renderer();
+			lua.Translator.Push(obj);
+			return 1;
+		}
+
+		LuaLib.LuaLError(L, "invalid arguments to method: Renderer.New");
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L)
+	{
+		Lua.Inst.Translator.Push(classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int Lua_Eq(LuaState L)
+	{
+		Lua lua = Lua.Inst;
+
+		lua.CheckArgsCount(2);
+		UnityEngine.Object obj1 = lua.Translator.ToObject(1) as UnityEngine.Object;
+		UnityEngine.Object obj2 = lua.Translator.ToObject(2) as UnityEngine.Object;
+		// UnityEngine.Object's == is used, so a destroyed object compares equal to nil.
+		bool o = obj1 == obj2;
+		lua.Translator.Push(o);
+		return 1;
+	}
+}

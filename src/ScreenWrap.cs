@@ -1,0 +1,45 @@
+using System;
+using NorneLix;
+using AOT;
+using LuaState = KeraLua.LuaState;
+using LuaNativeFunction = KeraLua.LuaNativeFunction;
+using LuaLib = NLua.LuaLib;
+
+/// <summary>
+/// Registers UnityEngine.Screen. It only holds static members, so there is nothing to construct.
+/// </summary>
+public class ScreenWrap
+{
+	private static Type classType = typeof(UnityEngine.Screen);
+
+	public static void Regist(Lua lua)
+	{
+		LuaMethod[] methods = new LuaMethod[]
+		{
+			new LuaMethod("New", _CreateScreen),
+			new LuaMethod("GetClassType", GetClassType),
+		};
+
+		LuaField[] fields = new LuaField[]
+		{
+		};
+
+		// System.Object is the super, so members registered on it resolve for Screen too.
+		lua.RegistLib("UnityEngine.Screen", typeof(UnityEngine.Screen), methods, fields, typeof(object));
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int _CreateScreen(LuaState L)
+	{
+		// Screen only has static members, so New raises a Lua error.
+		LuaLib.LuaLError(L, "UnityEngine.Screen class does not have a constructor function");
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L)
+	{
+		Lua.Inst.Translator.Push(classType);
+		return 1;
+	}
+}

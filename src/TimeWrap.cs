@@ -1,0 +1,45 @@
+using System;
+using NorneLix;
+using AOT;
+using LuaState = KeraLua.LuaState;
+using LuaNativeFunction = KeraLua.LuaNativeFunction;
+using LuaLib = NLua.LuaLib;
+
+/// <summary>
+/// Registers UnityEngine.Time. It only holds static members, so there is nothing to construct.
+/// </summary>
+public class TimeWrap
+{
+	private static Type classType = typeof(UnityEngine.Time);
+
+	public static void Regist(Lua lua)
+	{
+		LuaMethod[] methods = new LuaMethod[]
+		{
+			new LuaMethod("New", _CreateTime),
+			new LuaMethod("GetClassType", GetClassType),
+		};
+
+		LuaField[] fields = new LuaField[]
+		{
+		};
+
+		// System.Object is the super, so members registered on it resolve for Time too.
+		lua.RegistLib("UnityEngine.Time", typeof(UnityEngine.Time), methods, fields, typeof(object));
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int _CreateTime(LuaState L)
+	{
+		// Time only has static members, so New raises a Lua error.
+		LuaLib.LuaLError(L, "UnityEngine.Time class does not have a constructor function");
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L)
+	{
+		Lua.Inst.Translator.Push(classType);
+		return 1;
+	}
+}

@@ -1,0 +1,37 @@
+// Stand-in for DOTween's plug-in option structs (DG.Tweening.Plugins.Options; library not available here).
+namespace DG.Tweening.Plugins.Options
+{
+	public struct FloatOptions
+	{
+		public bool snapping;
+	}
+
+	public struct VectorOptions
+	{
+		public AxisConstraint axisConstraint;
+		public bool snapping;
+	}
+
+	public struct ColorOptions
+	{
+		public bool alphaOnly;
+	}
+
+	public struct QuaternionOptions
+	{
+		public RotateMode rotateMode;
+		public AxisConstraint axisConstraint;
+		public UnityEngine.Vector3 up;
+	}
+
+	public struct NoOptions
+	{
+	}
+
+	public struct StringOptions
+	{
+		public bool richTextEnabled;
+		public ScrambleMode scrambleMode;
+		public char[] scrambledChars;
+	}
+}

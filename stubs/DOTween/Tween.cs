@@ -1,0 +1,414 @@
+// Stand-in for DOTween's tween classes (DG.Tweening.Tween, Tweener, Sequence, DG.Tweening.Core.ABSSequentiable,
+// TweenerCore; library not available here): tweens that really interpolate with their ease, honour delay and
+// loops (Restart, Yoyo, Incremental), fire their callbacks, and are advanced by the player loop (see DOTween.cs).
+using System;
+using System.Collections.Generic;
+using DG.Tweening.Core;
+using DG.Tweening.Plugins.Options;
+
+namespace DG.Tweening.Core
+{
+	/// <summary>Base of everything that can be placed in a Sequence.</summary>
+	public abstract class ABSSequentiable
+	{
+		/// <summary>Position (seconds) at which this was inserted in its parent Sequence.</summary>
+		internal float sequencedPosition;
+		internal TweenCallback onStart;
+	}
+}
+
+namespace DG.Tweening
+{
+	public abstract class Tween : ABSSequentiable
+	{
+		public float timeScale = 1f;
+		public object id;
+		public object target;
+		public TweenCallback onPlay;
+		public TweenCallback onPause;
+		public TweenCallback onRewind;
+		public TweenCallback onUpdate;
+		public TweenCallback onStepComplete;
+		public TweenCallback onComplete;
+		public TweenCallback onKill;
+
+		internal float duration;
+		internal float delay;
+		internal int loops = 1;
+		internal LoopType loopType;
+		internal Ease easeType;
+		internal float easeOvershootOrAmplitude;
+		internal float easePeriod;
+		internal bool isRelative;
+		internal bool autoKill;
+		internal bool isIndependentUpdate;
+
+		internal bool active = true;
+		internal bool isPlaying = true;
+		internal bool isComplete;
+		internal bool startupDone;
+		internal bool playedOnce;
+		internal float elapsedDelay;
+		/// <summary>Time spent playing after the delay, across loops.</summary>
+		internal float elapsed;
+		internal int completedLoops;
+		internal int incrementsDone;
+		internal Sequence sequenceParent;
+
+		internal Tween()
+		{
+			easeType = DOTween.defaultEaseType;
+			easeOvershootOrAmplitude = DOTween.defaultEaseOvershootOrAmplitude;
+			easePeriod = DOTween.defaultEasePeriod;
+			autoKill = DOTween.defaultAutoKill;
+			loopType = DOTween.defaultLoopType;
+		}
+
+		/// <summary>Reads the start values (called once, when the tween first plays after its delay).</summary>
+		internal abstract void DoStartup();
+
+		/// <summary>Applies the value at a position inside one loop (0..duration).</summary>
+		internal abstract void ApplyAt(float position, bool backwards);
+
+		/// <summary>Incremental loops: shift the values by one change (dir +1) or back (dir -1).</summary>
+		internal virtual void Increment(int dir)
+		{
+		}
+
+		internal float FullDuration
+		{
+			get { return loops < 0 ? float.PositiveInfinity : duration * loops; }
+		}
+
+		internal static void Call(TweenCallback callback)
+		{
+			if (callback == null) return;
+			try
+			{
+				callback();
+			}
+			catch (Exception e)
+			{
+				// Safe mode, as DOTween's: a failing callback does not stop the other tweens.
+				UnityEngine.Debug.LogError("DOTween: an error inside a tween callback was caught: " + e);
+			}
+		}
+
+		/// <summary>Advances a root tween by dt seconds (already scaled for this tween's update kind).</summary>
+		internal void Advance(float dt)
+		{
+			if (!active || !isPlaying || sequenceParent != null) return;
+			dt *= timeScale * DOTween.timeScale;
+			if (elapsedDelay < delay)
+			{
+				elapsedDelay += dt;
+				if (elapsedDelay < delay) return;
+				dt = elapsedDelay - delay;
+				elapsedDelay = delay;
+			}
+			Goto(elapsed + dt);
+		}
+
+		/// <summary>Moves to a time (after the delay, across loops), applying the value and firing callbacks.</summary>
+		internal void Goto(float to)
+		{
+			if (!active) return;
+			if (!startupDone)
+			{
+				startupDone = true;
+				DoStartup();
+			}
+			if (!playedOnce)
+			{
+				playedOnce = true;
+				Call(onStart);
+				Call(onPlay);
+				if (!active) return;
+			}
+			if (to < 0f) to = 0f;
+
+			bool reachedEnd;
+			int loopsDone;
+			float pos;
+			if (loops >= 0 && (duration <= 0f || to >= duration * loops))
+			{
+				reachedEnd = true;
+				loopsDone = loops < 1 ? 1 : loops;
+				pos = duration;
+				elapsed = duration * loopsDone;
+			}
+			else if (duration <= 0f)
+			{
+				// Infinite loops of a zero-length tween: stay at the end value.
+				reachedEnd = false;
+				loopsDone = 0;
+				pos = 0f;
+				elapsed = 0f;
+			}
+			else
+			{
+				reachedEnd = false;
+				loopsDone = (int)(to / duration);
+				pos = to - loopsDone * duration;
+				elapsed = to;
+			}
+
+			int loopIndex = reachedEnd ? loopsDone - 1 : loopsDone;
+			if (loopType == LoopType.Incremental)
+			{
+				while (incrementsDone < loopIndex) { Increment(1); incrementsDone++; }
+				while (incrementsDone > loopIndex) { Increment(-1); incrementsDone--; }
+			}
+			bool backwards = loopType == LoopType.Yoyo && (loopIndex % 2) == 1;
+			ApplyAt(duration <= 0f ? 0f : pos, backwards);
+			Call(onUpdate);
+
+			int newSteps = loopsDone - completedLoops;
+			completedLoops = loopsDone;
+			for (int i = 0; i < newSteps && active; i++) Call(onStepComplete);
+
+			if (reachedEnd)
+			{
+				if (!isComplete && active)
+				{
+					isComplete = true;
+					if (sequenceParent == null) isPlaying = false;
+					Call(onComplete);
+					if (autoKill && sequenceParent == null) Despawn();
+				}
+			}
+			else
+			{
+				isComplete = false;
+			}
+		}
+
+		/// <summary>Goes back to the start: values back to their first loop, delay again if includeDelay.</summary>
+		internal void DoRewind(bool includeDelay, bool keepPlaying)
+		{
+			if (!active) return;
+			if (includeDelay) elapsedDelay = 0f;
+			if (startupDone)
+			{
+				while (incrementsDone > 0) { Increment(-1); incrementsDone--; }
+				ApplyAt(0f, false);
+			}
+			elapsed = 0f;
+			completedLoops = 0;
+			isComplete = false;
+			isPlaying = keepPlaying;
+			Call(onRewind);
+		}
+
+		internal void DoComplete()
+		{
+			if (!active || loops < 0 || isComplete) return;
+			elapsedDelay = delay;
+			Goto(FullDuration);
+		}
+
+		/// <summary>Kills this tween (and the tweens nested in it): no more updates, onKill fires.</summary>
+		internal virtual void Despawn()
+		{
+			if (!active) return;
+			active = false;
+			isPlaying = false;
+			Call(onKill);
+		}
+	}
+
+	public abstract class Tweener : Tween
+	{
+		internal Tweener()
+		{
+		}
+
+		public abstract Tweener ChangeStartValue(object newStartValue, float newDuration = -1);
+		public abstract Tweener ChangeEndValue(object newEndValue, bool snapStartValue);
+		public abstract Tweener ChangeEndValue(object newEndValue, float newDuration = -1, bool snapStartValue = false);
+		public abstract Tweener ChangeValues(object newStartValue, object newEndValue, float newDuration = -1);
+	}
+
+	/// <summary>A group of tweens played on one timeline (built by DOJump, DOGradientColor, DOTween.Sequence).</summary>
+	public sealed class Sequence : Tween
+	{
+		internal readonly List<Tween> sequencedTweens = new List<Tween>();
+		internal float lastTweenInsertTime;
+
+		internal Sequence()
+		{
+			easeType = Ease.Linear;
+		}
+
+		internal Sequence DoInsert(float atPosition, Tween t)
+		{
+			if (t == null || !t.active || t.sequenceParent != null || t == this) return this;
+			t.sequenceParent = this;
+			t.sequencedPosition = atPosition + t.delay;
+			t.delay = 0f;
+			t.isPlaying = true;
+			t.autoKill = false;
+			sequencedTweens.Add(t);
+			float end = t.loops < 0 ? t.sequencedPosition + t.duration : t.sequencedPosition + t.FullDuration;
+			if (end > duration) duration = end;
+			lastTweenInsertTime = atPosition;
+			return this;
+		}
+
+		internal override void DoStartup()
+		{
+		}
+
+		internal override void ApplyAt(float position, bool backwards)
+		{
+			float p = backwards ? duration - position : position;
+			if (duration > 0f) p = duration * EaseCurves.Evaluate(easeType, p, duration, easeOvershootOrAmplitude, easePeriod);
+			for (int i = 0; i < sequencedTweens.Count; i++)
+			{
+				Tween t = sequencedTweens[i];
+				if (!active) return;
+				float local = p - t.sequencedPosition;
+				if (local < 0f)
+				{
+					if (!t.startupDone) continue;
+					local = 0f;
+				}
+				float full = t.loops < 0 ? t.duration : t.FullDuration;
+				if (local > full) local = full;
+				t.Goto(local);
+			}
+		}
+
+		internal override void Despawn()
+		{
+			if (!active) return;
+			base.Despawn();
+			for (int i = 0; i < sequencedTweens.Count; i++) sequencedTweens[i].Despawn();
+		}
+	}
+}
+
+namespace DG.Tweening.Core
+{
+	public class TweenerCore<T1, T2, TPlugOptions> : Tweener where TPlugOptions : struct
+	{
+		public T2 startValue;
+		public T2 endValue;
+		public T2 changeValue;
+		public TPlugOptions plugOptions;
+		public DOGetter<T1> getter;
+		public DOSetter<T1> setter;
+
+		internal DG.Tweening.Plugins.ABSTweenPlugin<T1, T2, TPlugOptions> tweenPlugin;
+		internal bool hasManuallySetStartValue;
+
+		internal TweenerCore()
+		{
+		}
+
+		internal override void DoStartup()
+		{
+			if (!hasManuallySetStartValue) startValue = tweenPlugin.ConvertToStartValue(this, getter());
+			if (isRelative) tweenPlugin.SetRelativeEndValue(this);
+			tweenPlugin.SetChangeValue(this);
+		}
+
+		internal override void ApplyAt(float position, bool backwards)
+		{
+			float eased = EaseCurves.Evaluate(easeType, backwards ? duration - position : position, duration, easeOvershootOrAmplitude, easePeriod);
+			tweenPlugin.EvaluateAndApply(this, eased);
+		}
+
+		internal override void Increment(int dir)
+		{
+			tweenPlugin.Increment(this, dir);
+		}
+
+		bool Convert(object value, string method, out T2 result)
+		{
+			if (tweenPlugin.TryConvert(value, out result)) return true;
+			UnityEngine.Debug.LogWarning("DOTween: " + method + ": incorrect value type (is " + (value == null ? "null" : value.GetType().Name) + ", should be " + typeof(T2).Name + ")");
+			return false;
+		}
+
+		void AfterChange(float newDuration)
+		{
+			if (startupDone) tweenPlugin.SetChangeValue(this);
+			if (newDuration > 0f) duration = newDuration;
+			// Rewinds without pausing, as DOTween does.
+			DoRewind(false, isPlaying || !isComplete);
+		}
+
+		public override Tweener ChangeStartValue(object newStartValue, float newDuration = -1)
+		{
+			T2 v;
+			if (!active || !Convert(newStartValue, "ChangeStartValue", out v)) return this;
+			startValue = v;
+			hasManuallySetStartValue = true;
+			AfterChange(newDuration);
+			return this;
+		}
+
+		public override Tweener ChangeEndValue(object newEndValue, bool snapStartValue)
+		{
+			return ChangeEndValue(newEndValue, -1, snapStartValue);
+		}
+
+		public override Tweener ChangeEndValue(object newEndValue, float newDuration = -1, bool snapStartValue = false)
+		{
+			T2 v;
+			if (!active || !Convert(newEndValue, "ChangeEndValue", out v)) return this;
+			endValue = v;
+			if (snapStartValue && startupDone)
+			{
+				startValue = tweenPlugin.ConvertToStartValue(this, getter());
+				hasManuallySetStartValue = true;
+			}
+			AfterChange(newDuration);
+			return this;
+		}
+
+		public override Tweener ChangeValues(object newStartValue, object newEndValue, float newDuration = -1)
+		{
+			T2 s, e;
+			if (!active || !Convert(newStartValue, "ChangeValues", out s) || !Convert(newEndValue, "ChangeValues", out e)) return this;
+			startValue = s;
+			endValue = e;
+			hasManuallySetStartValue = true;
+			AfterChange(newDuration);
+			return this;
+		}
+	}
+}
+
+namespace DG.Tweening.Plugins
+{
+	/// <summary>Tween driven by a function of the eased fraction (punch, shake, path, jump, blendable tweens).</summary>
+	internal sealed class ActionTweener : Tweener
+	{
+		internal Action startup;
+		internal Action<float> apply;
+
+		internal override void DoStartup()
+		{
+			if (startup != null) startup();
+		}
+
+		internal override void ApplyAt(float position, bool backwards)
+		{
+			float eased = EaseCurves.Evaluate(easeType, backwards ? duration - position : position, duration, easeOvershootOrAmplitude, easePeriod);
+			apply(eased);
+		}
+
+		Tweener NotSupported(string method)
+		{
+			UnityEngine.Debug.LogWarning("DOTween: " + method + " is not supported by this kind of tween");
+			return this;
+		}
+
+		public override Tweener ChangeStartValue(object newStartValue, float newDuration = -1) { return NotSupported("ChangeStartValue"); }
+		public override Tweener ChangeEndValue(object newEndValue, bool snapStartValue) { return NotSupported("ChangeEndValue"); }
+		public override Tweener ChangeEndValue(object newEndValue, float newDuration = -1, bool snapStartValue = false) { return NotSupported("ChangeEndValue"); }
+		public override Tweener ChangeValues(object newStartValue, object newEndValue, float newDuration = -1) { return NotSupported("ChangeValues"); }
+	}
+}

@@ -1,0 +1,58 @@
+// Stand-in for Unity's UnityEngine.UI.Button (engine not available here): onClick is raised by a left
+// OnPointerClick and by OnSubmit while the button is active and interactable.
+using System;
+using System.Collections;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+	[AddComponentMenu("UI/Button", 30)]
+	public class Button : Selectable, IPointerClickHandler, ISubmitHandler
+	{
+		[Serializable]
+		public class ButtonClickedEvent : UnityEvent { }
+
+		[SerializeField] private ButtonClickedEvent m_OnClick = new ButtonClickedEvent();
+
+		protected Button() { }
+
+		public ButtonClickedEvent onClick
+		{
+			get { return m_OnClick; }
+			set { m_OnClick = value; }
+		}
+
+		private void Press()
+		{
+			if (!IsActive() || !IsInteractable()) return;
+			m_OnClick.Invoke();
+		}
+
+		public virtual void OnPointerClick(PointerEventData eventData)
+		{
+			if (eventData.button != PointerEventData.InputButton.Left) return;
+			Press();
+		}
+
+		public virtual void OnSubmit(BaseEventData eventData)
+		{
+			Press();
+			if (!IsActive() || !IsInteractable()) return;
+			DoStateTransition(SelectionState.Pressed, false);
+			StartCoroutine(OnFinishSubmit());
+		}
+
+		private IEnumerator OnFinishSubmit()
+		{
+			float fadeTime = colors.fadeDuration;
+			float elapsedTime = 0f;
+			while (elapsedTime < fadeTime)
+			{
+				elapsedTime += Time.unscaledDeltaTime;
+				yield return null;
+			}
+			DoStateTransition(currentSelectionState, false);
+		}
+	}
+}

@@ -1,0 +1,204 @@
+// Stand-in for Unity's UnityEngine.Resources, TextAsset, ResourceRequest and
+// UnityEngine.SceneManagement (engine not available here). Resources.Load reads
+// <Application.dataPath>/Resources/<path>.txt|.bytes|.json as a TextAsset; for any other asked type
+// it gives a blank placeholder of that type (a GameObject placeholder is named after the path);
+// nothing is found (null) when no file exists and a TextAsset is asked. Scenes load empty.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Text;
+
+namespace UnityEngine
+{
+	public class TextAsset : Object
+	{
+		byte[] m_Bytes = new byte[0];
+
+		public TextAsset() { }
+
+		// For the engine stand-in (asset bundles, Resources): a text asset holding these bytes.
+		public TextAsset(string name, byte[] bytes)
+		{
+			this.name = name;
+			m_Bytes = bytes ?? new byte[0];
+		}
+
+		public string text
+		{
+			get
+			{
+				int skip = m_Bytes.Length >= 3 && m_Bytes[0] == 0xEF && m_Bytes[1] == 0xBB && m_Bytes[2] == 0xBF ? 3 : 0;
+				return Encoding.UTF8.GetString(m_Bytes, skip, m_Bytes.Length - skip);
+			}
+		}
+
+		public byte[] bytes { get { return m_Bytes; } }
+
+		public override string ToString() { return text; }
+	}
+
+	public class ResourceRequest : AsyncOperation
+	{
+		internal Object m_Asset;
+		public Object asset { get { return m_Asset; } }
+	}
+
+	public sealed class Resources
+	{
+		static readonly string[] s_TextExtensions = { ".txt", ".bytes", ".json" };
+
+		internal static string ResourcesFolder { get { return Path.Combine(Application.dataPath, "Resources"); } }
+
+		public static Object Load(string path) { return Load(path, typeof(Object)); }
+
+		public static T Load<T>(string path) where T : Object { return (T)Load(path, typeof(T)); }
+
+		public static Object Load(string path, Type systemTypeInstance)
+		{
+			if (path == null) return null;
+			string baseName = Path.Combine(ResourcesFolder, path.Replace('\\', '/'));
+			string file = null;
+			foreach (string ext in s_TextExtensions)
+				if (File.Exists(baseName + ext)) { file = baseName + ext; break; }
+			string name = Path.GetFileName(path);
+			if (file != null && systemTypeInstance.IsAssignableFrom(typeof(TextAsset)))
+				return new TextAsset(name, File.ReadAllBytes(file));
+			if (systemTypeInstance == typeof(TextAsset)) return null;
+			return Placeholder(name, systemTypeInstance);
+		}
+
+		// A blank asset of the asked type; GameObject (or no particular type) gives a prefab placeholder.
+		internal static Object Placeholder(string name, Type type)
+		{
+			if (type == null || type == typeof(Object) || type == typeof(GameObject))
+				return GameObject.CreateAsset(name);
+			if (typeof(Component).IsAssignableFrom(type))
+			{
+				GameObject go = GameObject.CreateAsset(name);
+				return go.GetComponent(type) ?? go.AddComponent(type);
+			}
+			if (type.IsAbstract || !typeof(Object).IsAssignableFrom(type)) return null;
+			Object o;
+			try { o = (Object)Object.NewInstanceOf(type); }
+			catch (Exception) { return null; }
+			o.name = name;
+			return o;
+		}
+
+		public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
+
+		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
+
+		public static ResourceRequest LoadAsync(string path, Type type)
+		{
+			ResourceRequest r = new ResourceRequest();
+			r.m_Asset = Load(path, type);
+			r.m_Progress = 0.9f;
+			PlayerLoop.AtNextFrame(r.Complete);
+			return r;
+		}
+
+		public static AsyncOperation UnloadUnusedAssets()
+		{
+			AsyncOperation op = new AsyncOperation();
+			PlayerLoop.AtNextFrame(op.Complete);
+			return op;
+		}
+
+		public static void UnloadAsset(Object assetToUnload) { }
+	}
+}
+
+namespace UnityEngine.SceneManagement
+{
+	public enum LoadSceneMode
+	{
+		Single = 0,
+		Additive = 1
+	}
+
+	public struct Scene
+	{
+		internal string m_Name;
+
+		public string name { get { return m_Name; } }
+		public bool isLoaded { get { return m_Name != null && SceneManager.s_Loaded.Contains(m_Name); } }
+		public bool IsValid() { return m_Name != null; }
+	}
+
+	// Scenes are not written down here: a named scene loads empty. Loading one singly destroys the
+	// objects of the loaded scenes, except those kept with DontDestroyOnLoad.
+	public class SceneManager
+	{
+		internal static string s_ActiveName = "Main";
+		internal static readonly List<string> s_Loaded = new List<string> { "Main" };
+
+		public static Scene GetActiveScene() { return new Scene { m_Name = s_ActiveName }; }
+
+		public static bool SetActiveScene(Scene scene)
+		{
+			if (!scene.isLoaded) return false;
+			s_ActiveName = scene.name;
+			return true;
+		}
+
+		public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
+
+		public static void LoadScene(string sceneName, LoadSceneMode mode)
+		{
+			PlayerLoop.AtEndOfFrame(delegate { DoLoad(sceneName, mode); });
+		}
+
+		public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
+
+		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
+		{
+			AsyncOperation op = new AsyncOperation();
+			op.m_Progress = 0.9f;
+			Action tryLoad = null;
+			tryLoad = delegate
+			{
+				if (!op.allowSceneActivation) { PlayerLoop.AtNextFrame(tryLoad); return; }
+				DoLoad(sceneName, mode);
+				op.Complete();
+			};
+			PlayerLoop.AtNextFrame(tryLoad);
+			return op;
+		}
+
+		public static bool UnloadScene(string sceneName)
+		{
+			if (!s_Loaded.Contains(sceneName)) return false;
+			DestroySceneObjects(sceneName);
+			s_Loaded.Remove(sceneName);
+			if (s_ActiveName == sceneName) s_ActiveName = s_Loaded.Count > 0 ? s_Loaded[0] : "Main";
+			return true;
+		}
+
+		static void DoLoad(string sceneName, LoadSceneMode mode)
+		{
+			if (mode == LoadSceneMode.Single)
+			{
+				foreach (string s in s_Loaded.ToArray()) DestroySceneObjects(s);
+				s_Loaded.Clear();
+				s_Loaded.Add(sceneName);
+				s_ActiveName = sceneName;
+			}
+			else if (!s_Loaded.Contains(sceneName)) s_Loaded.Add(sceneName);
+		}
+
+		static void DestroySceneObjects(string sceneName)
+		{
+			foreach (GameObject go in GameObject.s_All.ToArray())
+				if (!go.m_Destroyed && go.transform.parent == null && !go.m_DontDestroy && go.m_Scene == sceneName)
+					go.DestroyNow();
+		}
+
+		internal static void ResetState()
+		{
+			s_ActiveName = "Main";
+			s_Loaded.Clear();
+			s_Loaded.Add("Main");
+		}
+	}
+}

@@ -1,0 +1,196 @@
+// Stand-in for Unity's UnityEngine.Light, LightmapData, LightmapSettings, QualitySettings,
+// RenderSettings, BlendWeights, NavMeshAgent (UnityEngine namespace in Unity 5.x), NavMeshPath,
+// Gizmos, ComputeBuffer, Gradient and AnimationCurve (engine not available here): the types the
+// project and its Lua wraps name; no lighting, navigation or drawing happens.
+namespace UnityEngine
+{
+	public sealed class Light : Behaviour
+	{
+		public Light()
+		{
+		}
+	}
+
+	public sealed class LightmapData
+	{
+		public LightmapData()
+		{
+		}
+	}
+
+	public sealed class LightmapSettings : Object
+	{
+		LightmapSettings()
+		{
+		}
+	}
+
+	public sealed class QualitySettings : Object
+	{
+		QualitySettings()
+		{
+		}
+	}
+
+	public sealed class RenderSettings : Object
+	{
+		RenderSettings()
+		{
+		}
+	}
+
+	public enum BlendWeights
+	{
+		OneBone = 1,
+		TwoBones = 2,
+		FourBones = 4,
+	}
+
+	public sealed class NavMeshAgent : Behaviour
+	{
+		public NavMeshAgent()
+		{
+		}
+	}
+
+	public sealed class NavMeshPath
+	{
+		public NavMeshPath()
+		{
+		}
+	}
+
+	public sealed class Gizmos
+	{
+		static Color s_Color = Color.white;
+
+		public static Color color { get { return s_Color; } set { s_Color = value; } }
+
+		/// <summary>Gizmos are editor-only drawing; nothing is drawn here.</summary>
+		public static void DrawSphere(Vector3 center, float radius)
+		{
+		}
+	}
+
+	public sealed class ComputeBuffer : System.IDisposable
+	{
+		int m_Count;
+		int m_Stride;
+
+		public ComputeBuffer(int count, int stride)
+		{
+			m_Count = count;
+			m_Stride = stride;
+		}
+
+		public int count { get { return m_Count; } }
+		public int stride { get { return m_Stride; } }
+
+		public void Release()
+		{
+		}
+
+		public void Dispose()
+		{
+			Release();
+		}
+	}
+
+	public struct GradientColorKey
+	{
+		public Color color;
+		public float time;
+
+		public GradientColorKey(Color col, float time)
+		{
+			color = col;
+			this.time = time;
+		}
+	}
+
+	public struct GradientAlphaKey
+	{
+		public float alpha;
+		public float time;
+
+		public GradientAlphaKey(float alpha, float time)
+		{
+			this.alpha = alpha;
+			this.time = time;
+		}
+	}
+
+	/// <summary>Colour and alpha keys, linearly blended by Evaluate (Unity's default: opaque white).</summary>
+	public class Gradient
+	{
+		GradientColorKey[] m_ColorKeys = { new GradientColorKey(Color.white, 0f), new GradientColorKey(Color.white, 1f) };
+		GradientAlphaKey[] m_AlphaKeys = { new GradientAlphaKey(1f, 0f), new GradientAlphaKey(1f, 1f) };
+
+		public Gradient()
+		{
+		}
+
+		public GradientColorKey[] colorKeys
+		{
+			get { return (GradientColorKey[])m_ColorKeys.Clone(); }
+			set { SetKeys(value, m_AlphaKeys); }
+		}
+
+		public GradientAlphaKey[] alphaKeys
+		{
+			get { return (GradientAlphaKey[])m_AlphaKeys.Clone(); }
+			set { SetKeys(m_ColorKeys, value); }
+		}
+
+		public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
+		{
+			if (colorKeys != null && colorKeys.Length > 0)
+			{
+				m_ColorKeys = (GradientColorKey[])colorKeys.Clone();
+				System.Array.Sort(m_ColorKeys, (a, b) => a.time.CompareTo(b.time));
+			}
+			if (alphaKeys != null && alphaKeys.Length > 0)
+			{
+				m_AlphaKeys = (GradientAlphaKey[])alphaKeys.Clone();
+				System.Array.Sort(m_AlphaKeys, (a, b) => a.time.CompareTo(b.time));
+			}
+		}
+
+		public Color Evaluate(float time)
+		{
+			Color c = m_ColorKeys[m_ColorKeys.Length - 1].color;
+			for (int i = 0; i < m_ColorKeys.Length; i++)
+			{
+				if (time <= m_ColorKeys[i].time)
+				{
+					if (i == 0) { c = m_ColorKeys[0].color; break; }
+					GradientColorKey a = m_ColorKeys[i - 1], b = m_ColorKeys[i];
+					float span = b.time - a.time;
+					c = Color.Lerp(a.color, b.color, span > 0f ? (time - a.time) / span : 1f);
+					break;
+				}
+			}
+			float alpha = m_AlphaKeys[m_AlphaKeys.Length - 1].alpha;
+			for (int i = 0; i < m_AlphaKeys.Length; i++)
+			{
+				if (time <= m_AlphaKeys[i].time)
+				{
+					if (i == 0) { alpha = m_AlphaKeys[0].alpha; break; }
+					GradientAlphaKey a = m_AlphaKeys[i - 1], b = m_AlphaKeys[i];
+					float span = b.time - a.time;
+					alpha = Mathf.Lerp(a.alpha, b.alpha, span > 0f ? (time - a.time) / span : 1f);
+					break;
+				}
+			}
+			c.a = alpha;
+			return c;
+		}
+	}
+
+	public class AnimationCurve
+	{
+		public AnimationCurve()
+		{
+		}
+	}
+}

@@ -1,0 +1,94 @@
+using System.Linq;
+using NorneLix;
+using Xunit;
+
+public class LuaCoreTests
+{
+	readonly Lua lua;
+
+	public LuaCoreTests()
+	{
+		TestEnv.UseTestData();
+		lua = Lua.Inst;
+	}
+
+	[Fact]
+	public void DoStringReturnsResultsAndLogsASyntaxError()
+	{
+		object[] r = lua.DoString("return 1 + 2, 'x' .. 'y', true");
+		Assert.Equal(new object[] { 3.0, "xy", true }, r);
+
+		int mark = TestEnv.LogMark();
+		Assert.Null(lua.DoString("return +", "broken"));
+		Assert.Contains("broken", TestEnv.LogSince(mark));
+	}
+
+	[Fact]
+	public void RequireLoadsAModuleFromResourcesAndLogsAMissingOne()
+	{
+		LuaTable mod = (LuaTable)lua.Require("Test.Mod");
+		Assert.Equal(42.0, mod["value"]);
+
+		int mark = TestEnv.LogMark();
+		Assert.Null(lua.Require("Test.Missing"));
+		Assert.Contains("no file", TestEnv.LogSince(mark));
+	}
+
+	[Fact]
+	public void CallFunctionPassesArgumentsAndReturnsResults()
+	{
+		LuaTable mod = (LuaTable)lua.Require("Test.Mod");
+		LuaFunction add = (LuaFunction)mod["add"];
+		Assert.Equal(new object[] { 5.0 }, lua.CallFunction(add, 2, 3));
+
+		lua.DoString("function SetSeen(v) seen = v end");
+		lua.CallFunctionWithoutRet(lua.Translator.GetLuaFunction("SetSeen"), "called");
+		Assert.Equal("called", lua.DoString("return seen")[0]);
+
+		int mark = TestEnv.LogMark();
+		Assert.Null(lua.CallFunction(add, "a", 1));
+		Assert.Contains("arithmetic", TestEnv.LogSince(mark));
+	}
+
+	[Fact]
+	public void TablesAreMadeAndReadFromCSharp()
+	{
+		LuaTable t = lua.NewTable();
+		t["name"] = "box";
+		t[1] = 10;
+		LuaTable nested = (LuaTable)lua.DoString("return { inner = { deep = 7 } }")[0];
+
+		Assert.Equal("box", t["name"]);
+		Assert.Equal(10.0, t[1]);
+		Assert.Equal(7.0, nested["inner.deep"]);
+		Assert.Equal(new object[] { "name", 1.0 }.OrderBy(k => k.ToString()), t.Keys.Cast<object>().OrderBy(k => k.ToString()));
+		var dic = lua.GetTableDic(t);
+		Assert.Equal(2, dic.Count);
+		Assert.Equal("box", dic["name"]);
+	}
+
+	[Fact]
+	public void ArraysAreZeroBasedWithLengthAndBoundsCheck()
+	{
+		LuaFunction read = (LuaFunction)lua.DoString("return function(a) return a[0], a[2], a.Length end")[0];
+		Assert.Equal(new object[] { 5.0, 7.0, 3.0 }, lua.CallFunction(read, new object[] { new int[] { 5, 6, 7 } }));
+
+		LuaFunction write = (LuaFunction)lua.DoString("return function(a) a[1] = 9 end")[0];
+		int[] arr = { 1, 2, 3 };
+		lua.CallFunctionWithoutRet(write, new object[] { arr });
+		Assert.Equal(9, arr[1]);
+
+		LuaFunction outside = (LuaFunction)lua.DoString("return function(a) return a[3] end")[0];
+		int mark = TestEnv.LogMark();
+		Assert.Null(lua.CallFunction(outside, new object[] { arr }));
+		Assert.Contains("array index out of bounds: 3 3", TestEnv.LogSince(mark));
+	}
+
+	[Fact]
+	public void PrintReachesTheDebugger()
+	{
+		int mark = TestEnv.LogMark();
+		lua.DoString("print('hello', 12, nil)");
+		Assert.Contains("hello\t12\tnil", TestEnv.LogSince(mark));
+	}
+}
