@@ -20,14 +20,15 @@ public class HsvTransform{
 			return new UnityEngine.Vector3(h,s,v);
 		} 
 
-		// A grey input gives deta 0, so the hue branches divide zero by zero. Hue is then NaN, and
-		// the clamp on 30 passes that value through.
+		// A grey input gives deta 0 and hue 0, without dividing by deta.
 		float deta = max-min;
 		s = UnityEngine.Mathf.Clamp(deta/max, 0, 1);
 
 		// Exact float comparisons are safe here because max was picked from these same components.
 		// Example: (1, 0.5, 0) gives h = 60*0.5/1 = 30.
-		if(max == c.r) 
+		if(deta == 0)
+			h = 0;
+		else if(max == c.r) 
 			h = 60 * (c.g-c.b)/deta; 
 		else if(max == c.g) 
 			h = 120 + 60 * (c.b-c.r)/deta; 
@@ -42,12 +43,11 @@ public class HsvTransform{
 	}
 
 	public static UnityEngine.Color HSV2RGB(float h,float s,float v){
-		h = UnityEngine.Mathf.Clamp(h,0,360); 
+		h = UnityEngine.Mathf.Clamp(h,0,360) % 360; 
 		s = UnityEngine.Mathf.Clamp(s,0,1);
 		v = UnityEngine.Mathf.Clamp(v,0,1);
 
-		// Hue 360 gives index 6, which no case handles, so the default black Color is returned.
-		// The same happens for any NaN input.
+		// Hue 360 is hue 0 (wrapped above), so the index stays within the six cases.
 		int index = (int)UnityEngine.Mathf.Abs(h/60);
 		// This is the fraction within the 60-degree sector. Example: h = 90 gives index 1 and coff
 		// 0.5.

@@ -14,8 +14,8 @@ public class HsvcUtil{
 		material.SetMatrix("L_ColorMatrixMask" + path_index,mat);
 	}
 	 /// <summary>
-	 /// Same steps as HsvTransform.RGB2HSV, taking separate floats. A grey input likewise gives NaN
-	 /// hue.
+	 /// Same steps as HsvTransform.RGB2HSV, taking separate floats. A grey input likewise gives hue
+	 /// 0.
 	 /// </summary>
 	 public static Vector3 RGB2HSV(float r,float g,float b){
 		float max = Mathf.Max(new float[3]{r,g,b});
@@ -35,7 +35,9 @@ public class HsvcUtil{
 				float deta = max-min;
 				s = Mathf.Clamp(deta/max, 0, 1);
 				
-				if(max == r) 
+				if(deta == 0)
+						h = 0;
+				else if(max == r) 
 						h = 60 * (g-b)/deta; 
 				else if(max == g) 
 						h = 120 + 60 * (b-r)/deta; 

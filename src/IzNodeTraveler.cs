@@ -52,9 +52,8 @@ public class IzNodeTraveler
     /// <returns></returns>
     static public bool TravelNodeStep(Transform kTRS, ON_WALK fnWalk)
     {
-        // A false from the callback on this node skips its subtree. The children, however, are
-        // walked with TravelNodeFirstStop, so a false below the first level stops only the rest of
-        // that child's branch, and the next sibling still runs.
+        // A false from the callback on this node skips its subtree; the walk goes on with the next
+        // sibling, at every depth.
         if (null == kTRS)
         {
             return true;
@@ -67,7 +66,7 @@ public class IzNodeTraveler
 
         for (int i = 0; i < kTRS.childCount; ++i)
         {
-            if (!TravelNodeFirstStop(kTRS.GetChild(i), fnWalk))
+            if (!TravelNodeStep(kTRS.GetChild(i), fnWalk))
             {
                 continue;
             }

@@ -1,6 +1,7 @@
 // Stand-in for Unity's UnityEngine.Mesh, CombineInstance and StaticBatchingUtility (engine not
 // available here): meshes keep their vertex arrays and sub-mesh triangle lists as data; bounds and
-// normals are really computed; CombineMeshes really concatenates. Nothing is uploaded or drawn.
+// normals are really computed; CombineMeshes and static batching really concatenate. Nothing is uploaded
+// or drawn.
 using System;
 using System.Collections.Generic;
 
@@ -253,9 +254,29 @@ namespace UnityEngine
 
 	public sealed class StaticBatchingUtility
 	{
-		/// <summary>Static batching only merges draw calls on the GPU side; there is nothing to merge here.</summary>
+		/// <summary>
+		/// Merges the meshes of the objects (with a MeshFilter, a mesh and a Renderer) into one mesh in
+		/// the root's space, one sub-mesh per source sub-mesh; every such MeshFilter then holds that
+		/// "Combined Mesh", as in Unity.
+		/// </summary>
 		public static void Combine(GameObject[] gos, GameObject staticBatchRoot)
 		{
+			Matrix4x4 toRoot = staticBatchRoot != null ? staticBatchRoot.transform.worldToLocalMatrix : Matrix4x4.identity;
+			List<CombineInstance> parts = new List<CombineInstance>();
+			List<MeshFilter> filters = new List<MeshFilter>();
+			foreach (GameObject go in gos)
+			{
+				MeshFilter mf = go != null ? go.GetComponent<MeshFilter>() : null;
+				if (mf == null || mf.sharedMesh == null || go.GetComponent<Renderer>() == null) continue;
+				for (int i = 0; i < mf.sharedMesh.subMeshCount; i++)
+					parts.Add(new CombineInstance { mesh = mf.sharedMesh, subMeshIndex = i, transform = toRoot * go.transform.localToWorldMatrix });
+				filters.Add(mf);
+			}
+			if (filters.Count == 0) return;
+			Mesh combined = new Mesh();
+			combined.name = "Combined Mesh (root: " + (staticBatchRoot != null ? staticBatchRoot.name : "scene") + ")";
+			combined.CombineMeshes(parts.ToArray(), false, true);
+			foreach (MeshFilter mf in filters) mf.sharedMesh = combined;
 		}
 	}
 }
