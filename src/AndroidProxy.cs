@@ -21,8 +21,8 @@ public class AndroidProxy : MonoBehaviour
 	static List<Action<string>> androidCallBackList = null;
 
 	/// <summary>
-	/// Every registered callback gets the raw message in registration order. The list is null until
-	/// init runs.
+	/// Every registered callback gets the raw message in registration order; one that throws is
+	/// logged and the rest still get it. The list is null until init runs.
 	/// </summary>
 	public void OnAndroidCallback(string msg)
 	{
@@ -32,7 +32,11 @@ public class AndroidProxy : MonoBehaviour
 		for (int i = 0; i < cb_len; i++) {
 			cb = androidCallBackList[i];
 			if (cb != null) {
-				cb(msg);
+				try {
+					cb(msg);
+				} catch (Exception e) {
+					Debugger.LogError("Android callback failed on " + msg + ": " + e.Message);
+				}
 			}
 		}
 	}

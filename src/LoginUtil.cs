@@ -6,7 +6,8 @@ using System.Text.RegularExpressions;
 
 
 /// <summary>
-/// Sends HTTP requests and retries failures, up to four attempts per request.
+/// Sends HTTP requests and retries failures, up to four attempts per request. Each request keeps its
+/// own WWW and attempt count, so requests may overlap.
 /// </summary>
 public class LoginUtil : MonoBehaviour {
 
@@ -41,33 +42,32 @@ public class LoginUtil : MonoBehaviour {
         {
 			// Four attempts in all: each failure lowers the count, and a count of 0 ends the
 			// retries.
-			repeatCount = 4;
-			StartCoroutine(PhpPost(php_url, table, luafunc));
+			StartCoroutine(PhpPost(php_url, table, luafunc, 4));
         }
     }
 
-	void ErrorRequest(string php_url, NorneLix.LuaTable table, NorneLix.LuaFunction luafunc)
+	void ErrorRequest(string php_url, NorneLix.LuaTable table, NorneLix.LuaFunction luafunc, int repeatCount)
 	{
-		StartCoroutine(PhpPost(php_url, table, luafunc));
+		StartCoroutine(PhpPost(php_url, table, luafunc, repeatCount));
 	}
 
-	IEnumerator PhpPost(string url, NorneLix.LuaTable tb, NorneLix.LuaFunction luafunc) 
+	IEnumerator PhpPost(string url, NorneLix.LuaTable tb, NorneLix.LuaFunction luafunc, int repeatCount) 
     {
         argsStr = string.Empty;
-        phpWForm = new WWWForm();
+        WWWForm phpWForm = new WWWForm();
 
         System.Collections.IDictionaryEnumerator tableEnumerator = tb.GetEnumerator();
         while (tableEnumerator.MoveNext())
         {
 			argKey = (string)tableEnumerator.Key;
-            argValue = (string)tableEnumerator.Value;
+            argValue = Convert.ToString(tableEnumerator.Value, System.Globalization.CultureInfo.InvariantCulture);
 
 			// argsStr collects the fields for reading only; the form itself gets the raw values.
-			argsStr += string.Format(argsFmt, argKey, Regex.Unescape(argValue));
+			argsStr += string.Format(argsFmt, argKey, argValue);
 			phpWForm.AddField(argKey, argValue);
 		}
 
-        phpWWW = new WWW(url, phpWForm);
+        WWW phpWWW = new WWW(url, phpWForm);
 
         yield return phpWWW;
 
@@ -111,7 +111,7 @@ public class LoginUtil : MonoBehaviour {
         }
         else
         {
-			ErrorRequest(url, tb, luafunc);
+			ErrorRequest(url, tb, luafunc, repeatCount);
         }
     }
 
@@ -129,22 +129,21 @@ public class LoginUtil : MonoBehaviour {
 		}
 		else
 		{
-			repeatCount = 4;
-			StartCoroutine(WebPost(php_url, okCallback, errCallBack));
+			StartCoroutine(WebPost(php_url, okCallback, errCallBack, 4));
 		}
 	}
 
-	void ErrorRequestWeb(string php_url, Action<string> okCallback, Action errCallBack)
+	void ErrorRequestWeb(string php_url, Action<string> okCallback, Action errCallBack, int repeatCount)
 	{
-		StartCoroutine(WebPost(php_url, okCallback, errCallBack));
+		StartCoroutine(WebPost(php_url, okCallback, errCallBack, repeatCount));
 	}
 
-	IEnumerator WebPost(string url, Action<string> okCallback, Action errCallBack) 
+	IEnumerator WebPost(string url, Action<string> okCallback, Action errCallBack, int repeatCount) 
 	{
 		Debug.Log(">>>>>>   WebPost  ====" + url);
 
-		webStr = string.Empty;
-		phpWWW = new WWW(url);
+		string webStr = string.Empty;
+		WWW phpWWW = new WWW(url);
 		yield return phpWWW;
 
 		if (phpWWW.error != null)
@@ -177,7 +176,7 @@ public class LoginUtil : MonoBehaviour {
 		}
 		else
 		{
-			ErrorRequestWeb(url, okCallback, errCallBack);
+			ErrorRequestWeb(url, okCallback, errCallBack, repeatCount);
 		}
 	}
 

@@ -50,9 +50,7 @@ public class PlatformUtilWrap {
     [MonoPInvokeCallback(typeof(LuaNativeFunction))]
     private static int get_platform(LuaState L) {
         Lua lua = Lua.Inst;
-        // The platform field always reads as 1 from Lua; PlatformUtil itself is never consulted
-        // here.
-        lua.Translator.Push(1);
+        lua.Translator.Push(PlatformUtil.platform);
         return 1;
     }
 }
