@@ -69,7 +69,7 @@ public class DemoTextBlockWrap
 	static int get_GRAPHIC_PATTERN (KeraLua.LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		lua.Translator.PushObject (DemoTextBlock.GRAPHIC_PATTERN);
+		lua.Translator.Push (DemoTextBlock.GRAPHIC_PATTERN.ToString());
 		return 1;
 	}
 
@@ -79,7 +79,7 @@ public class DemoTextBlockWrap
 	static int get_EMOJI_PATTERN (KeraLua.LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		lua.Translator.PushObject (DemoTextBlock.EMOJI_PATTERN);
+		lua.Translator.Push (DemoTextBlock.EMOJI_PATTERN.ToString());
 		return 1;
 	}
 
@@ -89,7 +89,7 @@ public class DemoTextBlockWrap
 	static int get_LINK_PATTERN (KeraLua.LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		lua.Translator.PushObject (DemoTextBlock.LINK_PATTERN);
+		lua.Translator.Push (DemoTextBlock.LINK_PATTERN.ToString());
 		return 1;
 	}
 
@@ -118,7 +118,7 @@ public class DemoTextBlockWrap
 	static int set_GRAPHIC_PATTERN (KeraLua.LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		var GRAPHIC_PATTERN = (Regex)lua.Translator.ToAny (2);
+		var GRAPHIC_PATTERN = Game_TextEngine_TextBlockWrap.ToRegex (lua.Translator.ToAny (2));
 		DemoTextBlock.GRAPHIC_PATTERN = GRAPHIC_PATTERN;
 		return 0;
 	}
@@ -128,7 +128,7 @@ public class DemoTextBlockWrap
 	static int set_EMOJI_PATTERN (KeraLua.LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		var EMOJI_PATTERN = (Regex)lua.Translator.ToAny (2);
+		var EMOJI_PATTERN = Game_TextEngine_TextBlockWrap.ToRegex (lua.Translator.ToAny (2));
 		DemoTextBlock.EMOJI_PATTERN = EMOJI_PATTERN;
 		return 0;
 	}
@@ -139,7 +139,7 @@ public class DemoTextBlockWrap
 	static int set_LINK_PATTERN (KeraLua.LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		var LINK_PATTERN =(Regex)lua.Translator.ToAny (2);
+		var LINK_PATTERN = Game_TextEngine_TextBlockWrap.ToRegex (lua.Translator.ToAny (2));
 		DemoTextBlock.LINK_PATTERN = LINK_PATTERN;
 		return 0;
 	}

@@ -52,7 +52,7 @@ public class Game_TextEngine_TextBlockWrap
         // the method.
         if (count == 4)
         {
-            System.Text.RegularExpressions.Regex arg0 =  (System.Text.RegularExpressions.Regex)lua.Translator.ToAny(1);
+            System.Text.RegularExpressions.Regex arg0 =  ToRegex(lua.Translator.ToAny(1));
             // A Lua number is read as double and narrowed to float, so large or very precise
             // widths lose precision.
             System.Single arg1 = (System.Single)lua.Translator.ToNumber(2);
@@ -72,6 +72,15 @@ public class Game_TextEngine_TextBlockWrap
         }
 
         return 0;
+	}
+
+	/// <summary>
+	/// Lua hands a graphic pattern in as a string (a Regex pushed from C# is taken as it is), and
+	/// reads one back as its pattern string.
+	/// </summary>
+	internal static System.Text.RegularExpressions.Regex ToRegex(object pattern)
+	{
+		return pattern as System.Text.RegularExpressions.Regex ?? (pattern == null ? null : new System.Text.RegularExpressions.Regex((string)pattern));
 	}
 
 	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
@@ -115,7 +124,7 @@ public class Game_TextEngine_TextBlockWrap
 			LuaLib.LuaLError(L, "attempt to index GraphicPattern on a nil(c#) value");
         }
 		
-        lua.Translator.PushObject(obj.GraphicPattern);
+        lua.Translator.Push(obj.GraphicPattern.ToString());
         return 1;
 	}
 

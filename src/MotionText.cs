@@ -25,7 +25,7 @@ public class MotionText : MonoBehaviour
     const string OCCUPY_SUF_STR = "</color>";
     [SerializeField]
     HrefClickEvent m_OnHrefClick = new HrefClickEvent();
-    const string REGEX_MATCH_LINK = @"\[.*\n?.*?\]";
+    const string REGEX_MATCH_LINK = @"\[.*?\n?.*?\]";
     /// <summary>
     /// Matches only the underscores inside a transparent colour tag, allowing newlines inserted
     /// between tag and underscores.
@@ -67,7 +67,7 @@ public class MotionText : MonoBehaviour
             m_occupyPixelWidth = textGen.GetPreferredWidth(OCCUPY_CHAR, setting); //获取一个角标的像素宽度
             string text = m_text.text;
             //替换表情标签为占位符
-            text = Regex.Replace(text, @"$(\d\d)", OnMatchMotionKey );
+            text = Regex.Replace(text, @"\$(\d\d)", OnMatchMotionKey );
             //正则匹配超链接
             text = Regex.Replace(text, @"<a=?(.*?)>(.*?)</a>", OnMatchLinkKey);
             // Emoji are replaced before links, so link text in the [..] pattern stays in the same
@@ -192,8 +192,8 @@ public class MotionText : MonoBehaviour
                         Vector2 psp = textGen.characters[lines[line].startCharIdx].cursorPos / m_text.pixelsPerUnit;
                         float xPos = startPixelPosition.x;
                         // The first line runs from the link start to the full width, middle lines
-                        // are full width, and the last line runs from the line start to the link
-                        // end.
+                        // are full width, and the last line runs from the line start (or, on a
+                        // one-line link, from the link start) to the link end.
                         if (line < endLine)
                         {
                             if (line > startLine)
@@ -210,8 +210,8 @@ public class MotionText : MonoBehaviour
                         }
                         else
                         {
-                            xPos = psp.x;
-                            tempWidth = Mathf.Abs((endPixelPosition - psp).x);
+                            xPos = line > startLine ? psp.x : startPixelPosition.x;
+                            tempWidth = Mathf.Abs(endPixelPosition.x - xPos);
                         }
 
                         float height = lines[line].height / m_text.pixelsPerUnit;

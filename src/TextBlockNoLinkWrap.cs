@@ -62,7 +62,7 @@ public class TextBlockNoLinkWrap
     static int get_GRAPHIC_PATTERN(LuaState L)
     {
         Lua lua = Lua.Inst;
-		lua.Translator.PushObject(TextBlockNoLink.GRAPHIC_PATTERN);
+		lua.Translator.Push(TextBlockNoLink.GRAPHIC_PATTERN.ToString());
         return 1;
     }
 
@@ -70,7 +70,7 @@ public class TextBlockNoLinkWrap
     static int get_EMOJI_PATTERN(LuaState L)
     {
         Lua lua = Lua.Inst;
-		lua.Translator.PushObject(TextBlockNoLink.EMOJI_PATTERN);
+		lua.Translator.Push(TextBlockNoLink.EMOJI_PATTERN.ToString());
         return 1;
     }
 
@@ -79,7 +79,7 @@ public class TextBlockNoLinkWrap
     {
         Lua lua = Lua.Inst;
         // The value being set is at stack index 2; index 1 holds the table being assigned to.
-        TextBlockNoLink.GRAPHIC_PATTERN = (System.Text.RegularExpressions.Regex)lua.Translator.ToAny(2);
+        TextBlockNoLink.GRAPHIC_PATTERN = Game_TextEngine_TextBlockWrap.ToRegex(lua.Translator.ToAny(2));
         return 0;
     }
 
@@ -87,7 +87,7 @@ public class TextBlockNoLinkWrap
     static int set_EMOJI_PATTERN(LuaState L)
     {
         Lua lua = Lua.Inst;
-        TextBlockNoLink.EMOJI_PATTERN = (System.Text.RegularExpressions.Regex)lua.Translator.ToAny(2);
+        TextBlockNoLink.EMOJI_PATTERN = Game_TextEngine_TextBlockWrap.ToRegex(lua.Translator.ToAny(2));
         return 0;
     }
 }

@@ -70,6 +70,7 @@ public class TextPic : Text, IPointerClickHandler
     {
         string temp = this.m_Text;
         this.m_Text = m_oldOutPutText;
+        base.OnFillVBO(vbo);
         this.m_Text = temp;
         // Images run before links. Both read vertex indices that assume four vertices per
         // character.

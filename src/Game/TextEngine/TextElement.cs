@@ -186,8 +186,9 @@ namespace Game.TextEngine
 			RectTransform r_t = go.GetComponent<RectTransform>();
 			float width = _fragmentWidth;
 			// Uses the narrower of the measured width and the Text's preferred width, so a
-			// fragment rect is never wider than its rendered text.
-			if (width > text.preferredWidth)
+			// fragment rect is never wider than its rendered text; a fragment ended by a newline
+			// keeps the full width forced there, so the line counts as full.
+			if (width > text.preferredWidth && !IsLineBreak(_lastCharIndex - 1))
 			{
 				width = text.preferredWidth;
 			}

@@ -1,7 +1,9 @@
 // Stand-in for Unity's UnityEngine.Resources, TextAsset, ResourceRequest and
 // UnityEngine.SceneManagement (engine not available here). Resources.Load reads
-// <Application.dataPath>/Resources/<path>.txt|.bytes|.json as a TextAsset; for any other asked type
-// it gives a blank placeholder of that type (a GameObject placeholder is named after the path);
+// <Application.dataPath>/Resources/<path>.txt|.bytes|.json as a TextAsset, and <path>.png|.jpg, when a
+// Texture2D or Sprite is asked, as a blank Texture2D of the image's size (a Sprite over all of it), as
+// asset bundles do; for any other asked type it gives a blank placeholder of that type (a GameObject
+// placeholder is named after the path);
 // nothing is found (null) when no file exists and a TextAsset is asked. Scenes load empty.
 using System;
 using System.Collections.Generic;
@@ -64,6 +66,18 @@ namespace UnityEngine
 			if (file != null && systemTypeInstance.IsAssignableFrom(typeof(TextAsset)))
 				return new TextAsset(name, File.ReadAllBytes(file));
 			if (systemTypeInstance == typeof(TextAsset)) return null;
+			string image = File.Exists(baseName + ".png") ? baseName + ".png" : File.Exists(baseName + ".jpg") ? baseName + ".jpg" : null;
+			if (image != null && (systemTypeInstance == typeof(Texture2D) || systemTypeInstance == typeof(Sprite)))
+			{
+				int w, h;
+				AssetBundle.ImageSize(File.ReadAllBytes(image), out w, out h);
+				Texture2D t = new Texture2D(w, h);
+				t.name = name;
+				if (systemTypeInstance == typeof(Texture2D)) return t;
+				Sprite s = Sprite.Create(t, new Rect(0, 0, w, h), new Vector2(0.5f, 0.5f));
+				s.name = name;
+				return s;
+			}
 			return Placeholder(name, systemTypeInstance);
 		}
 
