@@ -101,17 +101,16 @@ public class NetworkManagerWrap
 	static int NewClient(KeraLua.LuaState L)
 	{
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
-		// Lua must pass the receiver, then name, port, ip and timeout in exactly that order; port
-		// comes before ip.
+		// Lua must pass the receiver, then ip, port, backup ip and backup port in that order.
 		lua.CheckArgsCount(5);
 
 		NetworkManager obj = lua.Translator.ToObject<NetworkManager>(1);
-		System.String name = lua.Translator.GetString(2);
-		// The casts drop any fraction, so 8080.9 becomes 8080 and a timeout of 2.5 becomes 2.
+		System.String ip = lua.Translator.GetString(2);
+		// The casts drop any fraction, so 8080.9 becomes 8080.
 		System.Int32 port = (int)lua.Translator.ToNumber(3);
-		System.String ip = lua.Translator.GetString(4);
-		System.Int32 timeout = (int)lua.Translator.ToNumber(5);
-		int __cl_gen_ret = obj.NewClient(name, port, ip, timeout);
+		System.String ip_backup = lua.Translator.GetString(4);
+		System.Int32 port_backup = (int)lua.Translator.ToNumber(5);
+		int __cl_gen_ret = obj.NewClient(ip, port, ip_backup, port_backup);
 		// The int from NewClient is handed back to Lua as its only result.
 		lua.Translator.Push(__cl_gen_ret);
 		return 1;

@@ -134,7 +134,8 @@ namespace network.protocol
             WT_MIDDLE_NUMBER,
             WT_BIG_NUMBER,
             WT_SUPER_NUMBER,
-            WT_LENGTH_DELIMI
+            WT_LENGTH_DELIMI,
+            WT_STRING
         };
 
         public delegate void ProtocolReadFunc(ByteBuffer buffer);
@@ -162,8 +163,9 @@ namespace network.protocol
         };
 
         /// <summary>
-        /// Adds keys to a static dictionary, so a second call throws on a duplicate key. "string"
-        /// is absent on purpose, so it is keyed as length-delimited.
+        /// Adds keys to a static dictionary, so a second call throws on a duplicate key. A string
+        /// has a wire type of its own, as its length prefix (2 bytes) differs from the 4-byte one
+        /// of arrays and structs.
         /// </summary>
         public void Init()
         {
@@ -178,6 +180,7 @@ namespace network.protocol
             DataTypeInfo.Add("uint64", new KeyValuePair<WireType, int>(WireType.WT_SUPER_NUMBER, 8));
             DataTypeInfo.Add("float", new KeyValuePair<WireType, int>(WireType.WT_BIG_NUMBER, 4));
             DataTypeInfo.Add("double", new KeyValuePair<WireType, int>(WireType.WT_SUPER_NUMBER, 8));
+            DataTypeInfo.Add("string", new KeyValuePair<WireType, int>(WireType.WT_STRING, 2));
         }
 
         public void Req(ushort code, ByteBuffer buff, NorneLix.LuaTable reader, Group group)
@@ -186,6 +189,20 @@ namespace network.protocol
             // Request bodies use the struct named "<msg>.req"; replies use "<msg>.ret".
             Struct st = group.GetType(msg.Name + ".req");
             WriteCustom(reader, buff, st, group);
+        }
+
+        /// <summary>
+        /// The server's side of a message (the stand-in game server uses it): Ret writes a reply
+        /// body by "&lt;msg&gt;.ret", RecvReq reads a request body by "&lt;msg&gt;.req".
+        /// </summary>
+        public void Ret(ushort code, ByteBuffer buff, NorneLix.LuaTable reader, Group group)
+        {
+            WriteCustom(reader, buff, group.GetType(group.GetMsg(code).Name + ".ret"), group);
+        }
+
+        public void RecvReq(ushort code, ByteBuffer buff, NorneLix.LuaTable writer, Group group)
+        {
+            ReadCustom(writer, buff, group.GetType(group.GetMsg(code).Name + ".req"), group, buff.LeftSize());
         }
 
         private void WriteCustom(NorneLix.LuaTable reader, ByteBuffer buff, Struct st, Group group, Field fieldParent = null, bool isTableObject = false)
@@ -448,10 +465,12 @@ namespace network.protocol
                     len = 8;
                     break;
                 case WireType.WT_LENGTH_DELIMI:
-                    // Length-delimited values are skipped by their int32 prefix only. For arrays
-                    // that prefix counts the count and elements; a string field, which has a
-                    // ushort prefix, will be mis-skipped here.
+                    // Arrays and structs are skipped by their int32 prefix (for arrays it counts
+                    // the count and the elements).
                     len = bytebuff.ReadInt();
+                    break;
+                case WireType.WT_STRING:
+                    len = bytebuff.ReadUshort();
                     break;
             }
             bytebuff.Consume(len);
