@@ -22,6 +22,11 @@ public class AiShowLog : MonoBehaviour {
 	}
 
 
+	/// <summary>
+	/// Logs through Debugger only while the AI log is switched on (SHOW_AI_LOG of the last started
+	/// instance).
+	/// </summary>
 	public static void Log(string log,params object[] args){
+		if (openShowLog) Debugger.Log(log, args);
 	}
 }

@@ -49,7 +49,9 @@ public class AssetBundleInfo
         }
         Object t;
         m_dic.TryGetValue(proceName, out t);
-        if (t != null)
+        // An asset cached under this name as another type is passed over, so the search below
+        // finds the asked type.
+        if (t as T != null)
         {
             return t as T;
         }
@@ -67,8 +69,8 @@ public class AssetBundleInfo
                 }
             }
 
-            // A null result is cached too, so later calls for that name return null without
-            // searching again.
+            // A null result is cached too; its null request is not reused (see
+            // getAssetBundleRequest), so a later load of the name searches again.
             if (!m_dic.ContainsKey(proceName))
             {
                 m_dic.Add(proceName, t);
@@ -213,12 +215,14 @@ public class AssetBundleInfo
     public AssetBundleRequest getAssetBundleRequest(string assetName, System.Type type)
     {
         string proceName = nameProcess(assetName);
-        if (m_abrDic != null && m_abrDic.ContainsKey(proceName))
+        // A cached null request (left by GetAsset) is not handed out: the operation would wait
+        // for it for ever.
+        if (m_abrDic != null && m_abrDic.ContainsKey(proceName) && m_abrDic[proceName] != null)
         {
             return m_abrDic[proceName];
         }
-        // A name not in m_abrDic starts a new async load each call. It also throws if the bundle
-        // has already been disposed.
+        // Otherwise a new async load starts each call. It throws if the bundle has already been
+        // disposed.
         return m_assetBundle.LoadAssetAsync(assetName, type);
     }
 

@@ -113,6 +113,12 @@ public class AssetBundleLoadAssetOperation : AssetBundleAssetOperation
                 // dependency lookup.
                 AssetBundleInfo info = ResourceManager.GetLoadedAssetBundle(bundleName, out m_downloadingError);
 
+                // A dependency that failed to download is dropped, so the asset load still ends.
+                if (info == null && m_downloadingError != null)
+                {
+                    m_dependence.RemoveAt(i);
+                    break;
+                }
                 if (info != null)
                 {
                     AssetBundleRequest req;

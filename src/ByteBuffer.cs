@@ -167,10 +167,10 @@ public class ByteBuffer
         writer.Write(v);
     }
 
-    //索引是一个4字节无符号整数，却一般情况下只存一个字节。存储方法: 如果索引小于256 则直接存这个索引，否则存0，后面插入原索引的低3字节。
+    //索引是一个4字节无符号整数，却一般情况下只存一个字节。存储方法: 如果索引在1到255之间 则直接存这个索引，否则(0也是)存0，后面插入原索引的低3字节。
     public void WriteVchar(uint value)
     {
-        if (value < 256)
+        if (value > 0 && value < 256)
         {
             writer.Write((byte)value);
         }
@@ -256,8 +256,8 @@ public class ByteBuffer
     public uint ReadVchar()
     {
         uint index = reader.ReadByte();
-        // A leading 0 byte always means the 3-byte form follows, which is why WriteVchar never
-        // stores 0 in the short form.
+        // A leading 0 byte always means the 3-byte form follows, which is why WriteVchar stores 0
+        // in the long form.
         if (index == 0)
         {
             uint index_high = ((uint)reader.ReadByte()) << 16;

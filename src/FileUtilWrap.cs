@@ -115,8 +115,8 @@ public class FileUtilWrap
 		Lua lua = Lua.Inst;
 		lua.CheckArgsCount(2);
 		string _filepath = lua.Translator.GetString(1);
-		// Argument 2 is converted from a Lua value into a byte array before the write.
-		byte[] _bytes = lua.Translator.ToArray<byte>(2);
+		// Argument 2 is a byte[] from C# (userdata) or a Lua table of byte values.
+		byte[] _bytes = lua.Translator.ToAny(2) as byte[] ?? Array.ConvertAll(lua.Translator.ToArray<double>(2), d => (byte)d);
 		FileUtil.WriteAllBytes(_filepath, _bytes);
 		return 0;
 	}

@@ -8,9 +8,9 @@ public class GameLoading: MonoBehaviour
     public Text barTxt;
 
     /// <summary>
-    /// Example: a value of 0.456 shows "45/%".
+    /// Example: a value of 0.456 shows "45%".
     /// </summary>
-    string barTxtFt = "{0}/%";
+    string barTxtFt = "{0}%";
     public static GameLoading Instance;
 
     Vector3 hide_pos = new Vector3(10000, 0, 0);

@@ -94,9 +94,9 @@ public class GameObjectEMWrap
             UnityEngine.GameObject arg0 = (UnityEngine.GameObject)l.Translator.ToAny(1);
             System.Type arg1 = l.Translator.ToType(2);
             System.Array o = GameObjectEM.ExGetComponentsInChild(arg0, arg1);
-            // PushObject hands the array to Lua as a userdata object rather than a Lua table, so
-            // scripts index it as a C# array.
-            l.Translator.PushObject(o);
+            // PushVarObject hands the array to Lua as a userdata object (SystemArray) rather than a
+            // Lua table, so scripts index it as a C# array; a null result becomes nil.
+            l.Translator.PushVarObject(o);
             return 1;
         }
         // CheckTypes validates slots 1 to 3 in order. When it matches, ToObject is used instead of
@@ -109,7 +109,7 @@ public class GameObjectEMWrap
             // reads as true.
             System.Boolean arg2 = LuaLib.LuaToBoolean(L, 3);
             System.Array o = GameObjectEM.ExGetComponentsInChild(arg0, arg1, arg2);
-            l.Translator.PushObject(o);
+            l.Translator.PushVarObject(o);
             return 1;
         }
         if (count == 3 && l.Translator.CheckTypes(1, typeof(UnityEngine.GameObject), typeof(System.String), typeof(System.Boolean)))
@@ -118,7 +118,7 @@ public class GameObjectEMWrap
             System.String arg1 = l.Translator.GetString(2);
             System.Boolean arg2 = LuaLib.LuaToBoolean(L, 3);
             System.Array o = GameObjectEM.ExGetComponentsInChild(arg0, arg1, arg2);
-            l.Translator.PushObject(o);
+            l.Translator.PushVarObject(o);
             return 1;
         }
         // This is reached for any other argument count, or for a 3-argument call whose types match

@@ -49,6 +49,9 @@ public class Game_UI_UIComponent_KListWrap
 		};
 
 		lua.RegistLib("Game.UI.UIComponent.KList", typeof(Game.UI.UIComponent.KList), methods, fields, typeof(Game.UI.UIComponent.KContainer));
+		// The items (the indexer, SelectedItem, the refreshUI argument) reach Lua as KListItem, which
+		// needs its own metatable; it adds nothing for Lua to KContainer's members.
+		lua.RegistLib("Game.UI.UIComponent.KListItem", typeof(Game.UI.UIComponent.KListItem), new LuaMethod[0], null, typeof(Game.UI.UIComponent.KContainer));
 	}
 	/// <summary>
 	/// MonoPInvokeCallback marks the method for ahead-of-time compiled builds, where native code
@@ -337,9 +340,10 @@ public class Game_UI_UIComponent_KListWrap
 	{
 		int count = NLua.LuaLib.LuaGetTop(L);
 		NorneLix.Lua Lua_Inst = NorneLix.Lua.Inst;
-		// Both overloads take five slots, so CheckTypes decides between them. This form (type,
-		// list, int, callback) is tried first, and the other runs only if it does not match.
-		if(count == 5 && (Lua_Inst.Translator.CheckTypes(1, typeof(Game.UI.UIComponent.KList), typeof(System.Type), typeof(System.Collections.IList), typeof(System.Int32), typeof(System.Action))))
+		// Both overloads take five slots, so CheckTypes decides between them by slot 2 (a Type or
+		// a list); a callback slot takes a Lua function or a delegate. This form (type, list, int,
+		// callback) is tried first, and the other runs only if it does not match.
+		if(count == 5 && (Lua_Inst.Translator.CheckTypes(1, typeof(Game.UI.UIComponent.KList), typeof(System.Type), typeof(System.Collections.IList), typeof(System.Int32), typeof(object))))
 		{
 			Game.UI.UIComponent.KList context = Lua_Inst.Translator.ToObject<Game.UI.UIComponent.KList>(1);
 			System.Type arg0 = Lua_Inst.Translator.ToType(2);
@@ -369,7 +373,7 @@ public class Game_UI_UIComponent_KListWrap
 			return 0;
 		}
 		// Second form: (list, item callback, int, done callback).
-		if(count == 5 && (Lua_Inst.Translator.CheckTypes(1, typeof(Game.UI.UIComponent.KList), typeof(System.Collections.IList), typeof(System.Action<Game.UI.UIComponent.KListItem,System.Object>), typeof(System.Int32), typeof(System.Action))))
+		if(count == 5 && (Lua_Inst.Translator.CheckTypes(1, typeof(Game.UI.UIComponent.KList), typeof(System.Collections.IList), typeof(object), typeof(System.Int32), typeof(object))))
 		{
 			Game.UI.UIComponent.KList context = Lua_Inst.Translator.ToObject<Game.UI.UIComponent.KList>(1);
 			System.Collections.IList arg0 = Lua_Inst.Translator.ToObject<System.Collections.IList>(2);

@@ -96,7 +96,7 @@ public class LuaMonoBehaviourWrap
 
 		LuaMonoBehaviour self = lua.Translator.ToObject<LuaMonoBehaviour>(1);		
 		LuaTable o = self.GetLuaTable();		
-		lua.Translator.PushObject(o);
+		lua.Translator.PushVarObject(o);
 		return 1;
 	}	
 

@@ -93,6 +93,12 @@ public class ManagerFactory
 			mLoginUtil = mRootGameObject.AddComponent<LoginUtil>();
 		}
 		
+		//resource manager (Lua reaches it through ResourceManager.instance)
+		if(null == mRootGameObject.GetComponent<ResourceManager>())
+		{
+			mRootGameObject.AddComponent<ResourceManager>();
+		}
+		
 		//build lua and call main
 		lua = Lua.Inst;
 		

@@ -69,7 +69,7 @@ public class NetworkMessageWrap
 			NLua.LuaTypes lt = NLua.LuaLib.LuaType(L, 1);
 			NLua.LuaLib.LuaLError(L, "attempt to index Message on a nil(c#) value");
 		}
-		lua.Translator.PushObject(obj.Message);
+		lua.Translator.PushVarObject(obj.Message);
 		return 1;
 	}
 

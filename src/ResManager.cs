@@ -149,10 +149,9 @@ public class ResManager {
                 assetName = task._asset + suffix;
             }
 
-            path = Util.AssetsPath(assetName);
+            path = Util.SearchPath(assetName);
 
-            // Util.AssetsPath is treated as having found nothing when it hands back its input
-            // unchanged.
+            // Util.SearchPath hands back its input unchanged when no search path holds the file.
             if (path != assetName)
             {
                 path = "file://" + path;
@@ -232,7 +231,8 @@ public class ResManager {
         _lr = new LoadedResult();
         _lr.event_name = "is_over";
         WWW _www = result._task._www;
-        // The callback gets only an "is_over" event. The loaded data is not passed along.
+        // The callback gets an "is_over" event with the finished WWW (null when no file was found).
+        _lr.www = _www;
         loaded(_lr);
     }
 }

@@ -144,9 +144,26 @@ public class ResourceManagerWrap
 		string arg0 = lua.Translator.GetString(1);
 		string arg1 = null;
 		AssetBundleInfo o = ResourceManager.GetLoadedAssetBundle(arg0, out arg1);
-		lua.Translator.PushObject(o);
+		PushInfo(L, o);
 		lua.Translator.Push(arg1);
 		return 2;
+	}
+
+	static bool infoMeta;
+
+	/// <summary>
+	/// AssetBundleInfo has no wrap of its own, so PushObject would find no metatable for it: scripts
+	/// get it as a plain object, with System.Object's metatable.
+	/// </summary>
+	static void PushInfo(KeraLua.LuaState L, AssetBundleInfo o)
+	{
+		if (o != null && !infoMeta)
+		{
+			NLua.LuaLib.LuaLGetMetatable(L, typeof(object).AssemblyQualifiedName);
+			NorneLix.Lua.Inst.Translator.CacheMetaRef(typeof(object).AssemblyQualifiedName, typeof(AssetBundleInfo));
+			infoMeta = true;
+		}
+		NorneLix.Lua.Inst.Translator.PushObject(o);
 	}
 
 	[AOT.MonoPInvokeCallback(typeof(KeraLua.LuaNativeFunction))]
@@ -157,7 +174,7 @@ public class ResourceManagerWrap
 		string arg0 = lua.Translator.GetString(1);
 		string arg1 = null;
 		AssetBundleInfo o = ResourceManager.GetLoadedAssetBundleIgnoreDenpendence(arg0, out arg1);
-		lua.Translator.PushObject(o);
+		PushInfo(L, o);
 		lua.Translator.Push(arg1);
 		return 2;
 	}
@@ -171,7 +188,7 @@ public class ResourceManagerWrap
 		// The operation is pushed typed as IEnumerator, so Lua sees it through that interface and
 		// not as the concrete operation type.
 		AssetBundleManifestOperation o = ResourceManager.Initialize(arg0);
-		lua.Translator.Push((System.Collections.IEnumerator)o);
+		IEnumeratorWrap.Push(L, o);
 		return 1;
 	}
 
@@ -182,7 +199,7 @@ public class ResourceManagerWrap
 		lua.CheckArgsCount(1);
 		string arg0 = lua.Translator.GetString(1);
 		AssetBudleSceneOperation o = ResourceManager.LoadSceneAssetAsync(arg0);
-		lua.Translator.Push((System.Collections.IEnumerator)o);
+		IEnumeratorWrap.Push(L, o);
 		return 1;
 	}
 

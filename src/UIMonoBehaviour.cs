@@ -47,10 +47,12 @@ public class UIMonoBehaviour : MonoBehaviour
     }
 
     /// <summary>
-    /// Calls the named function as a method with inst as self. Missing functions are skipped.
+    /// Calls the named function as a method with inst as self. Missing functions are skipped, and
+    /// so is every call when Awake failed.
     /// </summary>
     void GetAndCallFunc(string func_name)
     {
+        if (inst == null) return;
         LuaFunction onDestroyFunc = inst[func_name] as LuaFunction;
         if ( onDestroyFunc != null)
         {

@@ -188,16 +188,17 @@ public class Util
     // 添加搜索路径
     public static void AddSearchPath(string path)
     {
+        if (!path.EndsWith("/")) path += "/";
         if (!_assetsPaths.Contains(path))
         {
-            if (!path.EndsWith("/")) path += "/";
             _assetsPaths.Add(path);
         }
     }
     // 移除搜索路径
     public static void RemoveSearchPath(string path)
     {
-        // Needs the path exactly as stored, including the trailing slash.
+        // The path is taken as AddSearchPath stores it, with a trailing slash.
+        if (!path.EndsWith("/")) path += "/";
         _assetsPaths.Remove(path);
     }
 

@@ -124,7 +124,7 @@ public class stringWrap
     static int get_Length(LuaState L)
     {
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
-        string o = (string)luaState.Translator.ToObject<string>(1);
+        string o = luaState.Translator.ToAny(1) as string;
         if (o == null)
         {
             NLua.LuaLib.LuaLError(L, "attempt to index Length on a nil(c#) value");
@@ -164,12 +164,13 @@ public class stringWrap
     {
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         luaState.CheckArgsCount(1);
-        // ToObject can yield null for a nil receiver, and the instance call that follows would
-        // then throw a managed exception instead of raising a script error; the same applies to
-        // every wrapper that calls a method on some.
-        System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+        // The receiver is read with ToAny, so a Lua string and a string userdata both serve. A nil
+        // receiver gives null, and the instance call that follows would then throw a managed
+        // exception instead of raising a script error; the same applies to every wrapper that
+        // calls a method on some.
+        System.String some = luaState.Translator.ToAny(1) as string;
         object o = some.Clone();
-        luaState.Translator.PushObject(o);
+        luaState.Translator.PushVarObject(o);
         return 1;
 
     }
@@ -179,7 +180,7 @@ public class stringWrap
     {
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         luaState.CheckArgsCount(1);
-        System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+        System.String some = luaState.Translator.ToAny(1) as string;
         TypeCode o = some.GetTypeCode();
         luaState.Translator.Push(o);
         return 1;
@@ -195,7 +196,7 @@ public class stringWrap
     {
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         luaState.CheckArgsCount(5);
-        string some = (string)luaState.Translator.ToObject<string>(1);
+        string some = luaState.Translator.ToAny(1) as string;
         // Lua numbers are doubles; casting to Int32 truncates toward zero, so 2.9 becomes 2. Range
         // errors are left to the string method to throw.
         Int32 arg0 = (Int32)luaState.Translator.ToNumber(2);
@@ -219,14 +220,14 @@ public class stringWrap
 
         if (count == 1)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] o = some.ToCharArray();
             luaState.Translator.Push(o);
             return 1;
         }
         else if (count == 3)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             Int32 arg0 = (Int32)luaState.Translator.ToNumber(2);
             Int32 arg1 = (Int32)luaState.Translator.ToNumber(3);
             char[] o = some.ToCharArray(arg0, arg1);
@@ -248,7 +249,7 @@ public class stringWrap
 
         if (count == 3 && luaState.Translator.CheckTypes(1, typeof(string), typeof(char[]), typeof(System.StringSplitOptions)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] arg0 = luaState.Translator.ToArray<char>(2);
             // Enum arguments arrive from script as numbers and are cast through int, so any
             // integer is accepted here and an out-of-range value reaches String.Split unchecked.
@@ -259,7 +260,7 @@ public class stringWrap
         }
         else if (count == 3 && luaState.Translator.CheckTypes(1, typeof(string), typeof(char[]), typeof(Int32)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] arg0 = luaState.Translator.ToArray<char>(2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             string[] o = some.Split(arg0, arg1);
@@ -268,7 +269,7 @@ public class stringWrap
         }
         else if (count == 3 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string[]), typeof(System.StringSplitOptions)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string[] arg0 = luaState.Translator.ToArray<System.String>(2);
             StringSplitOptions arg1 = (StringSplitOptions)(int)luaState.Translator.ToNumber(3);
             string[] o = some.Split(arg0, arg1);
@@ -277,7 +278,7 @@ public class stringWrap
         }
         else if (count == 4 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string[]), typeof(Int32), typeof(System.StringSplitOptions)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string[] arg0 = luaState.Translator.ToArray<System.String>(2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             StringSplitOptions arg2 = (StringSplitOptions)(int)luaState.Translator.ToNumber(4);
@@ -287,7 +288,7 @@ public class stringWrap
         }
         else if (count == 4 && luaState.Translator.CheckTypes(1, typeof(string), typeof(char[]), typeof(Int32), typeof(System.StringSplitOptions)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] arg0 = luaState.Translator.ToArray<char>(2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             StringSplitOptions arg2 = (StringSplitOptions)(int)luaState.Translator.ToNumber(4);
@@ -297,7 +298,7 @@ public class stringWrap
         }
         else if (luaState.Translator.CheckParamsType(typeof(char), 2, count - 1))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] arg0 = luaState.Translator.ToArray<char>(2);
             string[] o = some.Split(arg0);
             luaState.Translator.Push(o);
@@ -322,7 +323,7 @@ public class stringWrap
 
         if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             Int32 arg0 = (Int32)luaState.Translator.ToNumber(2);
             string o = some.Substring(arg0);
             luaState.Translator.Push(o);
@@ -330,7 +331,7 @@ public class stringWrap
         }
         else if (count == 3)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             Int32 arg0 = (Int32)luaState.Translator.ToNumber(2);
             Int32 arg1 = (Int32)luaState.Translator.ToNumber(3);
             string o = some.Substring(arg0, arg1);
@@ -358,14 +359,14 @@ public class stringWrap
 
         if (count == 1)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string o = some.Trim();
             luaState.Translator.Push(o);
             return 1;
         }
         else if (luaState.Translator.CheckParamsType(typeof(char), 2, count - 1))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] arg0 = luaState.Translator.ToArray<char>(2);
             string o = some.Trim(arg0);
             luaState.Translator.Push(o);
@@ -387,7 +388,7 @@ public class stringWrap
     {
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         int count = NLua.LuaLib.LuaGetTop(L);
-        System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+        System.String some = luaState.Translator.ToAny(1) as string;
         char[] arg0 = luaState.Translator.ToArray<char>(2);
         string o = some.TrimStart(arg0);
         luaState.Translator.Push(o);
@@ -404,7 +405,7 @@ public class stringWrap
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         int count = NLua.LuaLib.LuaGetTop(L);
 
-        System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+        System.String some = luaState.Translator.ToAny(1) as string;
         char[] arg0 = luaState.Translator.ToArray<char>(2);
         string o = some.TrimEnd(arg0);
         luaState.Translator.Push(o);
@@ -553,7 +554,7 @@ public class stringWrap
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         if (count == 2 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Int32 o = some.CompareTo(arg0);
             luaState.Translator.Push(o);
@@ -561,7 +562,7 @@ public class stringWrap
         }
         else if (count == 2 && luaState.Translator.CheckTypes(1, typeof(string), typeof(object)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             object arg0 = (object)luaState.Translator.ToAny(2);
             Int32 o = some.CompareTo(arg0);
             luaState.Translator.Push(o);
@@ -622,7 +623,7 @@ public class stringWrap
 
         if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             bool o = some.EndsWith(arg0);
             luaState.Translator.Push(o);
@@ -630,7 +631,7 @@ public class stringWrap
         }
         else if (count == 3)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             StringComparison arg1 = (StringComparison)(int)luaState.Translator.ToNumber(3);
             bool o = some.EndsWith(arg0, arg1);
@@ -639,7 +640,7 @@ public class stringWrap
         }
         else if (count == 4)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Boolean arg1 = luaState.Translator.ToBoolean(3);
             object arg2 = (object)luaState.Translator.ToAny(4);
@@ -670,7 +671,7 @@ public class stringWrap
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] arg0 = luaState.Translator.ToArray<char>(2);
             Int32 o = some.IndexOfAny(arg0);
             luaState.Translator.Push(o);
@@ -678,7 +679,7 @@ public class stringWrap
         }
         else if (count == 3)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] arg0 = luaState.Translator.ToArray<char>(2);
             Int32 arg1 = (Int32)luaState.Translator.ToNumber(3);
             Int32 o = some.IndexOfAny(arg0, arg1);
@@ -687,7 +688,7 @@ public class stringWrap
         }
         else if (count == 4)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] arg0 = luaState.Translator.ToArray<char>(2);
             Int32 arg1 = (Int32)luaState.Translator.ToNumber(3);
             Int32 arg2 = (Int32)luaState.Translator.ToNumber(4);
@@ -713,7 +714,7 @@ public class stringWrap
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         if (count == 2 && luaState.Translator.CheckTypes(1, typeof(string), typeof(char)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             // A char is passed from script as its numeric code; (char) truncates the double and
             // wraps it into the 16-bit range.
             char arg0 = (char)NLua.LuaLib.LuaToNumber(L, 2);
@@ -723,7 +724,7 @@ public class stringWrap
         }
         else if (count == 2 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Int32 o = some.IndexOf(arg0);
             luaState.Translator.Push(o);
@@ -731,7 +732,7 @@ public class stringWrap
         }
         else if (count == 3 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string), typeof(Int32)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             Int32 o = some.IndexOf(arg0, arg1);
@@ -740,7 +741,7 @@ public class stringWrap
         }
         else if (count == 3 && luaState.Translator.CheckTypes(1, typeof(string), typeof(char), typeof(Int32)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char arg0 = (char)NLua.LuaLib.LuaToNumber(L, 2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             Int32 o = some.IndexOf(arg0, arg1);
@@ -749,7 +750,7 @@ public class stringWrap
         }
         else if (count == 3 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string), typeof(System.StringComparison)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             StringComparison arg1 = (StringComparison)(int)luaState.Translator.ToNumber(3);
             Int32 o = some.IndexOf(arg0, arg1);
@@ -758,7 +759,7 @@ public class stringWrap
         }
         else if (count == 4 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string), typeof(Int32), typeof(Int32)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             Int32 arg2 = (Int32)NLua.LuaLib.LuaToNumber(L, 4);
@@ -768,7 +769,7 @@ public class stringWrap
         }
         else if (count == 4 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string), typeof(Int32), typeof(System.StringComparison)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             StringComparison arg2 = (StringComparison)(int)luaState.Translator.ToNumber(4);
@@ -778,7 +779,7 @@ public class stringWrap
         }
         else if (count == 4 && luaState.Translator.CheckTypes(1, typeof(string), typeof(char), typeof(Int32), typeof(Int32)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char arg0 = (char)NLua.LuaLib.LuaToNumber(L, 2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             Int32 arg2 = (Int32)NLua.LuaLib.LuaToNumber(L, 4);
@@ -788,7 +789,7 @@ public class stringWrap
         }
         else if (count == 5)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Int32 arg1 = (Int32)luaState.Translator.ToNumber(3);
             Int32 arg2 = (Int32)luaState.Translator.ToNumber(4);
@@ -815,7 +816,7 @@ public class stringWrap
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         if (count == 2 && luaState.Translator.CheckTypes(1, typeof(string), typeof(char)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char arg0 = (char)NLua.LuaLib.LuaToNumber(L, 2);
             Int32 o = some.LastIndexOf(arg0);
             luaState.Translator.Push(o);
@@ -823,7 +824,7 @@ public class stringWrap
         }
         else if (count == 2 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Int32 o = some.LastIndexOf(arg0);
             luaState.Translator.Push(o);
@@ -831,7 +832,7 @@ public class stringWrap
         }
         else if (count == 3 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string), typeof(Int32)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             Int32 o = some.LastIndexOf(arg0, arg1);
@@ -840,7 +841,7 @@ public class stringWrap
         }
         else if (count == 3 && luaState.Translator.CheckTypes(1, typeof(string), typeof(char), typeof(Int32)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char arg0 = (char)NLua.LuaLib.LuaToNumber(L, 2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             Int32 o = some.LastIndexOf(arg0, arg1);
@@ -849,7 +850,7 @@ public class stringWrap
         }
         else if (count == 3 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string), typeof(System.StringComparison)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             StringComparison arg1 = (StringComparison)(int)luaState.Translator.ToNumber(3);
             Int32 o = some.LastIndexOf(arg0, arg1);
@@ -858,7 +859,7 @@ public class stringWrap
         }
         else if (count == 4 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string), typeof(Int32), typeof(Int32)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             Int32 arg2 = (Int32)NLua.LuaLib.LuaToNumber(L, 4);
@@ -868,7 +869,7 @@ public class stringWrap
         }
         else if (count == 4 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string), typeof(Int32), typeof(System.StringComparison)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             StringComparison arg2 = (StringComparison)(int)luaState.Translator.ToNumber(4);
@@ -878,7 +879,7 @@ public class stringWrap
         }
         else if (count == 4 && luaState.Translator.CheckTypes(1, typeof(string), typeof(char), typeof(Int32), typeof(Int32)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char arg0 = (char)NLua.LuaLib.LuaToNumber(L, 2);
             Int32 arg1 = (Int32)NLua.LuaLib.LuaToNumber(L, 3);
             Int32 arg2 = (Int32)NLua.LuaLib.LuaToNumber(L, 4);
@@ -888,7 +889,7 @@ public class stringWrap
         }
         else if (count == 5)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Int32 arg1 = (Int32)luaState.Translator.ToNumber(3);
             Int32 arg2 = (Int32)luaState.Translator.ToNumber(4);
@@ -912,7 +913,7 @@ public class stringWrap
 
         if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] arg0 = luaState.Translator.ToArray<char>(2);
             Int32 o = some.LastIndexOfAny(arg0);
             luaState.Translator.Push(o);
@@ -920,7 +921,7 @@ public class stringWrap
         }
         else if (count == 3)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] arg0 = luaState.Translator.ToArray<char>(2);
             Int32 arg1 = (Int32)luaState.Translator.ToNumber(3);
             Int32 o = some.LastIndexOfAny(arg0, arg1);
@@ -929,7 +930,7 @@ public class stringWrap
         }
         else if (count == 4)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char[] arg0 = luaState.Translator.ToArray<char>(2);
             Int32 arg1 = (Int32)luaState.Translator.ToNumber(3);
             Int32 arg2 = (Int32)luaState.Translator.ToNumber(4);
@@ -952,7 +953,7 @@ public class stringWrap
     {
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         luaState.CheckArgsCount(2);
-        System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+        System.String some = luaState.Translator.ToAny(1) as string;
         string arg0 = (string)luaState.Translator.GetString(2);
         bool o = some.Contains(arg0);
         luaState.Translator.Push(o);
@@ -988,14 +989,14 @@ public class stringWrap
 
         if (count == 1)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string o = some.Normalize();
             luaState.Translator.Push(o);
             return 1;
         }
         else if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             System.Text.NormalizationForm arg0 = (System.Text.NormalizationForm)(int)luaState.Translator.ToNumber(2);
             string o = some.Normalize(arg0);
             luaState.Translator.Push(o);
@@ -1017,14 +1018,14 @@ public class stringWrap
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         if (count == 1)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             bool o = some.IsNormalized();
             luaState.Translator.Push(o);
             return 1;
         }
         else if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             System.Text.NormalizationForm arg0 = (System.Text.NormalizationForm)(int)luaState.Translator.ToNumber(2);
             bool o = some.IsNormalized(arg0);
             luaState.Translator.Push(o);
@@ -1050,7 +1051,7 @@ public class stringWrap
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             Int32 arg0 = (Int32)luaState.Translator.ToNumber(2);
             string o = some.Remove(arg0);
             luaState.Translator.Push(o);
@@ -1058,7 +1059,7 @@ public class stringWrap
         }
         else if (count == 3)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             Int32 arg0 = (Int32)luaState.Translator.ToNumber(2);
             Int32 arg1 = (Int32)luaState.Translator.ToNumber(3);
             string o = some.Remove(arg0, arg1);
@@ -1084,7 +1085,7 @@ public class stringWrap
 
         if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             Int32 arg0 = (Int32)luaState.Translator.ToNumber(2);
             string o = some.PadLeft(arg0);
             luaState.Translator.Push(o);
@@ -1092,7 +1093,7 @@ public class stringWrap
         }
         else if (count == 3)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             Int32 arg0 = (Int32)luaState.Translator.ToNumber(2);
             char arg1 = (char)luaState.Translator.ToNumber(3);
             string o = some.PadLeft(arg0, arg1);
@@ -1114,7 +1115,7 @@ public class stringWrap
 
         if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             Int32 arg0 = (Int32)luaState.Translator.ToNumber(2);
             string o = some.PadRight(arg0);
             luaState.Translator.Push(o);
@@ -1122,7 +1123,7 @@ public class stringWrap
         }
         else if (count == 3)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             Int32 arg0 = (Int32)luaState.Translator.ToNumber(2);
             char arg1 = (char)luaState.Translator.ToNumber(3);
             string o = some.PadRight(arg0, arg1);
@@ -1149,7 +1150,7 @@ public class stringWrap
 
         if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             bool o = some.StartsWith(arg0);
             luaState.Translator.Push(o);
@@ -1157,7 +1158,7 @@ public class stringWrap
         }
         else if (count == 3)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             StringComparison arg1 = (StringComparison)(int)luaState.Translator.ToNumber(3);
             bool o = some.StartsWith(arg0, arg1);
@@ -1166,7 +1167,7 @@ public class stringWrap
         }
         else if (count == 4)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             Boolean arg1 = luaState.Translator.ToBoolean(3);
             object arg2 = (object)luaState.Translator.ToAny(4);
@@ -1191,7 +1192,7 @@ public class stringWrap
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         if (count == 3 && luaState.Translator.CheckTypes(1, typeof(string), typeof(string), typeof(string)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string arg0 = (string)luaState.Translator.GetString(2);
             string arg1 = (string)luaState.Translator.GetString(3);
             string o = some.Replace(arg0, arg1);
@@ -1200,7 +1201,7 @@ public class stringWrap
         }
         else if (count == 3 && luaState.Translator.CheckTypes(1, typeof(string), typeof(char), typeof(char)))
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             char arg0 = (char)NLua.LuaLib.LuaToNumber(L, 2);
             char arg1 = (char)NLua.LuaLib.LuaToNumber(L, 3);
             string o = some.Replace(arg0, arg1);
@@ -1226,14 +1227,14 @@ public class stringWrap
 
         if (count == 1)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string o = some.ToLower();
             luaState.Translator.Push(o);
             return 1;
         }
         else if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             object arg0 = (object)luaState.Translator.ToAny(2);
             string o = some.ToLower((System.Globalization.CultureInfo)arg0);
             luaState.Translator.Push(o);
@@ -1251,7 +1252,7 @@ public class stringWrap
     {
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         luaState.CheckArgsCount(1);
-        System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+        System.String some = luaState.Translator.ToAny(1) as string;
         string o = some.ToLowerInvariant();
         luaState.Translator.Push(o);
         return 1;
@@ -1266,14 +1267,14 @@ public class stringWrap
 
         if (count == 1)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string o = some.ToUpper();
             luaState.Translator.Push(o);
             return 1;
         }
         else if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             object arg0 = (object)luaState.Translator.ToAny(2);
             string o = some.ToUpper((System.Globalization.CultureInfo)arg0);
             luaState.Translator.Push(o);
@@ -1291,7 +1292,7 @@ public class stringWrap
     {
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         luaState.CheckArgsCount(1);
-        System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+        System.String some = luaState.Translator.ToAny(1) as string;
         string o = some.ToUpperInvariant();
         luaState.Translator.Push(o);
         return 1;
@@ -1312,14 +1313,14 @@ public class stringWrap
 
         if (count == 1)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             string o = some.ToString();
             luaState.Translator.Push(o);
             return 1;
         }
         else if (count == 2)
         {
-            System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+            System.String some = luaState.Translator.ToAny(1) as string;
             System.IFormatProvider arg0 = (System.IFormatProvider)luaState.Translator.ToAny(2);
             string o = some.ToString(arg0);
             luaState.Translator.Push(o);
@@ -1515,7 +1516,7 @@ public class stringWrap
     {
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         luaState.CheckArgsCount(3);
-        System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+        System.String some = luaState.Translator.ToAny(1) as string;
         Int32 arg0 = (Int32)luaState.Translator.ToNumber(2);
         string arg1 = (string)luaState.Translator.GetString(3);
         string o = some.Insert(arg0, arg1);
@@ -1588,17 +1589,17 @@ public class stringWrap
     }
 
     /// <summary>
-    /// The CharEnumerator is pushed as a userdata object; script has to drive MoveNext and Current
-    /// itself.
+    /// The CharEnumerator is pushed as a userdata object with the IEnumerator metatable; script has
+    /// to drive MoveNext and Current itself.
     /// </summary>
     [AOT.MonoPInvokeCallback(typeof(LuaNativeFunction))]
     static int GetEnumerator(LuaState L)
     {
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         luaState.CheckArgsCount(1);
-        System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+        System.String some = luaState.Translator.ToAny(1) as string;
         System.CharEnumerator o = some.GetEnumerator();
-        luaState.Translator.Push(o);
+        IEnumeratorWrap.Push(L, o);
         return 1;
 
     }
@@ -1612,7 +1613,7 @@ public class stringWrap
     {
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
         luaState.CheckArgsCount(1);
-        System.String some = (System.String)luaState.Translator.ToObject<System.String>(1);
+        System.String some = luaState.Translator.ToAny(1) as string;
         int o = some.GetHashCode();
         luaState.Translator.Push(o);
         return 1;

@@ -34,8 +34,9 @@ public class BootTests
 			end
 			return table.concat(out, '\n')")[0];
 		string[] entries = list.Split('\n');
-		// Exporter calls 258 Regist methods; UnityEditor.Animations.AnimatorController's is empty.
-		Assert.Equal(257, entries.Length);
+		// Exporter calls 258 Regist methods: UnityEditor.Animations.AnimatorController's is empty and
+		// KList's registers its items' class too.
+		Assert.Equal(258, entries.Length);
 		int typed = 0;
 		foreach (string entry in entries)
 		{

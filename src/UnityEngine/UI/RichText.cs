@@ -589,10 +589,11 @@ namespace UnityEngine.UI
                             emoStrList.Add(temp);
                             substrings.Add(input.Substring(startIndex, indexOfEmo - startIndex));
                             index.Add(indexOfEmo);
-                            // Skips the start char and the code, so the next search and the next
-                            // plain segment begin right after the emoticon.
+                            // Skips the start char, the code and a closing ']' ("[xy]"), so the next
+                            // search and the next plain segment begin right after the emoticon.
                             currentIndex = indexOfEmo + m_EmoStrLength + 1;
-                            startIndex = indexOfEmo + m_EmoStrLength + 1;
+                            if (currentIndex < input.Length && input[currentIndex] == ']') currentIndex++;
+                            startIndex = currentIndex;
                                   
                             continue;
                         }
@@ -748,8 +749,8 @@ namespace UnityEngine.UI
                     foreach (Rect rect in hashSet)
                     {
                         // Each rect's y is the bottom of its first glyph quad, and the hit test
-                        // spans downwards one line height from there.
-                        if (delta.x >= rect.x && delta.x <= rect.x + rect.width && delta.y <= rect.y && delta.y >= rect.y - highLightHeight)
+                        // spans upwards one line height from there, over the glyphs.
+                        if (delta.x >= rect.x && delta.x <= rect.x + rect.width && delta.y >= rect.y && delta.y <= rect.y + highLightHeight)
                         {
                             if (OnClick != null)
                             {

@@ -26,6 +26,13 @@ namespace UnityEngine
 	}
 
 	// Yielded, it keeps the coroutine waiting while keepWaiting is true (checked once a frame).
+	sealed class WaitForWWW : CustomYieldInstruction
+	{
+		readonly WWW m_WWW;
+		public WaitForWWW(WWW www) { m_WWW = www; }
+		public override bool keepWaiting { get { return m_WWW.keepWaiting; } }
+	}
+
 	public abstract class CustomYieldInstruction : IEnumerator
 	{
 		public abstract bool keepWaiting { get; }
@@ -146,6 +153,8 @@ namespace UnityEngine
 						continue;
 					}
 					object y = top.Current;
+					// As in Unity 5, a WWW is no enumerator: the routine waits until it is done.
+					if (y is WWW) y = new WaitForWWW((WWW)y);
 					if (y is IEnumerator)
 					{
 						// A nested routine (or a custom yield instruction) runs in place.

@@ -46,7 +46,7 @@ namespace UnityEngine
 		}
 	}
 
-	public sealed class WWW : CustomYieldInstruction, IDisposable
+	public sealed class WWW : IDisposable
 	{
 		static HttpClient s_Http;
 
@@ -165,7 +165,7 @@ namespace UnityEngine
 			m_IsDone = true;
 		}
 
-		public override bool keepWaiting { get { return !m_IsDone; } }
+		internal bool keepWaiting { get { return !m_IsDone; } }
 
 		public string url { get { return m_Url; } }
 

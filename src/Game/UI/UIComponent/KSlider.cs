@@ -45,10 +45,10 @@ namespace Game.UI.UIComponent
 			if (fillGo != null)
 			{
 				fillRect = fillGo.GetComponent<RectTransform>();
-				fillImage = gameObject.GetComponent<StateImage>();
+				fillImage = fillGo.GetComponent<StateImage>();
 				if (fillImage == null)
 				{
-					fillImage = gameObject.AddComponent<StateImage>();
+					fillImage = fillGo.AddComponent<StateImage>();
 				}
 
 				value = 0;
