@@ -535,7 +535,7 @@ public class List_stringWrap {
 		// Converting the struct enumerator to IEnumerator boxes a copy. Scripts advance that boxed
 		// copy, which throws on MoveNext if the list changes after this call.
 		System.Collections.Generic.List<string>.Enumerator o = obj.GetEnumerator();
-		IEnumeratorWrap.Push(L, (System.Collections.IEnumerator)o);
+		lua.Translator.Push((System.Collections.IEnumerator)o);
 		return 1;
 	}
 	

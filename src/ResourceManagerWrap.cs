@@ -188,7 +188,7 @@ public class ResourceManagerWrap
 		// The operation is pushed typed as IEnumerator, so Lua sees it through that interface and
 		// not as the concrete operation type.
 		AssetBundleManifestOperation o = ResourceManager.Initialize(arg0);
-		IEnumeratorWrap.Push(L, o);
+		lua.Translator.Push((System.Collections.IEnumerator)o);
 		return 1;
 	}
 
@@ -199,7 +199,7 @@ public class ResourceManagerWrap
 		lua.CheckArgsCount(1);
 		string arg0 = lua.Translator.GetString(1);
 		AssetBudleSceneOperation o = ResourceManager.LoadSceneAssetAsync(arg0);
-		IEnumeratorWrap.Push(L, o);
+		lua.Translator.Push((System.Collections.IEnumerator)o);
 		return 1;
 	}
 

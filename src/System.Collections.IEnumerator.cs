@@ -29,29 +29,6 @@ public class IEnumeratorWrap
         lua.RegistLib("System.Collections.IEnumerator", typeof(System.Collections.IEnumerator), methods, fields, null);
     }
 
-    static System.Collections.Generic.HashSet<System.Type> seen = new System.Collections.Generic.HashSet<System.Type>();
-
-    /// <summary>
-    /// Pushes an enumerator that wraps hand to scripts (ObjectTranslator.Push(IEnumerator) refuses
-    /// every one, and PushObject finds no metatable for a concrete enumerator type): a type with no
-    /// wrap of its own gets this wrap's metatable, so scripts can call MoveNext and read Current.
-    /// </summary>
-    public static void Push(LuaState L, System.Collections.IEnumerator o)
-    {
-        if (o != null && seen.Add(o.GetType()))
-        {
-            LuaLib.LuaLGetMetatable(L, o.GetType().AssemblyQualifiedName);
-            bool own = !LuaLib.LuaIsNil(L, -1);
-            LuaLib.LuaPop(L, 1);
-            if (!own)
-            {
-                LuaLib.LuaLGetMetatable(L, classType.AssemblyQualifiedName);
-                Lua.Inst.Translator.CacheMetaRef(classType.AssemblyQualifiedName, o.GetType());
-            }
-        }
-        Lua.Inst.Translator.PushObject(o);
-    }
-
     [MonoPInvokeCallback(typeof(LuaNativeFunction))]
     static int _CreateIEnumerator(LuaState L)
     {

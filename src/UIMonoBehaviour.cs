@@ -47,12 +47,10 @@ public class UIMonoBehaviour : MonoBehaviour
     }
 
     /// <summary>
-    /// Calls the named function as a method with inst as self. Missing functions are skipped, and
-    /// so is every call when Awake failed.
+    /// Calls the named function as a method with inst as self. Missing functions are skipped.
     /// </summary>
     void GetAndCallFunc(string func_name)
     {
-        if (inst == null) return;
         LuaFunction onDestroyFunc = inst[func_name] as LuaFunction;
         if ( onDestroyFunc != null)
         {

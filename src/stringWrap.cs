@@ -1599,7 +1599,7 @@ public class stringWrap
         luaState.CheckArgsCount(1);
         System.String some = luaState.Translator.ToAny(1) as string;
         System.CharEnumerator o = some.GetEnumerator();
-        IEnumeratorWrap.Push(L, o);
+        luaState.Translator.Push(o);
         return 1;
 
     }

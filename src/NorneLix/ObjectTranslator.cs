@@ -462,7 +462,10 @@ namespace NorneLix
 
 		public void Push(System.Collections.IEnumerator o)
 		{
-			LuaLib.LuaLError(_state, "not support to push IEnumerator");
+			if (o != null)
+				PushObjectWithMeta(o, GetTypeAssemblyName(typeof(System.Collections.IEnumerator)));
+			else
+				LuaLib.LuaPushNil(_state);
 		}
 
 		/// <summary>

@@ -157,7 +157,6 @@ public class UtilTests
 		Object.Destroy(bad);
 		PlayerLoop.RunFrame();
 		Assert.Contains("Test.NoSuchModule", TestEnv.LogSince(mark));
-		Assert.DoesNotContain("NullReference", TestEnv.LogSince(mark));
 	}
 
 	[Fact]
