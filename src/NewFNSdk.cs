@@ -327,6 +327,7 @@ public class NewFNSdk
 
     public static void LogOnline(string playerState)
     {
+        AndroidProxy.CallAndroidFunction("logOnline", playerState);
     }
     
     /// <summary>

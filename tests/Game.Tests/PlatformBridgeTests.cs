@@ -69,9 +69,10 @@ public class PlatformBridgeTests
 		mark = AndroidJNIStandIn.Calls.Count;
 		lua.DoString(@"NewFNSdk.Login() NewFNSdk.SetOauthData('{""t"":1}') NewFNSdk.Logout() NewFNSdk.JmOpenGM()
 			NewFNSdk.ShowUserCenter() NewFNSdk.QihooRegRealName() NewFNSdk.MomoGetOtherUserInfo('u9')
-			NewFNSdk.LogSelectServer('12', 'Ann', 's3') NewFNSdk.LogEnterGame('r1', 'Ann', '12', 's3', 'S3')");
+			NewFNSdk.LogSelectServer('12', 'Ann', 's3') NewFNSdk.LogEnterGame('r1', 'Ann', '12', 's3', 'S3')
+			NewFNSdk.LogOnline('idle')");
 		Assert.Equal(new[] { "login()", "SetOauthData({\"t\":1})", "logout()", "JmOpenGM()", "showUserCenter()", "qihooRegRealName()",
-			"momoGetUserInfo(u9)", "logSelectServer(12,Ann,s3)", "logEnterGame(r1,Ann,12,s3,S3)" }, CallsSince(mark));
+			"momoGetUserInfo(u9)", "logSelectServer(12,Ann,s3)", "logEnterGame(r1,Ann,12,s3,S3)", "logOnline(idle)" }, CallsSince(mark));
 
 		string login = "{\"Action\":\"ACT_LOGIN_SUCC\",\"msg\":\"{\\\"uid\\\":\\\"7\\\"}\"}";
 		DeviceSays(login);
