@@ -7,11 +7,6 @@ public static class BuglyAgent
 	/// <summary>The app id given to InitWithAppId (null until then).</summary>
 	public static string InitializedAppId { get; private set; }
 
-	public static bool IsInitialized
-	{
-		get { return InitializedAppId != null; }
-	}
-
 	public static bool ExceptionHandlerEnabled { get; private set; }
 
 	public static bool DebugMode { get; private set; }

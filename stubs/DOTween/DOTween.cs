@@ -10,11 +10,6 @@ using UnityEngine;
 
 namespace DG.Tweening
 {
-	public interface IDOTweenInit
-	{
-		IDOTweenInit SetCapacity(int tweenersCapacity, int sequencesCapacity);
-	}
-
 	public class DOTween
 	{
 		public static Ease defaultEaseType = Ease.OutQuad;
@@ -22,25 +17,8 @@ namespace DG.Tweening
 		public static float defaultEasePeriod = 0f;
 		public static bool defaultAutoKill = true;
 		public static LoopType defaultLoopType = LoopType.Restart;
-		public static float timeScale = 1f;
-		public static bool useSafeMode = true;
 
 		static readonly List<Tween> tweens = new List<Tween>();
-
-		sealed class InitSettings : IDOTweenInit
-		{
-			public IDOTweenInit SetCapacity(int tweenersCapacity, int sequencesCapacity)
-			{
-				return this;
-			}
-		}
-
-		public static IDOTweenInit Init(bool? recycleAllByDefault = null, bool? useSafeMode = null)
-		{
-			if (useSafeMode.HasValue) DOTween.useSafeMode = useSafeMode.Value;
-			Hook();
-			return new InitSettings();
-		}
 
 		/// <summary>Subscribes the manager to the player loop exactly once (safe to call again after a host reset).</summary>
 		static void Hook()
@@ -80,7 +58,6 @@ namespace DG.Tweening
 				}
 				catch (Exception e)
 				{
-					if (!useSafeMode) throw;
 					Debug.LogWarning("DOTween: a tween was killed after an error in its update: " + e.Message);
 					t.Despawn();
 				}
@@ -98,7 +75,7 @@ namespace DG.Tweening
 		{
 			if (!t.active || t.sequenceParent != null) return false;
 			if (targetOrId == null) return false;
-			return ReferenceEquals(t.target, targetOrId) || Equals(t.id, targetOrId);
+			return ReferenceEquals(t.target, targetOrId);
 		}
 
 		internal static List<Tween> Filter(object targetOrId)
@@ -162,80 +139,12 @@ namespace DG.Tweening
 			return s;
 		}
 
-		/// <summary>Kills the tweens whose target or id is targetOrId; returns how many.</summary>
+		/// <summary>Kills the tweens whose target is targetOrId; returns how many.</summary>
 		public static int Kill(object targetOrId, bool complete = false)
 		{
 			List<Tween> list = Filter(targetOrId);
 			foreach (Tween t in list) t.Kill(complete);
 			return list.Count;
-		}
-
-		public static int KillAll(bool complete = false)
-		{
-			int n = 0;
-			foreach (Tween t in tweens.ToArray())
-			{
-				if (!t.active || t.sequenceParent != null) continue;
-				t.Kill(complete);
-				n++;
-			}
-			tweens.RemoveAll(x => !x.active);
-			return n;
-		}
-
-		public static int Complete(object targetOrId)
-		{
-			List<Tween> list = Filter(targetOrId);
-			foreach (Tween t in list) t.Complete();
-			return list.Count;
-		}
-
-		public static int Pause(object targetOrId)
-		{
-			List<Tween> list = Filter(targetOrId);
-			foreach (Tween t in list) t.Pause();
-			return list.Count;
-		}
-
-		public static int Play(object targetOrId)
-		{
-			List<Tween> list = Filter(targetOrId);
-			foreach (Tween t in list) t.Play();
-			return list.Count;
-		}
-
-		public static bool IsTweening(object targetOrId)
-		{
-			foreach (Tween t in Filter(targetOrId))
-			{
-				if (t.isPlaying) return true;
-			}
-			return false;
-		}
-
-		public static int TotalPlayingTweens()
-		{
-			int n = 0;
-			foreach (Tween t in tweens)
-			{
-				if (t.active && t.isPlaying && t.sequenceParent == null) n++;
-			}
-			return n;
-		}
-
-		/// <summary>Drops every tween without callbacks (the host calls it between runs).</summary>
-		public static void Clear(bool destroy = false)
-		{
-			foreach (Tween t in tweens)
-			{
-				t.active = false;
-				t.isPlaying = false;
-			}
-			tweens.Clear();
-			if (destroy)
-			{
-				PlayerLoop.onAfterUpdate -= Update;
-			}
 		}
 	}
 }

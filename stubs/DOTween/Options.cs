@@ -3,7 +3,6 @@ namespace DG.Tweening.Plugins.Options
 {
 	public struct FloatOptions
 	{
-		public bool snapping;
 	}
 
 	public struct VectorOptions
@@ -20,8 +19,6 @@ namespace DG.Tweening.Plugins.Options
 	public struct QuaternionOptions
 	{
 		public RotateMode rotateMode;
-		public AxisConstraint axisConstraint;
-		public UnityEngine.Vector3 up;
 	}
 
 	public struct NoOptions

@@ -48,7 +48,6 @@ namespace DG.Tweening.Plugins
 		public override void EvaluateAndApply(TweenerCore<float, float, FloatOptions> t, float eased)
 		{
 			float v = t.startValue + t.changeValue * eased;
-			if (t.plugOptions.snapping) v = (float)Math.Round(v);
 			t.setter(v);
 		}
 

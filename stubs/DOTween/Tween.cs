@@ -13,7 +13,6 @@ namespace DG.Tweening.Core
 	{
 		/// <summary>Position (seconds) at which this was inserted in its parent Sequence.</summary>
 		internal float sequencedPosition;
-		internal TweenCallback onStart;
 	}
 }
 
@@ -21,16 +20,8 @@ namespace DG.Tweening
 {
 	public abstract class Tween : ABSSequentiable
 	{
-		public float timeScale = 1f;
-		public object id;
 		public object target;
-		public TweenCallback onPlay;
-		public TweenCallback onPause;
-		public TweenCallback onRewind;
-		public TweenCallback onUpdate;
-		public TweenCallback onStepComplete;
 		public TweenCallback onComplete;
-		public TweenCallback onKill;
 
 		internal float duration;
 		internal float delay;
@@ -47,11 +38,9 @@ namespace DG.Tweening
 		internal bool isPlaying = true;
 		internal bool isComplete;
 		internal bool startupDone;
-		internal bool playedOnce;
 		internal float elapsedDelay;
 		/// <summary>Time spent playing after the delay, across loops.</summary>
 		internal float elapsed;
-		internal int completedLoops;
 		internal int incrementsDone;
 		internal Sequence sequenceParent;
 
@@ -98,7 +87,6 @@ namespace DG.Tweening
 		internal void Advance(float dt)
 		{
 			if (!active || !isPlaying || sequenceParent != null) return;
-			dt *= timeScale * DOTween.timeScale;
 			if (elapsedDelay < delay)
 			{
 				elapsedDelay += dt;
@@ -117,13 +105,6 @@ namespace DG.Tweening
 			{
 				startupDone = true;
 				DoStartup();
-			}
-			if (!playedOnce)
-			{
-				playedOnce = true;
-				Call(onStart);
-				Call(onPlay);
-				if (!active) return;
 			}
 			if (to < 0f) to = 0f;
 
@@ -161,11 +142,6 @@ namespace DG.Tweening
 			}
 			bool backwards = loopType == LoopType.Yoyo && (loopIndex % 2) == 1;
 			ApplyAt(duration <= 0f ? 0f : pos, backwards);
-			Call(onUpdate);
-
-			int newSteps = loopsDone - completedLoops;
-			completedLoops = loopsDone;
-			for (int i = 0; i < newSteps && active; i++) Call(onStepComplete);
 
 			if (reachedEnd)
 			{
@@ -194,10 +170,8 @@ namespace DG.Tweening
 				ApplyAt(0f, false);
 			}
 			elapsed = 0f;
-			completedLoops = 0;
 			isComplete = false;
 			isPlaying = keepPlaying;
-			Call(onRewind);
 		}
 
 		internal void DoComplete()
@@ -207,13 +181,12 @@ namespace DG.Tweening
 			Goto(FullDuration);
 		}
 
-		/// <summary>Kills this tween (and the tweens nested in it): no more updates, onKill fires.</summary>
+		/// <summary>Kills this tween (and the tweens nested in it): no more updates.</summary>
 		internal virtual void Despawn()
 		{
 			if (!active) return;
 			active = false;
 			isPlaying = false;
-			Call(onKill);
 		}
 	}
 
@@ -233,7 +206,6 @@ namespace DG.Tweening
 	public sealed class Sequence : Tween
 	{
 		internal readonly List<Tween> sequencedTweens = new List<Tween>();
-		internal float lastTweenInsertTime;
 
 		internal Sequence()
 		{
@@ -251,7 +223,6 @@ namespace DG.Tweening
 			sequencedTweens.Add(t);
 			float end = t.loops < 0 ? t.sequencedPosition + t.duration : t.sequencedPosition + t.FullDuration;
 			if (end > duration) duration = end;
-			lastTweenInsertTime = atPosition;
 			return this;
 		}
 

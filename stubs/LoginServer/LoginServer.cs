@@ -15,7 +15,6 @@ public sealed class LoginServer : IDisposable
 	{
 		public string Method;
 		public string Path;
-		public string Query;
 		public string Body;
 		// The fields of a form post (application/x-www-form-urlencoded), decoded.
 		public Dictionary<string, string> Form = new Dictionary<string, string>();
@@ -101,7 +100,6 @@ public sealed class LoginServer : IDisposable
 		string target = parts.Length > 1 ? parts[1] : "/";
 		int q = target.IndexOf('?');
 		req.Path = q < 0 ? target : target.Substring(0, q);
-		req.Query = q < 0 ? "" : target.Substring(q + 1);
 		int length = 0;
 		while (!string.IsNullOrEmpty(line = ReadLine(s)))
 		{

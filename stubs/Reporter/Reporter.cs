@@ -9,7 +9,6 @@ public class Reporter : MonoBehaviour
 	public class Log
 	{
 		public string condition;
-		public string stacktrace;
 		public LogType logType;
 	}
 
@@ -35,7 +34,6 @@ public class Reporter : MonoBehaviour
 	{
 		Log log = new Log();
 		log.condition = condition;
-		log.stacktrace = stacktrace;
 		log.logType = type;
 		logs.Add(log);
 	}

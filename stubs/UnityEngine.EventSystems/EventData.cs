@@ -1,5 +1,5 @@
 // Stand-in for Unity's UnityEngine.EventSystems event data (AbstractEventData, BaseEventData,
-// PointerEventData, AxisEventData, MoveDirection, RaycastResult) (engine not available here): plain data
+// PointerEventData, AxisEventData, RaycastResult) (engine not available here): plain data
 // records filled by the host or tests and read by the handlers.
 namespace UnityEngine.EventSystems
 {
@@ -14,40 +14,15 @@ namespace UnityEngine.EventSystems
 
 	public class BaseEventData : AbstractEventData
 	{
-		private readonly EventSystem m_EventSystem;
-
 		public BaseEventData(EventSystem eventSystem)
 		{
-			m_EventSystem = eventSystem;
 		}
-
-		public EventSystem eventSystem { get { return m_EventSystem; } }
-
-		public GameObject selectedObject
-		{
-			get { return m_EventSystem != null ? m_EventSystem.currentSelectedGameObject : null; }
-			set { if (m_EventSystem != null) m_EventSystem.SetSelectedGameObject(value, this); }
-		}
-	}
-
-	public enum MoveDirection
-	{
-		Left,
-		Up,
-		Right,
-		Down,
-		None
 	}
 
 	public class AxisEventData : BaseEventData
 	{
-		public Vector2 moveVector { get; set; }
-		public MoveDirection moveDir { get; set; }
-
 		public AxisEventData(EventSystem eventSystem) : base(eventSystem)
 		{
-			moveVector = Vector2.zero;
-			moveDir = MoveDirection.None;
 		}
 	}
 
@@ -62,14 +37,6 @@ namespace UnityEngine.EventSystems
 		}
 
 		public BaseRaycaster module;
-		public float distance;
-		public float index;
-		public int depth;
-		public int sortingLayer;
-		public int sortingOrder;
-		public Vector3 worldPosition;
-		public Vector3 worldNormal;
-		public Vector2 screenPosition;
 	}
 
 	public class PointerEventData : BaseEventData
@@ -81,49 +48,20 @@ namespace UnityEngine.EventSystems
 			Middle = 2
 		}
 
-		public GameObject pointerEnter { get; set; }
-
 		private GameObject m_PointerPress;
-		public GameObject lastPress { get; private set; }
-		public GameObject rawPointerPress { get; set; }
-		public GameObject pointerDrag { get; set; }
 		public RaycastResult pointerCurrentRaycast { get; set; }
 		public RaycastResult pointerPressRaycast { get; set; }
-		public bool eligibleForClick { get; set; }
-		public int pointerId { get; set; }
 		public Vector2 position { get; set; }
-		public Vector2 delta { get; set; }
-		public Vector2 pressPosition { get; set; }
-		public float clickTime { get; set; }
-		public int clickCount { get; set; }
 		public Vector2 scrollDelta { get; set; }
-		public bool useDragThreshold { get; set; }
 		public bool dragging { get; set; }
 		public InputButton button { get; set; }
 
 		public PointerEventData(EventSystem eventSystem) : base(eventSystem)
 		{
-			eligibleForClick = false;
-			pointerId = -1;
 			position = Vector2.zero;
-			delta = Vector2.zero;
-			pressPosition = Vector2.zero;
-			clickTime = 0.0f;
-			clickCount = 0;
 			scrollDelta = Vector2.zero;
-			useDragThreshold = true;
 			dragging = false;
 			button = InputButton.Left;
-		}
-
-		public bool IsPointerMoving()
-		{
-			return delta.sqrMagnitude > 0.0f;
-		}
-
-		public bool IsScrolling()
-		{
-			return scrollDelta.sqrMagnitude > 0.0f;
 		}
 
 		public Camera enterEventCamera
@@ -136,14 +74,12 @@ namespace UnityEngine.EventSystems
 			get { return pointerPressRaycast.module == null ? null : pointerPressRaycast.module.eventCamera; }
 		}
 
-		/// <summary>Setting a new press remembers the previous one in lastPress, as Unity does.</summary>
 		public GameObject pointerPress
 		{
 			get { return m_PointerPress; }
 			set
 			{
 				if (m_PointerPress == value) return;
-				lastPress = m_PointerPress;
 				m_PointerPress = value;
 			}
 		}

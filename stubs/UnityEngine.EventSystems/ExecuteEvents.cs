@@ -88,37 +88,5 @@ namespace UnityEngine.EventSystems
 			}
 			return handlers.Count > 0;
 		}
-
-		/// <summary>Executes on root, then on its parents, stopping at the first object that handled it; returns it or null.</summary>
-		public static GameObject ExecuteHierarchy<T>(GameObject root, BaseEventData eventData, EventFunction<T> callbackFunction) where T : IEventSystemHandler
-		{
-			if (root == null) return null;
-			Transform t = root.transform;
-			while (t != null)
-			{
-				if (Execute(t.gameObject, eventData, callbackFunction))
-					return t.gameObject;
-				t = t.parent;
-			}
-			return null;
-		}
-
-		public static bool CanHandleEvent<T>(GameObject go) where T : IEventSystemHandler
-		{
-			return GetEventList<T>(go).Count != 0;
-		}
-
-		public static GameObject GetEventHandler<T>(GameObject root) where T : IEventSystemHandler
-		{
-			if (root == null) return null;
-			Transform t = root.transform;
-			while (t != null)
-			{
-				if (CanHandleEvent<T>(t.gameObject))
-					return t.gameObject;
-				t = t.parent;
-			}
-			return null;
-		}
 	}
 }

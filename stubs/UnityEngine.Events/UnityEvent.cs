@@ -17,8 +17,6 @@ namespace UnityEngine.Events
 	{
 		readonly List<Delegate> m_Calls = new List<Delegate>();
 
-		public void RemoveAllListeners() { m_Calls.Clear(); }
-
 		protected void AddCall(Delegate d)
 		{
 			if (d != null) m_Calls.Add(d);

@@ -25,7 +25,6 @@ namespace UnityEngine
 		public Camera worldCamera { get; set; }
 		public bool overrideSorting { get; set; }
 		public int sortingOrder { get; set; }
-		public string sortingLayerName { get; set; } = "Default";
 		public bool pixelPerfect { get; set; }
 		public float referencePixelsPerUnit { get; set; } = 100f;
 
@@ -71,15 +70,10 @@ namespace UnityEngine
 		/// <summary>The triangle indices into vertices of the last mesh built.</summary>
 		public readonly List<int> indices = new List<int>();
 
-		public Texture texture { get; private set; }
-
 		public bool cull { get; set; }
 
 		public void SetColor(Color color) { m_Color = color; }
 		public Color GetColor() { return m_Color; }
-
-		public void SetAlpha(float alpha) { m_Color.a = alpha; }
-		public float GetAlpha() { return m_Color.a; }
 
 		public int materialCount
 		{
@@ -97,19 +91,12 @@ namespace UnityEngine
 			m_Materials[index] = material;
 		}
 
-		public void SetMaterial(Material material, Texture texture)
-		{
-			materialCount = System.Math.Max(1, materialCount);
-			m_Materials[0] = material;
-			this.texture = texture;
-		}
-
 		public Material GetMaterial(int index)
 		{
 			return index >= 0 && index < m_Materials.Count ? m_Materials[index] : null;
 		}
 
-		public void SetTexture(Texture texture) { this.texture = texture; }
+		public void SetTexture(Texture texture) { }
 
 		/// <summary>Drops the mesh (the object draws nothing until the next rebuild).</summary>
 		public void Clear()

@@ -41,11 +41,6 @@ namespace UnityEngine.UI
 			PlayerLoop.onRebuild += PerformUpdate;
 		}
 
-		public static void RegisterCanvasElementForLayoutRebuild(ICanvasElement element)
-		{
-			TryRegisterCanvasElementForLayoutRebuild(element);
-		}
-
 		public static bool TryRegisterCanvasElementForLayoutRebuild(ICanvasElement element)
 		{
 			if (element == null || s_LayoutQueue.Contains(element)) return false;

@@ -6,7 +6,6 @@
 // canvasRenderer.vertices / canvasRenderer.indices.
 using System.Collections;
 using System.Collections.Generic;
-using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
@@ -114,36 +113,6 @@ namespace UnityEngine.UI
 			m_Canvas = null;
 			if (!IsActive()) return;
 			SetAllDirty();
-		}
-
-		/// <summary>Draw order of this Graphic among the Graphics of its canvas (depth-first), -1 when not under a canvas.</summary>
-		public int depth
-		{
-			get
-			{
-				Canvas c = canvas;
-				if (c == null) return -1;
-				int index = 0;
-				return FindDepth(c.transform, ref index);
-			}
-		}
-
-		private int FindDepth(Transform t, ref int index)
-		{
-			Graphic g = t.GetComponent<Graphic>();
-			if (g != null && g.isActiveAndEnabled)
-			{
-				if (g == this) return index;
-				index++;
-			}
-			for (int i = 0; i < t.childCount; i++)
-			{
-				Transform child = t.GetChild(i);
-				if (!child.gameObject.activeInHierarchy) continue;
-				int d = FindDepth(child, ref index);
-				if (d >= 0) return d;
-			}
-			return -1;
 		}
 
 		public RectTransform rectTransform
@@ -456,20 +425,10 @@ namespace UnityEngine.UI
 	/// <summary>A Graphic that a Mask above it can clip: its material gets the stencil settings of the masks above.</summary>
 	public abstract class MaskableGraphic : Graphic, IMaskable, IMaterialModifier
 	{
-		[System.Serializable]
-		public class CullStateChangedEvent : UnityEvent<bool> { }
-
 		[System.NonSerialized] protected bool m_ShouldRecalculateStencil = true;
 		[System.NonSerialized] protected Material m_MaskMaterial;
 		[System.NonSerialized] protected int m_StencilValue;
 		[SerializeField] private bool m_Maskable = true;
-		[SerializeField] private CullStateChangedEvent m_OnCullStateChanged = new CullStateChangedEvent();
-
-		public CullStateChangedEvent onCullStateChanged
-		{
-			get { return m_OnCullStateChanged; }
-			set { m_OnCullStateChanged = value; }
-		}
 
 		public bool maskable
 		{
@@ -498,18 +457,6 @@ namespace UnityEngine.UI
 				return m_MaskMaterial;
 			}
 			return baseMaterial;
-		}
-
-		/// <summary>Sets canvasRenderer.cull and raises onCullStateChanged when it changes.</summary>
-		public virtual void Cull(Rect clipRect, bool validRect)
-		{
-			bool cull = !validRect || !clipRect.Overlaps(rectTransform.rect);
-			if (canvasRenderer.cull != cull)
-			{
-				canvasRenderer.cull = cull;
-				m_OnCullStateChanged.Invoke(cull);
-				if (!cull) SetVerticesDirty();
-			}
 		}
 
 		protected override void OnEnable()

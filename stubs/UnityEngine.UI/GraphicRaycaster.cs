@@ -102,19 +102,10 @@ namespace UnityEngine.UI
 			for (int i = 0; i < hits.Count; i++)
 			{
 				Graphic g = hits[i].Key;
-				float distance = 0;
-				if (cam != null)
-					distance = Vector3.Dot(g.transform.forward, g.transform.position - cam.transform.position);
 				resultAppendList.Add(new RaycastResult
 				{
 					gameObject = g.gameObject,
-					module = this,
-					distance = distance,
-					screenPosition = eventData.position,
-					index = resultAppendList.Count,
-					depth = g.depth,
-					sortingLayer = 0,
-					sortingOrder = canvas.sortingOrder
+					module = this
 				});
 			}
 		}

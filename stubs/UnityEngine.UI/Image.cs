@@ -15,8 +15,6 @@ namespace UnityEngine.UI
 		public enum FillMethod { Horizontal, Vertical, Radial90, Radial180, Radial360 }
 		public enum OriginHorizontal { Left, Right }
 		public enum OriginVertical { Bottom, Top }
-		public enum Origin90 { BottomLeft, TopLeft, TopRight, BottomRight }
-		public enum Origin180 { Bottom, Left, Top, Right }
 		public enum Origin360 { Bottom, Right, Top, Left }
 		public enum Rotation { None, Rotation90, Rotation180, Rotation270, FlipHorizontal, FlipVertical }
 

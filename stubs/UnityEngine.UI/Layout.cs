@@ -14,14 +14,6 @@ namespace UnityEngine
 	{
 		public RectOffset() { }
 
-		public RectOffset(int left, int right, int top, int bottom)
-		{
-			this.left = left;
-			this.right = right;
-			this.top = top;
-			this.bottom = bottom;
-		}
-
 		public int left { get; set; }
 		public int right { get; set; }
 		public int top { get; set; }
@@ -37,13 +29,6 @@ namespace UnityEngine.UI
 	{
 		void CalculateLayoutInputHorizontal();
 		void CalculateLayoutInputVertical();
-		float minWidth { get; }
-		float preferredWidth { get; }
-		float flexibleWidth { get; }
-		float minHeight { get; }
-		float preferredHeight { get; }
-		float flexibleHeight { get; }
-		int layoutPriority { get; }
 	}
 
 	public interface ILayoutController
@@ -80,11 +65,6 @@ namespace UnityEngine.UI
 		public override int GetHashCode()
 		{
 			return m_ToRebuild == null ? 0 : m_ToRebuild.GetHashCode();
-		}
-
-		public static void ForceRebuildLayoutImmediate(RectTransform layoutRoot)
-		{
-			new LayoutRebuilder(layoutRoot).Rebuild(CanvasUpdate.Layout);
 		}
 
 		public void Rebuild(CanvasUpdate executing)
@@ -197,13 +177,6 @@ namespace UnityEngine.UI
 		}
 
 		public abstract void CalculateLayoutInputVertical();
-		public virtual float minWidth { get { return m_TotalMinSize.x; } }
-		public virtual float preferredWidth { get { return m_TotalPreferredSize.x; } }
-		public virtual float flexibleWidth { get { return m_TotalFlexibleSize.x; } }
-		public virtual float minHeight { get { return m_TotalMinSize.y; } }
-		public virtual float preferredHeight { get { return m_TotalPreferredSize.y; } }
-		public virtual float flexibleHeight { get { return m_TotalFlexibleSize.y; } }
-		public virtual int layoutPriority { get { return 0; } }
 
 		public abstract void SetLayoutHorizontal();
 		public abstract void SetLayoutVertical();
@@ -294,8 +267,6 @@ namespace UnityEngine.UI
 		public Axis startAxis { get { return m_StartAxis; } set { m_StartAxis = value; SetDirty(); } }
 		public Vector2 cellSize { get { return m_CellSize; } set { m_CellSize = value; SetDirty(); } }
 		public Vector2 spacing { get { return m_Spacing; } set { m_Spacing = value; SetDirty(); } }
-		public Constraint constraint { get { return m_Constraint; } set { m_Constraint = value; SetDirty(); } }
-		public int constraintCount { get { return m_ConstraintCount; } set { m_ConstraintCount = Mathf.Max(1, value); SetDirty(); } }
 
 		public override void CalculateLayoutInputHorizontal()
 		{

@@ -10,24 +10,11 @@ namespace UnityEngine.UI
 	[DisallowMultipleComponent]
 	public class Mask : UIBehaviour, ICanvasRaycastFilter
 	{
-		[SerializeField] private bool m_ShowMaskGraphic = true;
-
 		[System.NonSerialized] private Graphic m_Graphic;
 
 		protected Mask() { }
 
 		public RectTransform rectTransform { get { return transform as RectTransform; } }
-
-		public bool showMaskGraphic
-		{
-			get { return m_ShowMaskGraphic; }
-			set
-			{
-				if (m_ShowMaskGraphic == value) return;
-				m_ShowMaskGraphic = value;
-				if (graphic != null) graphic.SetMaterialDirty();
-			}
-		}
 
 		public Graphic graphic
 		{

@@ -7,7 +7,6 @@ namespace UnityEngine.UI
 {
 	public interface IMeshModifier
 	{
-		void ModifyMesh(Mesh mesh);
 		void ModifyMesh(VertexHelper verts);
 	}
 

@@ -53,37 +53,9 @@ namespace UnityEngine.UI
 		public RectTransform content { get { return m_Content; } set { m_Content = value; } }
 		public bool horizontal { get { return m_Horizontal; } set { m_Horizontal = value; } }
 		public bool vertical { get { return m_Vertical; } set { m_Vertical = value; } }
-		public MovementType movementType { get { return m_MovementType; } set { m_MovementType = value; } }
-		public float elasticity { get { return m_Elasticity; } set { m_Elasticity = value; } }
-		public bool inertia { get { return m_Inertia; } set { m_Inertia = value; } }
 		public float scrollSensitivity { get { return m_ScrollSensitivity; } set { m_ScrollSensitivity = value; } }
-		public RectTransform viewport { get { return m_Viewport; } set { m_Viewport = value; } }
-
-		public Scrollbar horizontalScrollbar
-		{
-			get { return m_HorizontalScrollbar; }
-			set
-			{
-				if (m_HorizontalScrollbar) m_HorizontalScrollbar.onValueChanged.RemoveListener(SetHorizontalNormalizedPosition);
-				m_HorizontalScrollbar = value;
-				if (m_HorizontalScrollbar) m_HorizontalScrollbar.onValueChanged.AddListener(SetHorizontalNormalizedPosition);
-			}
-		}
-
-		public Scrollbar verticalScrollbar
-		{
-			get { return m_VerticalScrollbar; }
-			set
-			{
-				if (m_VerticalScrollbar) m_VerticalScrollbar.onValueChanged.RemoveListener(SetVerticalNormalizedPosition);
-				m_VerticalScrollbar = value;
-				if (m_VerticalScrollbar) m_VerticalScrollbar.onValueChanged.AddListener(SetVerticalNormalizedPosition);
-			}
-		}
 
 		public ScrollRectEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
-
-		public Vector2 velocity { get { return m_Velocity; } set { m_Velocity = value; } }
 
 		protected RectTransform viewRect
 		{
@@ -114,11 +86,6 @@ namespace UnityEngine.UI
 		public override bool IsActive()
 		{
 			return base.IsActive() && m_Content != null;
-		}
-
-		public virtual void StopMovement()
-		{
-			m_Velocity = Vector2.zero;
 		}
 
 		public virtual void OnScroll(PointerEventData data)

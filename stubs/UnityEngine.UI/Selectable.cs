@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.UI.Selectable, ColorBlock, SpriteState and AnimationTriggers (engine
+// Stand-in for Unity's UnityEngine.UI.Selectable, ColorBlock and SpriteState (engine
 // not available here): pointer enter/exit/down/up and select/deselect update the 4-value SelectionState
 // (Normal, Highlighted, Pressed, Disabled) and call the virtual DoStateTransition, as do enable, disable,
 // interactable and CanvasGroup changes. ColorTint fades targetGraphic's canvasRenderer colour; SpriteSwap
@@ -56,20 +56,6 @@ namespace UnityEngine.UI
 		public Sprite disabledSprite { get { return m_DisabledSprite; } set { m_DisabledSprite = value; } }
 	}
 
-	[Serializable]
-	public class AnimationTriggers
-	{
-		[SerializeField] private string m_NormalTrigger = "Normal";
-		[SerializeField] private string m_HighlightedTrigger = "Highlighted";
-		[SerializeField] private string m_PressedTrigger = "Pressed";
-		[SerializeField] private string m_DisabledTrigger = "Disabled";
-
-		public string normalTrigger { get { return m_NormalTrigger; } set { m_NormalTrigger = value; } }
-		public string highlightedTrigger { get { return m_HighlightedTrigger; } set { m_HighlightedTrigger = value; } }
-		public string pressedTrigger { get { return m_PressedTrigger; } set { m_PressedTrigger = value; } }
-		public string disabledTrigger { get { return m_DisabledTrigger; } set { m_DisabledTrigger = value; } }
-	}
-
 	[ExecuteInEditMode]
 	[DisallowMultipleComponent]
 	public class Selectable : UIBehaviour,
@@ -94,7 +80,6 @@ namespace UnityEngine.UI
 		[SerializeField] private Transition m_Transition = Transition.ColorTint;
 		[SerializeField] private ColorBlock m_Colors = ColorBlock.defaultColorBlock;
 		[SerializeField] private SpriteState m_SpriteState;
-		[SerializeField] private AnimationTriggers m_AnimationTriggers = new AnimationTriggers();
 		[SerializeField] private bool m_Interactable = true;
 		[SerializeField] private Graphic m_TargetGraphic;
 
@@ -117,24 +102,6 @@ namespace UnityEngine.UI
 		{
 			get { return m_Colors; }
 			set { m_Colors = value; OnSetProperty(); }
-		}
-
-		public SpriteState spriteState
-		{
-			get { return m_SpriteState; }
-			set { m_SpriteState = value; OnSetProperty(); }
-		}
-
-		public AnimationTriggers animationTriggers
-		{
-			get { return m_AnimationTriggers; }
-			set { if (m_AnimationTriggers != value) { m_AnimationTriggers = value; OnSetProperty(); } }
-		}
-
-		public Graphic targetGraphic
-		{
-			get { return m_TargetGraphic; }
-			set { if (m_TargetGraphic != value) { m_TargetGraphic = value; OnSetProperty(); } }
 		}
 
 		public bool interactable

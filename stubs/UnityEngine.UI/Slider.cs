@@ -234,7 +234,6 @@ namespace UnityEngine.UI
 
 		public virtual void OnInitializePotentialDrag(PointerEventData eventData)
 		{
-			eventData.useDragThreshold = false;
 		}
 	}
 
@@ -267,18 +266,6 @@ namespace UnityEngine.UI
 
 		protected Scrollbar() { }
 
-		public RectTransform handleRect
-		{
-			get { return m_HandleRect; }
-			set { if (m_HandleRect != value) { m_HandleRect = value; UpdateCachedReferences(); UpdateVisuals(); } }
-		}
-
-		public Direction direction
-		{
-			get { return m_Direction; }
-			set { if (m_Direction != value) { m_Direction = value; UpdateVisuals(); } }
-		}
-
 		public float value
 		{
 			get
@@ -295,12 +282,6 @@ namespace UnityEngine.UI
 		{
 			get { return m_Size; }
 			set { float v = Mathf.Clamp01(value); if (m_Size != v) { m_Size = v; UpdateVisuals(); } }
-		}
-
-		public int numberOfSteps
-		{
-			get { return m_NumberOfSteps; }
-			set { if (m_NumberOfSteps != value) { m_NumberOfSteps = value; Set(m_Value); UpdateVisuals(); } }
 		}
 
 		public ScrollEvent onValueChanged
@@ -419,7 +400,6 @@ namespace UnityEngine.UI
 
 		public virtual void OnInitializePotentialDrag(PointerEventData eventData)
 		{
-			eventData.useDragThreshold = false;
 		}
 	}
 }

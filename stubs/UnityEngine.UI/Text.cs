@@ -306,7 +306,6 @@ namespace UnityEngine.UI
 			settings.resizeTextMinSize = m_FontData.minSize;
 			settings.resizeTextMaxSize = m_FontData.maxSize;
 			settings.textAnchor = m_FontData.alignment;
-			settings.alignByGeometry = m_FontData.alignByGeometry;
 			settings.scaleFactor = pixelsPerUnit;
 			settings.color = color;
 			settings.font = font;
@@ -315,7 +314,6 @@ namespace UnityEngine.UI
 			settings.lineSpacing = m_FontData.lineSpacing;
 			settings.fontStyle = m_FontData.fontStyle;
 			settings.resizeTextForBestFit = m_FontData.bestFit;
-			settings.updateBounds = false;
 			settings.horizontalOverflow = m_FontData.horizontalOverflow;
 			settings.verticalOverflow = m_FontData.verticalOverflow;
 			return settings;

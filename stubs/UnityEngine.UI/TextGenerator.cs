@@ -27,11 +27,9 @@ namespace UnityEngine
 		public float scaleFactor;
 		public FontStyle fontStyle;
 		public TextAnchor textAnchor;
-		public bool alignByGeometry;
 		public bool resizeTextForBestFit;
 		public int resizeTextMinSize;
 		public int resizeTextMaxSize;
-		public bool updateBounds;
 		public VerticalWrapMode verticalOverflow;
 		public HorizontalWrapMode horizontalOverflow;
 		public Vector2 generationExtents;
@@ -81,7 +79,6 @@ namespace UnityEngine
 		{
 			settings.horizontalOverflow = HorizontalWrapMode.Overflow;
 			settings.verticalOverflow = VerticalWrapMode.Overflow;
-			settings.updateBounds = true;
 			Populate(str, settings);
 			return rectExtents.width;
 		}
@@ -89,17 +86,8 @@ namespace UnityEngine
 		public float GetPreferredHeight(string str, TextGenerationSettings settings)
 		{
 			settings.verticalOverflow = VerticalWrapMode.Overflow;
-			settings.updateBounds = true;
 			Populate(str, settings);
 			return rectExtents.height;
-		}
-
-		public bool PopulateWithErrors(string str, TextGenerationSettings settings, GameObject context)
-		{
-			bool ok = Populate(str, settings);
-			if (!ok)
-				Debug.LogError("TextGenerator.Populate failed for " + (context != null ? context.name : "<null>"));
-			return ok;
 		}
 
 		public bool Populate(string str, TextGenerationSettings settings)

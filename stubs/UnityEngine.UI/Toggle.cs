@@ -3,7 +3,6 @@
 // onValueChanged is raised on each change; graphic fades in/out with isOn.
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 
@@ -174,11 +173,6 @@ namespace UnityEngine.UI
 		public bool AnyTogglesOn()
 		{
 			return m_Toggles.Find(x => x.isOn) != null;
-		}
-
-		public IEnumerable<Toggle> ActiveToggles()
-		{
-			return m_Toggles.Where(x => x.isOn);
 		}
 
 		public void SetAllTogglesOff()

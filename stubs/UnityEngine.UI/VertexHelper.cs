@@ -50,8 +50,6 @@ namespace UnityEngine.UI
 
 		public int currentVertCount { get { return m_Positions.Count; } }
 
-		public int currentIndexCount { get { return m_Indices.Count; } }
-
 		public void PopulateUIVertex(ref UIVertex vertex, int i)
 		{
 			vertex.position = m_Positions[i];
@@ -60,16 +58,6 @@ namespace UnityEngine.UI
 			vertex.uv1 = m_Uv1S[i];
 			vertex.normal = m_Normals[i];
 			vertex.tangent = m_Tangents[i];
-		}
-
-		public void SetUIVertex(UIVertex vertex, int i)
-		{
-			m_Positions[i] = vertex.position;
-			m_Colors[i] = vertex.color;
-			m_Uv0S[i] = vertex.uv0;
-			m_Uv1S[i] = vertex.uv1;
-			m_Normals[i] = vertex.normal;
-			m_Tangents[i] = vertex.tangent;
 		}
 
 		public void FillMesh(Mesh mesh)
@@ -114,11 +102,6 @@ namespace UnityEngine.UI
 			m_Tangents.Add(tangent);
 		}
 
-		public void AddVert(Vector3 position, Color32 color, Vector2 uv0)
-		{
-			AddVert(position, color, uv0, Vector2.zero, s_DefaultNormal, s_DefaultTangent);
-		}
-
 		public void AddVert(UIVertex v)
 		{
 			AddVert(v.position, v.color, v.uv0, v.uv1, v.normal, v.tangent);
@@ -138,14 +121,6 @@ namespace UnityEngine.UI
 				AddVert(verts[i].position, verts[i].color, verts[i].uv0, verts[i].uv1, verts[i].normal, verts[i].tangent);
 			AddTriangle(startIndex, startIndex + 1, startIndex + 2);
 			AddTriangle(startIndex + 2, startIndex + 3, startIndex);
-		}
-
-		public void AddUIVertexStream(List<UIVertex> verts, List<int> indices)
-		{
-			if (verts != null)
-				foreach (UIVertex v in verts) AddVert(v);
-			if (indices != null)
-				m_Indices.AddRange(indices);
 		}
 
 		public void AddUIVertexTriangleStream(List<UIVertex> verts)

@@ -23,10 +23,10 @@ namespace UnityEngine
 			}
 		}
 
-		// Every call and field access made on the Java side, in order ("<init>" for constructors).
+		// Every call made on the Java side, in order.
 		public static readonly List<Call> Calls = new List<Call>();
 
-		// Host: values returned for "<class name>.<method or field>" (otherwise the type's default).
+		// Host: values returned for "<class name>.<method>" (otherwise the type's default).
 		public static readonly Dictionary<string, object> Returns = new Dictionary<string, object>();
 
 		internal static T Answer<T>(string className, string member, object[] args, bool isStatic)
@@ -43,29 +43,11 @@ namespace UnityEngine
 	{
 		internal readonly string m_ClassName;
 
-		public AndroidJavaObject(string className, params object[] args)
-		{
-			m_ClassName = className;
-			AndroidJNIStandIn.Answer<object>(className, "<init>", args, false);
-		}
-
 		internal AndroidJavaObject(string className, bool noRecord) { m_ClassName = className; }
-
-		public void Call(string methodName, params object[] args) { AndroidJNIStandIn.Answer<object>(m_ClassName, methodName, args, false); }
-
-		public ReturnType Call<ReturnType>(string methodName, params object[] args) { return AndroidJNIStandIn.Answer<ReturnType>(m_ClassName, methodName, args, false); }
 
 		public void CallStatic(string methodName, params object[] args) { AndroidJNIStandIn.Answer<object>(m_ClassName, methodName, args, true); }
 
 		public ReturnType CallStatic<ReturnType>(string methodName, params object[] args) { return AndroidJNIStandIn.Answer<ReturnType>(m_ClassName, methodName, args, true); }
-
-		public FieldType Get<FieldType>(string fieldName) { return AndroidJNIStandIn.Answer<FieldType>(m_ClassName, fieldName, null, false); }
-
-		public void Set<FieldType>(string fieldName, FieldType val) { AndroidJNIStandIn.Answer<object>(m_ClassName, "set:" + fieldName, new object[] { val }, false); }
-
-		public FieldType GetStatic<FieldType>(string fieldName) { return AndroidJNIStandIn.Answer<FieldType>(m_ClassName, fieldName, null, true); }
-
-		public void SetStatic<FieldType>(string fieldName, FieldType val) { AndroidJNIStandIn.Answer<object>(m_ClassName, "set:" + fieldName, new object[] { val }, true); }
 
 		public void Dispose() { }
 	}

@@ -3,7 +3,6 @@
 // the platform, the URL the player was opened from and the screen size. Also holds
 // UnityEngine.Experimental.Director.DirectorPlayer (an empty Behaviour, the Unity 5.x base of Animator).
 using System;
-using System.Collections.Generic;
 using System.IO;
 
 namespace UnityEngine
@@ -30,7 +29,6 @@ namespace UnityEngine
 		static string s_DataPath;
 		static string s_PersistentDataPath;
 		static string s_StreamingAssetsPath;
-		static string s_TemporaryCachePath;
 
 		// Host: the project's Assets folder (default: ./Assets under the working directory).
 		public static string dataPath
@@ -50,12 +48,6 @@ namespace UnityEngine
 		{
 			get { return s_StreamingAssetsPath ?? dataPath + "/StreamingAssets"; }
 			set { s_StreamingAssetsPath = value; }
-		}
-
-		public static string temporaryCachePath
-		{
-			get { return s_TemporaryCachePath ?? (s_TemporaryCachePath = Path.Combine(Path.GetTempPath(), "unity-standin", "cache").Replace('\\', '/')); }
-			set { s_TemporaryCachePath = value; }
 		}
 
 		// Host: a desktop player unless a test sets another.
@@ -85,18 +77,6 @@ namespace UnityEngine
 
 		public static int targetFrameRate { get; set; } = -1;
 
-		public static string version { get; set; } = "1.0";
-
-		// URLs the game asked the device to open, in order.
-		public static readonly List<string> OpenedURLs = new List<string>();
-
-		public static void OpenURL(string url) { OpenedURLs.Add(url); }
-
-		// Set once the game asked to quit.
-		public static bool QuitRequested { get; private set; }
-
-		public static void Quit() { QuitRequested = true; }
-
 		// Scenes are not written down here: a named scene loads empty (objects kept with
 		// DontDestroyOnLoad stay). The load happens at the end of the frame, as in Unity.
 		public static void LoadLevel(string name)
@@ -104,15 +84,8 @@ namespace UnityEngine
 			SceneManagement.SceneManager.LoadScene(name);
 		}
 
-		public static AsyncOperation LoadLevelAsync(string name)
-		{
-			return SceneManagement.SceneManager.LoadSceneAsync(name);
-		}
-
 		internal static void ResetState()
 		{
-			OpenedURLs.Clear();
-			QuitRequested = false;
 			targetFrameRate = -1;
 		}
 	}
@@ -167,7 +140,6 @@ namespace UnityEngine
 		// Host: the screen size in pixels.
 		public static int width { get; set; } = 1280;
 		public static int height { get; set; } = 720;
-		public static float dpi { get; set; } = 96f;
 		public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
 	}
 

@@ -1,5 +1,5 @@
-// Stand-in for Unity's UnityEngine.AssetBundle, AssetBundleManifest, AssetBundleRequest,
-// AssetBundleCreateRequest and Hash128 (engine not available here).
+// Stand-in for Unity's UnityEngine.AssetBundle, AssetBundleManifest, AssetBundleRequest
+// and Hash128 (engine not available here).
 //
 // Asset bundle format of this stand-in (the plainest one):
 // - A bundle file (any name, e.g. ui/login.assetbundle) is a zip archive whose entries are its assets;
@@ -51,12 +51,6 @@ namespace UnityEngine
 		public Object asset { get { return m_Asset; } }
 	}
 
-	public class AssetBundleCreateRequest : AsyncOperation
-	{
-		internal AssetBundle m_Bundle;
-		public AssetBundle assetBundle { get { return m_Bundle; } }
-	}
-
 	public class AssetBundleManifest : Object
 	{
 		// Bundle name -> its direct dependencies, in file order.
@@ -84,8 +78,6 @@ namespace UnityEngine
 			}
 			return m;
 		}
-
-		public string[] GetAllAssetBundles() { return m_Bundles.ToArray(); }
 
 		// Bundles named "<name>.<variant>" where a variant is declared; this format has none.
 		public string[] GetAllAssetBundlesWithVariant() { return new string[0]; }
@@ -164,34 +156,6 @@ namespace UnityEngine
 			return b;
 		}
 
-		public static AssetBundle LoadFromFile(string path)
-		{
-			string p = WWW.LocalPath(path);
-			if (p == null || !File.Exists(p))
-			{
-				Debug.LogError("Unable to open archive file: " + path);
-				return null;
-			}
-			return FromBytes(Path.GetFileName(p), File.ReadAllBytes(p));
-		}
-
-		public static AssetBundle LoadFromMemory(byte[] binary)
-		{
-			return binary == null ? null : FromBytes("", binary);
-		}
-
-		public static AssetBundleCreateRequest LoadFromMemoryAsync(byte[] binary)
-		{
-			AssetBundleCreateRequest r = new AssetBundleCreateRequest();
-			r.m_Bundle = LoadFromMemory(binary);
-			PlayerLoop.AtNextFrame(r.Complete);
-			return r;
-		}
-
-		public bool isStreamedSceneAssetBundle { get { return false; } }
-
-		public Object mainAsset { get { return null; } }
-
 		public string[] GetAllAssetNames() { return m_Names.ToArray(); }
 
 		public bool Contains(string name) { return FindEntry(name) != null; }
@@ -224,8 +188,6 @@ namespace UnityEngine
 			int dot = n.LastIndexOf('.');
 			return dot > n.LastIndexOf('/') && dot >= 0 ? n.Substring(0, dot) : n;
 		}
-
-		public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
 
 		public T LoadAsset<T>(string name) where T : Object { return LoadAsset(name, typeof(T)) as T; }
 
@@ -301,18 +263,13 @@ namespace UnityEngine
 
 		public AssetBundleRequest LoadAssetAsync(string name) { return LoadAssetAsync(name, typeof(Object)); }
 
-		public AssetBundleRequest LoadAssetAsync<T>(string name) { return LoadAssetAsync(name, typeof(T)); }
-
 		public AssetBundleRequest LoadAssetAsync(string name, Type type)
 		{
 			AssetBundleRequest r = new AssetBundleRequest();
 			r.m_Asset = LoadAsset(name, type);
-			r.m_Progress = 0.9f;
 			PlayerLoop.AtNextFrame(r.Complete);
 			return r;
 		}
-
-		public Object[] LoadAllAssets() { return LoadAllAssets(typeof(Object)); }
 
 		public T[] LoadAllAssets<T>() where T : Object
 		{

@@ -21,46 +21,15 @@ namespace UnityEngine
 
 		public Transform transform { get { return m_GameObject != null ? m_GameObject.transform : null; } }
 
-		public string tag
-		{
-			get { return m_GameObject != null ? m_GameObject.tag : "Untagged"; }
-			set { if (m_GameObject != null) m_GameObject.tag = value; }
-		}
-
 		public bool CompareTag(string tag) { return m_GameObject != null && m_GameObject.CompareTag(tag); }
 
 		public T GetComponent<T>() { return m_GameObject == null ? default(T) : m_GameObject.GetComponent<T>(); }
-		public Component GetComponent(Type type) { return m_GameObject == null ? null : m_GameObject.GetComponent(type); }
-		public Component GetComponent(string type) { return m_GameObject == null ? null : m_GameObject.GetComponent(type); }
 		public T[] GetComponents<T>() { return m_GameObject.GetComponents<T>(); }
-		public void GetComponents<T>(List<T> results) { m_GameObject.GetComponents(results); }
-		public Component[] GetComponents(Type type) { return m_GameObject.GetComponents(type); }
 		public T GetComponentInChildren<T>() { return m_GameObject.GetComponentInChildren<T>(); }
-		public T GetComponentInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentInChildren<T>(includeInactive); }
-		public Component GetComponentInChildren(Type t) { return m_GameObject.GetComponentInChildren(t); }
-		public Component GetComponentInChildren(Type t, bool includeInactive) { return m_GameObject.GetComponentInChildren(t, includeInactive); }
 		public T[] GetComponentsInChildren<T>() { return m_GameObject.GetComponentsInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>(bool includeInactive) { return m_GameObject.GetComponentsInChildren<T>(includeInactive); }
 		public void GetComponentsInChildren<T>(List<T> results) { m_GameObject.GetComponentsInChildren(results); }
 		public void GetComponentsInChildren<T>(bool includeInactive, List<T> results) { m_GameObject.GetComponentsInChildren(includeInactive, results); }
-		public Component[] GetComponentsInChildren(Type t) { return m_GameObject.GetComponentsInChildren(t); }
-		public Component[] GetComponentsInChildren(Type t, bool includeInactive) { return m_GameObject.GetComponentsInChildren(t, includeInactive); }
-		public T GetComponentInParent<T>() { return m_GameObject.GetComponentInParent<T>(); }
-		public Component GetComponentInParent(Type t) { return m_GameObject.GetComponentInParent(t); }
-		public T[] GetComponentsInParent<T>() { return m_GameObject.GetComponentsInParent<T>(); }
-		public T[] GetComponentsInParent<T>(bool includeInactive) { return m_GameObject.GetComponentsInParent<T>(includeInactive); }
-		public void GetComponentsInParent<T>(bool includeInactive, List<T> results) { m_GameObject.GetComponentsInParent(includeInactive, results); }
-
-		public void SendMessage(string methodName) { m_GameObject.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { m_GameObject.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, SendMessageOptions options) { m_GameObject.SendMessage(methodName, options); }
-		public void SendMessage(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessage(methodName, value, options); }
-		public void BroadcastMessage(string methodName) { m_GameObject.BroadcastMessage(methodName); }
-		public void BroadcastMessage(string methodName, object parameter) { m_GameObject.BroadcastMessage(methodName, parameter); }
-		public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options) { m_GameObject.BroadcastMessage(methodName, parameter, options); }
-		public void SendMessageUpwards(string methodName) { m_GameObject.SendMessageUpwards(methodName); }
-		public void SendMessageUpwards(string methodName, object value) { m_GameObject.SendMessageUpwards(methodName, value); }
-		public void SendMessageUpwards(string methodName, object value, SendMessageOptions options) { m_GameObject.SendMessageUpwards(methodName, value, options); }
 
 		internal virtual bool IsEnabledFlag { get { return true; } }
 
@@ -158,8 +127,6 @@ namespace UnityEngine
 
 		public static void print(object message) { Debug.Log(message); }
 
-		public bool useGUILayout { get; set; }
-
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			if (routine == null) throw new NullReferenceException("routine is null");
@@ -168,26 +135,10 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + name + "' is inactive!");
 				return null;
 			}
-			Coroutine c = new Coroutine(this, routine, null);
+			Coroutine c = new Coroutine(this, routine);
 			m_Coroutines.Add(c);
 			PlayerLoop.s_Coroutines.Add(c);
 			c.Step();
-			return c;
-		}
-
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-
-		public Coroutine StartCoroutine(string methodName, object value)
-		{
-			MethodInfo m = Messages.FindForArg(GetType(), methodName, value);
-			if (m == null || !typeof(IEnumerator).IsAssignableFrom(m.ReturnType))
-			{
-				Debug.LogError("Coroutine '" + methodName + "' couldn't be started!");
-				return null;
-			}
-			IEnumerator e = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new object[] { value });
-			Coroutine c = StartCoroutine(e);
-			if (c != null) c.m_MethodName = methodName;
 			return c;
 		}
 
@@ -202,12 +153,6 @@ namespace UnityEngine
 			if (routine != null && routine.m_Owner == this) routine.Stop();
 		}
 
-		public void StopCoroutine(string methodName)
-		{
-			foreach (Coroutine c in m_Coroutines.ToArray())
-				if (c.m_MethodName == methodName) c.Stop();
-		}
-
 		public void StopAllCoroutines()
 		{
 			foreach (Coroutine c in m_Coroutines.ToArray()) c.Stop();
@@ -219,27 +164,6 @@ namespace UnityEngine
 		internal static readonly List<ScriptableObject> s_All = new List<ScriptableObject>();
 
 		public ScriptableObject() { }
-
-		public static ScriptableObject CreateInstance(string className)
-		{
-			foreach (Type t in typeof(ScriptableObject).Assembly.GetTypes())
-				if (t.Name == className && typeof(ScriptableObject).IsAssignableFrom(t)) return CreateInstance(t);
-			return null;
-		}
-
-		public static ScriptableObject CreateInstance(Type type)
-		{
-			ScriptableObject so = (ScriptableObject)NewInstanceOf(type);
-			s_All.Add(so);
-			Messages.Call(so, "Awake");
-			Messages.Call(so, "OnEnable");
-			return so;
-		}
-
-		public static T CreateInstance<T>() where T : ScriptableObject
-		{
-			return (T)CreateInstance(typeof(T));
-		}
 
 		internal override void DestroyNow()
 		{
@@ -323,11 +247,6 @@ namespace UnityEngine
 			MonoBehaviour mb = target as MonoBehaviour;
 			if (e != null && mb != null && name == "Start") mb.StartCoroutine(e);
 			return true;
-		}
-
-		internal static bool Has(object target, string name)
-		{
-			return Find(target.GetType(), name) != null;
 		}
 
 		internal static bool SendToObject(GameObject go, string name, object value)

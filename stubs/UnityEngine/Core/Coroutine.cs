@@ -44,14 +44,11 @@ namespace UnityEngine
 	public class AsyncOperation : YieldInstruction
 	{
 		internal bool m_IsDone;
-		internal float m_Progress;
 		internal bool m_AllowSceneActivation = true;
 
 		public AsyncOperation() { }
 
 		public bool isDone { get { return m_IsDone; } }
-		public float progress { get { return m_Progress; } }
-		public int priority { get; set; }
 
 		public bool allowSceneActivation
 		{
@@ -61,7 +58,6 @@ namespace UnityEngine
 
 		internal void Complete()
 		{
-			m_Progress = 1f;
 			m_IsDone = true;
 		}
 	}
@@ -72,7 +68,6 @@ namespace UnityEngine
 
 		internal MonoBehaviour m_Owner;
 		internal IEnumerator m_Routine;
-		internal string m_MethodName;
 		internal bool m_Done;
 		internal Wait m_Wait;
 		internal int m_WaitFrame;
@@ -82,11 +77,10 @@ namespace UnityEngine
 		readonly Stack<IEnumerator> m_Stack = new Stack<IEnumerator>();
 		bool m_Running;
 
-		internal Coroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+		internal Coroutine(MonoBehaviour owner, IEnumerator routine)
 		{
 			m_Owner = owner;
 			m_Routine = routine;
-			m_MethodName = methodName;
 			m_Stack.Push(routine);
 		}
 

@@ -1,7 +1,6 @@
 // Stand-in for Unity's UnityEngine.Input, Touch, TouchPhase, TouchType and LayerMask (engine not
 // available here). Input is a device the host drives: it sets the pointer, buttons, keys, touches and
 // axes; "Down"/"Up" edges last until the end of the frame in which the host made them.
-using System;
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -116,34 +115,9 @@ namespace UnityEngine
 	{
 		static readonly string[] s_Names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
 
-		int m_Mask;
-
-		public int value { get { return m_Mask; } set { m_Mask = value; } }
-
-		public static implicit operator int(LayerMask mask) { return mask.m_Mask; }
-
-		public static implicit operator LayerMask(int intVal) { LayerMask m; m.m_Mask = intVal; return m; }
-
 		public static string LayerToName(int layer)
 		{
 			return layer >= 0 && layer < s_Names.Length ? s_Names[layer] : "";
-		}
-
-		public static int NameToLayer(string layerName)
-		{
-			if (string.IsNullOrEmpty(layerName)) return -1;
-			return Array.IndexOf(s_Names, layerName);
-		}
-
-		public static int GetMask(params string[] layerNames)
-		{
-			int mask = 0;
-			foreach (string n in layerNames)
-			{
-				int l = NameToLayer(n);
-				if (l >= 0) mask |= 1 << l;
-			}
-			return mask;
 		}
 	}
 }

@@ -1,5 +1,5 @@
 // Stand-in for Unity's script attributes (SerializeField, Range, TextArea, AddComponentMenu,
-// ExecuteInEditMode, DisallowMultipleComponent, SelectionBase) and ISerializationCallbackReceiver (engine not
+// ExecuteInEditMode, DisallowMultipleComponent) and ISerializationCallbackReceiver (engine not
 // available here).
 using System;
 
@@ -27,7 +27,6 @@ namespace UnityEngine
 	{
 		public readonly int minLines;
 		public readonly int maxLines;
-		public TextAreaAttribute() { minLines = 3; maxLines = 3; }
 		public TextAreaAttribute(int minLines, int maxLines) { this.minLines = minLines; this.maxLines = maxLines; }
 	}
 
@@ -47,11 +46,6 @@ namespace UnityEngine
 
 	[AttributeUsage(AttributeTargets.Class)]
 	public sealed class DisallowMultipleComponent : Attribute
-	{
-	}
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public class SelectionBaseAttribute : Attribute
 	{
 	}
 

@@ -55,8 +55,6 @@ namespace UnityEngine
 
 		public int GetInstanceID() { return m_InstanceID; }
 
-		internal bool IsAlive { get { return !m_Destroyed; } }
-
 		static bool IsNullOrDestroyed(Object o)
 		{
 			return (object)o == null || o.m_Destroyed;

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.Resources, TextAsset, ResourceRequest and
+// Stand-in for Unity's UnityEngine.Resources, TextAsset and
 // UnityEngine.SceneManagement (engine not available here). Resources.Load reads
 // <Application.dataPath>/Resources/<path>.txt|.bytes|.json as a TextAsset, and <path>.png|.jpg, when a
 // Texture2D or Sprite is asked, as a blank Texture2D of the image's size (a Sprite over all of it), as
@@ -37,12 +37,6 @@ namespace UnityEngine
 		public byte[] bytes { get { return m_Bytes; } }
 
 		public override string ToString() { return text; }
-	}
-
-	public class ResourceRequest : AsyncOperation
-	{
-		internal Object m_Asset;
-		public Object asset { get { return m_Asset; } }
 	}
 
 	public sealed class Resources
@@ -99,27 +93,12 @@ namespace UnityEngine
 			return o;
 		}
 
-		public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-
-		public static ResourceRequest LoadAsync<T>(string path) where T : Object { return LoadAsync(path, typeof(T)); }
-
-		public static ResourceRequest LoadAsync(string path, Type type)
-		{
-			ResourceRequest r = new ResourceRequest();
-			r.m_Asset = Load(path, type);
-			r.m_Progress = 0.9f;
-			PlayerLoop.AtNextFrame(r.Complete);
-			return r;
-		}
-
 		public static AsyncOperation UnloadUnusedAssets()
 		{
 			AsyncOperation op = new AsyncOperation();
 			PlayerLoop.AtNextFrame(op.Complete);
 			return op;
 		}
-
-		public static void UnloadAsset(Object assetToUnload) { }
 	}
 }
 
@@ -137,7 +116,6 @@ namespace UnityEngine.SceneManagement
 
 		public string name { get { return m_Name; } }
 		public bool isLoaded { get { return m_Name != null && SceneManager.s_Loaded.Contains(m_Name); } }
-		public bool IsValid() { return m_Name != null; }
 	}
 
 	// Scenes are not written down here: a named scene loads empty. Loading one singly destroys the
@@ -148,13 +126,6 @@ namespace UnityEngine.SceneManagement
 		internal static readonly List<string> s_Loaded = new List<string> { "Main" };
 
 		public static Scene GetActiveScene() { return new Scene { m_Name = s_ActiveName }; }
-
-		public static bool SetActiveScene(Scene scene)
-		{
-			if (!scene.isLoaded) return false;
-			s_ActiveName = scene.name;
-			return true;
-		}
 
 		public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
 
@@ -168,7 +139,6 @@ namespace UnityEngine.SceneManagement
 		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
 		{
 			AsyncOperation op = new AsyncOperation();
-			op.m_Progress = 0.9f;
 			Action tryLoad = null;
 			tryLoad = delegate
 			{

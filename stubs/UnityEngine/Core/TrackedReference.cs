@@ -20,7 +20,5 @@ namespace UnityEngine
 		public override bool Equals(object o) { return o is TrackedReference && this == (TrackedReference)o; }
 
 		public override int GetHashCode() { return base.GetHashCode(); }
-
-		public static implicit operator bool(TrackedReference exists) { return exists != null; }
 	}
 }

@@ -19,8 +19,6 @@ namespace UnityEngine
 
 		public void AddField(string fieldName, string value) { m_Fields.Add(new KeyValuePair<string, string>(fieldName, value ?? "")); }
 
-		public void AddField(string fieldName, int i) { AddField(fieldName, i.ToString()); }
-
 		public Dictionary<string, string> headers
 		{
 			get
@@ -55,7 +53,6 @@ namespace UnityEngine
 		volatile bool m_IsDone;
 		string m_Error;
 		byte[] m_Bytes = new byte[0];
-		Dictionary<string, string> m_ResponseHeaders = new Dictionary<string, string>();
 		AssetBundle m_Bundle;
 		Texture2D m_Texture;
 		bool m_Disposed;
@@ -73,12 +70,6 @@ namespace UnityEngine
 			else
 				ReadLocal();
 		}
-
-		public static WWW LoadFromCacheOrDownload(string url, int version) { return new WWW(url); }
-
-		public static WWW LoadFromCacheOrDownload(string url, int version, uint crc) { return new WWW(url); }
-
-		public static WWW LoadFromCacheOrDownload(string url, Hash128 hash) { return new WWW(url); }
 
 		public static WWW LoadFromCacheOrDownload(string url, Hash128 hash, uint crc) { return new WWW(url); }
 
@@ -145,14 +136,9 @@ namespace UnityEngine
 				using (HttpResponseMessage resp = await s_Http.SendAsync(req).ConfigureAwait(false))
 				{
 					byte[] body = await resp.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
-					Dictionary<string, string> rh = new Dictionary<string, string>();
-					foreach (var h in resp.Headers) rh[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
-					foreach (var h in resp.Content.Headers) rh[h.Key.ToUpperInvariant()] = string.Join(",", h.Value);
-					rh["STATUS"] = "HTTP/1.1 " + (int)resp.StatusCode + " " + resp.ReasonPhrase;
 					lock (m_Lock)
 					{
 						m_Bytes = body;
-						m_ResponseHeaders = rh;
 						if (!resp.IsSuccessStatusCode) m_Error = (int)resp.StatusCode + " " + resp.ReasonPhrase;
 					}
 				}
@@ -174,8 +160,6 @@ namespace UnityEngine
 		public float progress { get { return m_IsDone ? 1f : 0f; } }
 
 		public string error { get { lock (m_Lock) return m_IsDone ? m_Error : null; } }
-
-		public Dictionary<string, string> responseHeaders { get { lock (m_Lock) return m_ResponseHeaders; } }
 
 		public byte[] bytes { get { lock (m_Lock) return m_IsDone ? m_Bytes : new byte[0]; } }
 

@@ -40,12 +40,6 @@ namespace UnityEngine
 				m_BoolValues.Add(value);
 			}
 		}
-
-		public bool GetBool(string name)
-		{
-			int i = m_BoolNames.IndexOf(name);
-			return i >= 0 && m_BoolValues[i];
-		}
 	}
 
 	public struct AnimatorStateInfo

@@ -71,37 +71,33 @@ namespace UnityEngine
 
 	public class BoxCollider : Collider
 	{
-		Vector3 m_Center;
 		Vector3 m_Size = Vector3.one;
 
 		public BoxCollider()
 		{
 		}
 
-		public Vector3 center { get { return m_Center; } set { m_Center = value; } }
 		public Vector3 size { get { return m_Size; } set { m_Size = value; } }
 
 		internal override Bounds LocalBounds()
 		{
-			return new Bounds(m_Center, m_Size);
+			return new Bounds(Vector3.zero, m_Size);
 		}
 	}
 
 	public class SphereCollider : Collider
 	{
-		Vector3 m_Center;
 		float m_Radius = 0.5f;
 
 		public SphereCollider()
 		{
 		}
 
-		public Vector3 center { get { return m_Center; } set { m_Center = value; } }
 		public float radius { get { return m_Radius; } set { m_Radius = value; } }
 
 		internal override Bounds LocalBounds()
 		{
-			return new Bounds(m_Center, Vector3.one * (m_Radius * 2f));
+			return new Bounds(Vector3.zero, Vector3.one * (m_Radius * 2f));
 		}
 	}
 
@@ -131,23 +127,13 @@ namespace UnityEngine
 
 	public class MeshCollider : Collider
 	{
-		Mesh m_SharedMesh;
-
 		public MeshCollider()
 		{
-		}
-
-		public Mesh sharedMesh { get { return m_SharedMesh; } set { m_SharedMesh = value; } }
-
-		internal override Bounds LocalBounds()
-		{
-			return m_SharedMesh != null ? m_SharedMesh.bounds : base.LocalBounds();
 		}
 	}
 
 	public class CharacterController : Collider
 	{
-		Vector3 m_Center;
 		float m_Radius = 0.5f;
 		float m_Height = 2f;
 
@@ -155,13 +141,12 @@ namespace UnityEngine
 		{
 		}
 
-		public Vector3 center { get { return m_Center; } set { m_Center = value; } }
 		public float radius { get { return m_Radius; } set { m_Radius = value; } }
 		public float height { get { return m_Height; } set { m_Height = value; } }
 
 		internal override Bounds LocalBounds()
 		{
-			return CapsuleBox(m_Center, m_Radius, m_Height, 1);
+			return CapsuleBox(Vector3.zero, m_Radius, m_Height, 1);
 		}
 	}
 

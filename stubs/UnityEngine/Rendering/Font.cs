@@ -17,9 +17,6 @@ namespace UnityEngine
 		int m_MinX, m_MaxX, m_MinY, m_MaxY;
 
 		public int advance { get { return m_Advance; } set { m_Advance = value; } }
-		public int glyphWidth { get { return m_MaxX - m_MinX; } set { m_MaxX = m_MinX + value; } }
-		public int glyphHeight { get { return m_MaxY - m_MinY; } set { m_MaxY = m_MinY + value; } }
-		public int bearing { get { return m_MinX; } set { m_MinX = value; } }
 		public int minX { get { return m_MinX; } set { m_MinX = value; } }
 		public int maxX { get { return m_MaxX; } set { m_MaxX = value; } }
 		public int minY { get { return m_MinY; } set { m_MinY = value; } }

@@ -36,9 +36,6 @@ namespace UnityEngine
 		List<int[]> m_SubMeshes = new List<int[]> { new int[0] };
 		Bounds m_Bounds;
 
-		// The MeshFilter whose `mesh` getter made this copy.
-		internal Component m_InstanceOwner;
-
 		public Mesh()
 		{
 		}

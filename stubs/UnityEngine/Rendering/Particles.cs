@@ -27,50 +27,27 @@ namespace UnityEngine
 			public Color32 startColor { get { return m_Color; } set { m_Color = value; } }
 		}
 
-		/// <summary>Per-emission overrides; only the values that were set replace the system's start values.</summary>
 		public struct EmitParams
 		{
-			Vector3 m_Position;
-			Vector3 m_Velocity;
-			float m_StartLifetime;
-			float m_StartSize;
-			Color32 m_StartColor;
-			bool m_PositionSet, m_VelocitySet, m_LifetimeSet, m_SizeSet, m_ColorSet;
-
-			public Vector3 position { get { return m_Position; } set { m_Position = value; m_PositionSet = true; } }
-			public Vector3 velocity { get { return m_Velocity; } set { m_Velocity = value; m_VelocitySet = true; } }
-			public float startLifetime { get { return m_StartLifetime; } set { m_StartLifetime = value; m_LifetimeSet = true; } }
-			public float startSize { get { return m_StartSize; } set { m_StartSize = value; m_SizeSet = true; } }
-			public Color32 startColor { get { return m_StartColor; } set { m_StartColor = value; m_ColorSet = true; } }
-
-			internal Particle Apply(Particle p)
-			{
-				if (m_PositionSet) p.position = m_Position;
-				if (m_VelocitySet) p.velocity = m_Velocity;
-				if (m_LifetimeSet) { p.startLifetime = m_StartLifetime; p.remainingLifetime = m_StartLifetime; }
-				if (m_SizeSet) p.startSize = m_StartSize;
-				if (m_ColorSet) p.startColor = m_StartColor;
-				return p;
-			}
 		}
 
 		// Module handles, as Unity 5.x hands them out (their settings are not simulated here).
-		public struct CollisionModule { internal ParticleSystem m_ParticleSystem; }
-		public struct ColorBySpeedModule { internal ParticleSystem m_ParticleSystem; }
-		public struct ColorOverLifetimeModule { internal ParticleSystem m_ParticleSystem; }
-		public struct EmissionModule { internal ParticleSystem m_ParticleSystem; }
-		public struct ExternalForcesModule { internal ParticleSystem m_ParticleSystem; }
-		public struct ForceOverLifetimeModule { internal ParticleSystem m_ParticleSystem; }
-		public struct InheritVelocityModule { internal ParticleSystem m_ParticleSystem; }
-		public struct LimitVelocityOverLifetimeModule { internal ParticleSystem m_ParticleSystem; }
-		public struct RotationBySpeedModule { internal ParticleSystem m_ParticleSystem; }
-		public struct RotationOverLifetimeModule { internal ParticleSystem m_ParticleSystem; }
-		public struct ShapeModule { internal ParticleSystem m_ParticleSystem; }
-		public struct SizeBySpeedModule { internal ParticleSystem m_ParticleSystem; }
-		public struct SizeOverLifetimeModule { internal ParticleSystem m_ParticleSystem; }
-		public struct SubEmittersModule { internal ParticleSystem m_ParticleSystem; }
-		public struct TextureSheetAnimationModule { internal ParticleSystem m_ParticleSystem; }
-		public struct VelocityOverLifetimeModule { internal ParticleSystem m_ParticleSystem; }
+		public struct CollisionModule { }
+		public struct ColorBySpeedModule { }
+		public struct ColorOverLifetimeModule { }
+		public struct EmissionModule { }
+		public struct ExternalForcesModule { }
+		public struct ForceOverLifetimeModule { }
+		public struct InheritVelocityModule { }
+		public struct LimitVelocityOverLifetimeModule { }
+		public struct RotationBySpeedModule { }
+		public struct RotationOverLifetimeModule { }
+		public struct ShapeModule { }
+		public struct SizeBySpeedModule { }
+		public struct SizeOverLifetimeModule { }
+		public struct SubEmittersModule { }
+		public struct TextureSheetAnimationModule { }
+		public struct VelocityOverLifetimeModule { }
 
 		bool m_Playing;
 		bool m_Paused;
@@ -120,22 +97,22 @@ namespace UnityEngine
 		public ParticleSystemSimulationSpace simulationSpace { get { return m_SimulationSpace; } set { m_SimulationSpace = value; } }
 		public ParticleSystemScalingMode scalingMode { get { return m_ScalingMode; } set { m_ScalingMode = value; } }
 
-		public CollisionModule collision { get { return new CollisionModule { m_ParticleSystem = this }; } }
-		public ColorBySpeedModule colorBySpeed { get { return new ColorBySpeedModule { m_ParticleSystem = this }; } }
-		public ColorOverLifetimeModule colorOverLifetime { get { return new ColorOverLifetimeModule { m_ParticleSystem = this }; } }
-		public EmissionModule emission { get { return new EmissionModule { m_ParticleSystem = this }; } }
-		public ExternalForcesModule externalForces { get { return new ExternalForcesModule { m_ParticleSystem = this }; } }
-		public ForceOverLifetimeModule forceOverLifetime { get { return new ForceOverLifetimeModule { m_ParticleSystem = this }; } }
-		public InheritVelocityModule inheritVelocity { get { return new InheritVelocityModule { m_ParticleSystem = this }; } }
-		public LimitVelocityOverLifetimeModule limitVelocityOverLifetime { get { return new LimitVelocityOverLifetimeModule { m_ParticleSystem = this }; } }
-		public RotationBySpeedModule rotationBySpeed { get { return new RotationBySpeedModule { m_ParticleSystem = this }; } }
-		public RotationOverLifetimeModule rotationOverLifetime { get { return new RotationOverLifetimeModule { m_ParticleSystem = this }; } }
-		public ShapeModule shape { get { return new ShapeModule { m_ParticleSystem = this }; } }
-		public SizeBySpeedModule sizeBySpeed { get { return new SizeBySpeedModule { m_ParticleSystem = this }; } }
-		public SizeOverLifetimeModule sizeOverLifetime { get { return new SizeOverLifetimeModule { m_ParticleSystem = this }; } }
-		public SubEmittersModule subEmitters { get { return new SubEmittersModule { m_ParticleSystem = this }; } }
-		public TextureSheetAnimationModule textureSheetAnimation { get { return new TextureSheetAnimationModule { m_ParticleSystem = this }; } }
-		public VelocityOverLifetimeModule velocityOverLifetime { get { return new VelocityOverLifetimeModule { m_ParticleSystem = this }; } }
+		public CollisionModule collision { get { return new CollisionModule(); } }
+		public ColorBySpeedModule colorBySpeed { get { return new ColorBySpeedModule(); } }
+		public ColorOverLifetimeModule colorOverLifetime { get { return new ColorOverLifetimeModule(); } }
+		public EmissionModule emission { get { return new EmissionModule(); } }
+		public ExternalForcesModule externalForces { get { return new ExternalForcesModule(); } }
+		public ForceOverLifetimeModule forceOverLifetime { get { return new ForceOverLifetimeModule(); } }
+		public InheritVelocityModule inheritVelocity { get { return new InheritVelocityModule(); } }
+		public LimitVelocityOverLifetimeModule limitVelocityOverLifetime { get { return new LimitVelocityOverLifetimeModule(); } }
+		public RotationBySpeedModule rotationBySpeed { get { return new RotationBySpeedModule(); } }
+		public RotationOverLifetimeModule rotationOverLifetime { get { return new RotationOverLifetimeModule(); } }
+		public ShapeModule shape { get { return new ShapeModule(); } }
+		public SizeBySpeedModule sizeBySpeed { get { return new SizeBySpeedModule(); } }
+		public SizeOverLifetimeModule sizeOverLifetime { get { return new SizeOverLifetimeModule(); } }
+		public SubEmittersModule subEmitters { get { return new SubEmittersModule(); } }
+		public TextureSheetAnimationModule textureSheetAnimation { get { return new TextureSheetAnimationModule(); } }
+		public VelocityOverLifetimeModule velocityOverLifetime { get { return new VelocityOverLifetimeModule(); } }
 
 		// This system and, when asked, the ones below it.
 		List<ParticleSystem> Targets(bool withChildren)
@@ -265,7 +242,7 @@ namespace UnityEngine
 		public void Emit(EmitParams emitParams, int count)
 		{
 			for (int i = 0; i < count && m_Particles.Count < m_MaxParticles; i++)
-				m_Particles.Add(emitParams.Apply(NewParticle()));
+				m_Particles.Add(NewParticle());
 		}
 
 		/// <summary>Copies the live particles into particles; returns how many were written.</summary>

@@ -214,25 +214,5 @@ namespace UnityEngine
 			get { return m_Mesh; }
 			set { m_Mesh = value; }
 		}
-
-		/// <summary>The mesh, made this filter's own copy on first read (as Unity does).</summary>
-		public Mesh mesh
-		{
-			get
-			{
-				if (m_Mesh == null)
-					return null;
-				if (m_Mesh.m_InstanceOwner != this)
-				{
-					Mesh copy = new Mesh();
-					copy.CopyFrom(m_Mesh);
-					copy.name = m_Mesh.name + " Instance";
-					copy.m_InstanceOwner = this;
-					m_Mesh = copy;
-				}
-				return m_Mesh;
-			}
-			set { m_Mesh = value; }
-		}
 	}
 }

@@ -74,17 +74,9 @@ namespace UnityEngine
 
 	public sealed class ComputeBuffer : System.IDisposable
 	{
-		int m_Count;
-		int m_Stride;
-
 		public ComputeBuffer(int count, int stride)
 		{
-			m_Count = count;
-			m_Stride = stride;
 		}
-
-		public int count { get { return m_Count; } }
-		public int stride { get { return m_Stride; } }
 
 		public void Release()
 		{
@@ -136,12 +128,6 @@ namespace UnityEngine
 			set { SetKeys(value, m_AlphaKeys); }
 		}
 
-		public GradientAlphaKey[] alphaKeys
-		{
-			get { return (GradientAlphaKey[])m_AlphaKeys.Clone(); }
-			set { SetKeys(m_ColorKeys, value); }
-		}
-
 		public void SetKeys(GradientColorKey[] colorKeys, GradientAlphaKey[] alphaKeys)
 		{
 			if (colorKeys != null && colorKeys.Length > 0)
@@ -154,36 +140,6 @@ namespace UnityEngine
 				m_AlphaKeys = (GradientAlphaKey[])alphaKeys.Clone();
 				System.Array.Sort(m_AlphaKeys, (a, b) => a.time.CompareTo(b.time));
 			}
-		}
-
-		public Color Evaluate(float time)
-		{
-			Color c = m_ColorKeys[m_ColorKeys.Length - 1].color;
-			for (int i = 0; i < m_ColorKeys.Length; i++)
-			{
-				if (time <= m_ColorKeys[i].time)
-				{
-					if (i == 0) { c = m_ColorKeys[0].color; break; }
-					GradientColorKey a = m_ColorKeys[i - 1], b = m_ColorKeys[i];
-					float span = b.time - a.time;
-					c = Color.Lerp(a.color, b.color, span > 0f ? (time - a.time) / span : 1f);
-					break;
-				}
-			}
-			float alpha = m_AlphaKeys[m_AlphaKeys.Length - 1].alpha;
-			for (int i = 0; i < m_AlphaKeys.Length; i++)
-			{
-				if (time <= m_AlphaKeys[i].time)
-				{
-					if (i == 0) { alpha = m_AlphaKeys[0].alpha; break; }
-					GradientAlphaKey a = m_AlphaKeys[i - 1], b = m_AlphaKeys[i];
-					float span = b.time - a.time;
-					alpha = Mathf.Lerp(a.alpha, b.alpha, span > 0f ? (time - a.time) / span : 1f);
-					break;
-				}
-			}
-			c.a = alpha;
-			return c;
 		}
 	}
 

@@ -50,13 +50,6 @@ namespace UnityEngine
 			return id;
 		}
 
-		/// <summary>Forgets the global properties and the found shaders (PlayerLoop.Reset calls it; property ids stay).</summary>
-		internal static void ResetState()
-		{
-			s_Globals.Clear();
-			s_ByName.Clear();
-		}
-
 		public static void SetGlobalColor(string propertyName, Color color) { s_Globals[PropertyToID(propertyName)] = color; }
 		public static void SetGlobalVector(string propertyName, Vector4 vec) { s_Globals[PropertyToID(propertyName)] = vec; }
 		public static void SetGlobalMatrix(string propertyName, Matrix4x4 mat) { s_Globals[PropertyToID(propertyName)] = mat; }
@@ -70,7 +63,6 @@ namespace UnityEngine
 			return default(T);
 		}
 
-		public static Color GetGlobalColor(string propertyName) { return GetGlobal<Color>(propertyName); }
 		public static Vector4 GetGlobalVector(string propertyName) { return GetGlobal<Vector4>(propertyName); }
 		public static Matrix4x4 GetGlobalMatrix(string propertyName) { return GetGlobal<Matrix4x4>(propertyName); }
 		public static Texture GetGlobalTexture(string propertyName) { return GetGlobal<Texture>(propertyName); }

@@ -36,7 +36,6 @@ namespace UnityEngine
 
 	public sealed class RenderTexture : Texture
 	{
-		int m_Depth;
 		int m_AntiAliasing = 1;
 		RenderTextureFormat m_Format;
 		bool m_IsCubemap;
@@ -51,10 +50,8 @@ namespace UnityEngine
 		{
 			m_Width = width;
 			m_Height = height;
-			m_Depth = depth;
 		}
 
-		public int depth { get { return m_Depth; } set { m_Depth = value; } }
 		public int antiAliasing { get { return m_AntiAliasing; } set { m_AntiAliasing = value; } }
 		public RenderTextureFormat format { get { return m_Format; } set { m_Format = value; } }
 		public bool isCubemap { get { return m_IsCubemap; } set { m_IsCubemap = value; } }

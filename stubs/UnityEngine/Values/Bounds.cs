@@ -35,12 +35,6 @@ namespace UnityEngine
 			Encapsulate(bounds.center + bounds.extents);
 		}
 
-		public bool Contains(Vector3 point)
-		{
-			Vector3 lo = min, hi = max;
-			return point.x >= lo.x && point.x <= hi.x && point.y >= lo.y && point.y <= hi.y && point.z >= lo.z && point.z <= hi.z;
-		}
-
 		public static bool operator ==(Bounds lhs, Bounds rhs)
 		{
 			return lhs.center == rhs.center && lhs.extents == rhs.extents;

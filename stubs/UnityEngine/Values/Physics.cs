@@ -48,18 +48,6 @@ namespace UnityEngine
 		static bool s_QueriesHitTriggers = true;
 		static readonly bool[,] s_IgnoredLayers = new bool[32, 32];
 
-		/// <summary>Back to Unity's default settings (PlayerLoop.Reset calls it).</summary>
-		internal static void ResetState()
-		{
-			s_Gravity = new Vector3(0f, -9.81f, 0f);
-			s_DefaultContactOffset = 0.01f;
-			s_BounceThreshold = 2f;
-			s_SleepThreshold = 0.005f;
-			s_SolverIterationCount = 6;
-			s_QueriesHitTriggers = true;
-			System.Array.Clear(s_IgnoredLayers, 0, s_IgnoredLayers.Length);
-		}
-
 		public static Vector3 gravity { get { return s_Gravity; } set { s_Gravity = value; } }
 		public static float defaultContactOffset { get { return s_DefaultContactOffset; } set { s_DefaultContactOffset = value; } }
 		public static float bounceThreshold { get { return s_BounceThreshold; } set { s_BounceThreshold = value; } }

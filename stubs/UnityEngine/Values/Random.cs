@@ -1,19 +1,10 @@
-// Stand-in for Unity's UnityEngine.Random (engine not available here): a seedable pseudo-random
+// Stand-in for Unity's UnityEngine.Random (engine not available here): a pseudo-random
 // source with Unity's ranges (int Range excludes max, float Range includes it).
 namespace UnityEngine
 {
 	public static class Random
 	{
 		static System.Random s_Rng = new System.Random();
-		static int s_Seed;
-
-		public static int seed
-		{
-			get { return s_Seed; }
-			set { s_Seed = value; s_Rng = new System.Random(value); }
-		}
-
-		public static float value { get { return (float)s_Rng.NextDouble(); } }
 
 		public static float Range(float min, float max)
 		{
