@@ -1,6 +1,6 @@
 // Stand-in for DOTween's DG.Tweening.DOTween static API and its tween manager (library not available here).
 // Tweens are advanced once a frame from UnityEngine.PlayerLoop.onAfterUpdate (subscribed when the first tween
-// is created), by Time.deltaTime (Time.unscaledDeltaTime for SetUpdate(true) tweens).
+// is created), by Time.deltaTime.
 using System;
 using System.Collections.Generic;
 using DG.Tweening.Core;
@@ -15,8 +15,6 @@ namespace DG.Tweening
 		public static Ease defaultEaseType = Ease.OutQuad;
 		public static float defaultEaseOvershootOrAmplitude = 1.70158f;
 		public static float defaultEasePeriod = 0f;
-		public static bool defaultAutoKill = true;
-		public static LoopType defaultLoopType = LoopType.Restart;
 
 		static readonly List<Tween> tweens = new List<Tween>();
 
@@ -38,7 +36,6 @@ namespace DG.Tweening
 		{
 			if (tweens.Count == 0) return;
 			float dt = Time.deltaTime;
-			float udt = Time.unscaledDeltaTime;
 			Tween[] snapshot = tweens.ToArray();
 			for (int i = 0; i < snapshot.Length; i++)
 			{
@@ -54,7 +51,7 @@ namespace DG.Tweening
 				if (!t.isPlaying) continue;
 				try
 				{
-					t.Advance(t.isIndependentUpdate ? udt : dt);
+					t.Advance(dt);
 				}
 				catch (Exception e)
 				{

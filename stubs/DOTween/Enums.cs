@@ -29,13 +29,6 @@ namespace DG.Tweening
 		LocalAxisAdd
 	}
 
-	public enum LoopType
-	{
-		Restart,
-		Yoyo,
-		Incremental
-	}
-
 	[System.Flags]
 	public enum AxisConstraint
 	{

@@ -11,13 +11,8 @@ namespace DG.Tweening.Plugins
 	internal abstract class ABSTweenPlugin<T1, T2, TPlugOptions> where TPlugOptions : struct
 	{
 		public abstract T2 ConvertToStartValue(TweenerCore<T1, T2, TPlugOptions> t, T1 value);
-		public abstract void SetRelativeEndValue(TweenerCore<T1, T2, TPlugOptions> t);
 		public abstract void SetChangeValue(TweenerCore<T1, T2, TPlugOptions> t);
 		public abstract void EvaluateAndApply(TweenerCore<T1, T2, TPlugOptions> t, float eased);
-
-		public virtual void Increment(TweenerCore<T1, T2, TPlugOptions> t, int dir)
-		{
-		}
 
 		public virtual bool TryConvert(object value, out T2 result)
 		{
@@ -36,14 +31,7 @@ namespace DG.Tweening.Plugins
 		public static readonly FloatPlugin Instance = new FloatPlugin();
 
 		public override float ConvertToStartValue(TweenerCore<float, float, FloatOptions> t, float value) { return value; }
-		public override void SetRelativeEndValue(TweenerCore<float, float, FloatOptions> t) { t.endValue = t.startValue + t.endValue; }
 		public override void SetChangeValue(TweenerCore<float, float, FloatOptions> t) { t.changeValue = t.endValue - t.startValue; }
-
-		public override void Increment(TweenerCore<float, float, FloatOptions> t, int dir)
-		{
-			t.startValue += t.changeValue * dir;
-			t.endValue += t.changeValue * dir;
-		}
 
 		public override void EvaluateAndApply(TweenerCore<float, float, FloatOptions> t, float eased)
 		{
@@ -68,7 +56,6 @@ namespace DG.Tweening.Plugins
 		public static readonly VectorPlugin Instance = new VectorPlugin();
 
 		public override Vector3 ConvertToStartValue(TweenerCore<Vector3, Vector3, VectorOptions> t, Vector3 value) { return value; }
-		public override void SetRelativeEndValue(TweenerCore<Vector3, Vector3, VectorOptions> t) { t.endValue = t.startValue + t.endValue; }
 
 		public override void SetChangeValue(TweenerCore<Vector3, Vector3, VectorOptions> t)
 		{
@@ -80,12 +67,6 @@ namespace DG.Tweening.Plugins
 				case AxisConstraint.Z: c = new Vector3(0f, 0f, c.z); break;
 			}
 			t.changeValue = c;
-		}
-
-		public override void Increment(TweenerCore<Vector3, Vector3, VectorOptions> t, int dir)
-		{
-			t.startValue += t.changeValue * dir;
-			t.endValue += t.changeValue * dir;
 		}
 
 		public override void EvaluateAndApply(TweenerCore<Vector3, Vector3, VectorOptions> t, float eased)
@@ -120,14 +101,7 @@ namespace DG.Tweening.Plugins
 		public static readonly ColorPlugin Instance = new ColorPlugin();
 
 		public override Color ConvertToStartValue(TweenerCore<Color, Color, ColorOptions> t, Color value) { return value; }
-		public override void SetRelativeEndValue(TweenerCore<Color, Color, ColorOptions> t) { t.endValue = Add(t.startValue, t.endValue, 1f); }
 		public override void SetChangeValue(TweenerCore<Color, Color, ColorOptions> t) { t.changeValue = Add(t.endValue, t.startValue, -1f); }
-
-		public override void Increment(TweenerCore<Color, Color, ColorOptions> t, int dir)
-		{
-			t.startValue = Add(t.startValue, t.changeValue, dir);
-			t.endValue = Add(t.endValue, t.changeValue, dir);
-		}
 
 		static Color Add(Color a, Color b, float k)
 		{
@@ -153,12 +127,6 @@ namespace DG.Tweening.Plugins
 		public static readonly QuaternionEulerPlugin Instance = new QuaternionEulerPlugin();
 
 		public override Vector3 ConvertToStartValue(TweenerCore<Quaternion, Vector3, QuaternionOptions> t, Quaternion value) { return value.eulerAngles; }
-
-		public override void SetRelativeEndValue(TweenerCore<Quaternion, Vector3, QuaternionOptions> t)
-		{
-			RotateMode m = t.plugOptions.rotateMode;
-			if (m == RotateMode.Fast || m == RotateMode.FastBeyond360) t.endValue = t.startValue + t.endValue;
-		}
 
 		static float Wrap180(float a)
 		{
@@ -186,20 +154,6 @@ namespace DG.Tweening.Plugins
 					t.changeValue = t.endValue;
 					break;
 			}
-		}
-
-		public override void Increment(TweenerCore<Quaternion, Vector3, QuaternionOptions> t, int dir)
-		{
-			RotateMode m = t.plugOptions.rotateMode;
-			if (m == RotateMode.WorldAxisAdd || m == RotateMode.LocalAxisAdd)
-			{
-				Quaternion add = Quaternion.Euler(t.changeValue * dir);
-				Quaternion start = Quaternion.Euler(t.startValue);
-				t.startValue = (m == RotateMode.LocalAxisAdd ? start * add : add * start).eulerAngles;
-				return;
-			}
-			t.startValue += t.changeValue * dir;
-			t.endValue += t.changeValue * dir;
 		}
 
 		public override void EvaluateAndApply(TweenerCore<Quaternion, Vector3, QuaternionOptions> t, float eased)
@@ -233,7 +187,6 @@ namespace DG.Tweening.Plugins
 		public static readonly QuaternionPlugin Instance = new QuaternionPlugin();
 
 		public override Quaternion ConvertToStartValue(TweenerCore<Quaternion, Quaternion, NoOptions> t, Quaternion value) { return value; }
-		public override void SetRelativeEndValue(TweenerCore<Quaternion, Quaternion, NoOptions> t) { t.endValue = t.startValue * t.endValue; }
 		public override void SetChangeValue(TweenerCore<Quaternion, Quaternion, NoOptions> t) { t.changeValue = Quaternion.Inverse(t.startValue) * t.endValue; }
 
 		public override void EvaluateAndApply(TweenerCore<Quaternion, Quaternion, NoOptions> t, float eased)
@@ -249,7 +202,6 @@ namespace DG.Tweening.Plugins
 		static readonly System.Random random = new System.Random(12345);
 
 		public override string ConvertToStartValue(TweenerCore<string, string, StringOptions> t, string value) { return value ?? ""; }
-		public override void SetRelativeEndValue(TweenerCore<string, string, StringOptions> t) { t.endValue = t.startValue + t.endValue; }
 		public override void SetChangeValue(TweenerCore<string, string, StringOptions> t) { t.changeValue = t.endValue; }
 
 		static bool IsTagAt(string s, int i, out int tagEnd)

@@ -1,6 +1,7 @@
 // Stand-in for DOTween's tween classes (DG.Tweening.Tween, Tweener, Sequence, DG.Tweening.Core.ABSSequentiable,
-// TweenerCore; library not available here): tweens that really interpolate with their ease, honour delay and
-// loops (Restart, Yoyo, Incremental), fire their callbacks, and are advanced by the player loop (see DOTween.cs).
+// TweenerCore; library not available here): tweens that play once from their start to their end value over
+// their duration with their ease, fire OnComplete at the end and then kill themselves, and are advanced by the
+// player loop (see DOTween.cs). Sequences play the tweens appended to them one after another.
 using System;
 using System.Collections.Generic;
 using DG.Tweening.Core;
@@ -24,24 +25,16 @@ namespace DG.Tweening
 		public TweenCallback onComplete;
 
 		internal float duration;
-		internal float delay;
-		internal int loops = 1;
-		internal LoopType loopType;
 		internal Ease easeType;
 		internal float easeOvershootOrAmplitude;
 		internal float easePeriod;
-		internal bool isRelative;
-		internal bool autoKill;
-		internal bool isIndependentUpdate;
 
 		internal bool active = true;
 		internal bool isPlaying = true;
 		internal bool isComplete;
 		internal bool startupDone;
-		internal float elapsedDelay;
-		/// <summary>Time spent playing after the delay, across loops.</summary>
+		/// <summary>Time played so far (0..duration).</summary>
 		internal float elapsed;
-		internal int incrementsDone;
 		internal Sequence sequenceParent;
 
 		internal Tween()
@@ -49,25 +42,13 @@ namespace DG.Tweening
 			easeType = DOTween.defaultEaseType;
 			easeOvershootOrAmplitude = DOTween.defaultEaseOvershootOrAmplitude;
 			easePeriod = DOTween.defaultEasePeriod;
-			autoKill = DOTween.defaultAutoKill;
-			loopType = DOTween.defaultLoopType;
 		}
 
-		/// <summary>Reads the start values (called once, when the tween first plays after its delay).</summary>
+		/// <summary>Reads the start values (called once, when the tween first plays).</summary>
 		internal abstract void DoStartup();
 
-		/// <summary>Applies the value at a position inside one loop (0..duration).</summary>
-		internal abstract void ApplyAt(float position, bool backwards);
-
-		/// <summary>Incremental loops: shift the values by one change (dir +1) or back (dir -1).</summary>
-		internal virtual void Increment(int dir)
-		{
-		}
-
-		internal float FullDuration
-		{
-			get { return loops < 0 ? float.PositiveInfinity : duration * loops; }
-		}
+		/// <summary>Applies the value at a position (0..duration).</summary>
+		internal abstract void ApplyAt(float position);
 
 		internal static void Call(TweenCallback callback)
 		{
@@ -83,21 +64,14 @@ namespace DG.Tweening
 			}
 		}
 
-		/// <summary>Advances a root tween by dt seconds (already scaled for this tween's update kind).</summary>
+		/// <summary>Advances a root tween by dt seconds.</summary>
 		internal void Advance(float dt)
 		{
 			if (!active || !isPlaying || sequenceParent != null) return;
-			if (elapsedDelay < delay)
-			{
-				elapsedDelay += dt;
-				if (elapsedDelay < delay) return;
-				dt = elapsedDelay - delay;
-				elapsedDelay = delay;
-			}
 			Goto(elapsed + dt);
 		}
 
-		/// <summary>Moves to a time (after the delay, across loops), applying the value and firing callbacks.</summary>
+		/// <summary>Moves to a time, applying the value and firing OnComplete at the end.</summary>
 		internal void Goto(float to)
 		{
 			if (!active) return;
@@ -108,40 +82,9 @@ namespace DG.Tweening
 			}
 			if (to < 0f) to = 0f;
 
-			bool reachedEnd;
-			int loopsDone;
-			float pos;
-			if (loops >= 0 && (duration <= 0f || to >= duration * loops))
-			{
-				reachedEnd = true;
-				loopsDone = loops < 1 ? 1 : loops;
-				pos = duration;
-				elapsed = duration * loopsDone;
-			}
-			else if (duration <= 0f)
-			{
-				// Infinite loops of a zero-length tween: stay at the end value.
-				reachedEnd = false;
-				loopsDone = 0;
-				pos = 0f;
-				elapsed = 0f;
-			}
-			else
-			{
-				reachedEnd = false;
-				loopsDone = (int)(to / duration);
-				pos = to - loopsDone * duration;
-				elapsed = to;
-			}
-
-			int loopIndex = reachedEnd ? loopsDone - 1 : loopsDone;
-			if (loopType == LoopType.Incremental)
-			{
-				while (incrementsDone < loopIndex) { Increment(1); incrementsDone++; }
-				while (incrementsDone > loopIndex) { Increment(-1); incrementsDone--; }
-			}
-			bool backwards = loopType == LoopType.Yoyo && (loopIndex % 2) == 1;
-			ApplyAt(duration <= 0f ? 0f : pos, backwards);
+			bool reachedEnd = duration <= 0f || to >= duration;
+			elapsed = reachedEnd ? duration : to;
+			ApplyAt(duration <= 0f ? 0f : elapsed);
 
 			if (reachedEnd)
 			{
@@ -150,7 +93,7 @@ namespace DG.Tweening
 					isComplete = true;
 					if (sequenceParent == null) isPlaying = false;
 					Call(onComplete);
-					if (autoKill && sequenceParent == null) Despawn();
+					if (sequenceParent == null) Despawn();
 				}
 			}
 			else
@@ -159,16 +102,11 @@ namespace DG.Tweening
 			}
 		}
 
-		/// <summary>Goes back to the start: values back to their first loop, delay again if includeDelay.</summary>
-		internal void DoRewind(bool includeDelay, bool keepPlaying)
+		/// <summary>Goes back to the start (values back to their start if the tween has started).</summary>
+		internal void DoRewind(bool keepPlaying)
 		{
 			if (!active) return;
-			if (includeDelay) elapsedDelay = 0f;
-			if (startupDone)
-			{
-				while (incrementsDone > 0) { Increment(-1); incrementsDone--; }
-				ApplyAt(0f, false);
-			}
+			if (startupDone) ApplyAt(0f);
 			elapsed = 0f;
 			isComplete = false;
 			isPlaying = keepPlaying;
@@ -176,9 +114,8 @@ namespace DG.Tweening
 
 		internal void DoComplete()
 		{
-			if (!active || loops < 0 || isComplete) return;
-			elapsedDelay = delay;
-			Goto(FullDuration);
+			if (!active || isComplete) return;
+			Goto(duration);
 		}
 
 		/// <summary>Kills this tween (and the tweens nested in it): no more updates.</summary>
@@ -216,12 +153,10 @@ namespace DG.Tweening
 		{
 			if (t == null || !t.active || t.sequenceParent != null || t == this) return this;
 			t.sequenceParent = this;
-			t.sequencedPosition = atPosition + t.delay;
-			t.delay = 0f;
+			t.sequencedPosition = atPosition;
 			t.isPlaying = true;
-			t.autoKill = false;
 			sequencedTweens.Add(t);
-			float end = t.loops < 0 ? t.sequencedPosition + t.duration : t.sequencedPosition + t.FullDuration;
+			float end = t.sequencedPosition + t.duration;
 			if (end > duration) duration = end;
 			return this;
 		}
@@ -230,9 +165,9 @@ namespace DG.Tweening
 		{
 		}
 
-		internal override void ApplyAt(float position, bool backwards)
+		internal override void ApplyAt(float position)
 		{
-			float p = backwards ? duration - position : position;
+			float p = position;
 			if (duration > 0f) p = duration * EaseCurves.Evaluate(easeType, p, duration, easeOvershootOrAmplitude, easePeriod);
 			for (int i = 0; i < sequencedTweens.Count; i++)
 			{
@@ -244,8 +179,7 @@ namespace DG.Tweening
 					if (!t.startupDone) continue;
 					local = 0f;
 				}
-				float full = t.loops < 0 ? t.duration : t.FullDuration;
-				if (local > full) local = full;
+				if (local > t.duration) local = t.duration;
 				t.Goto(local);
 			}
 		}
@@ -280,19 +214,13 @@ namespace DG.Tweening.Core
 		internal override void DoStartup()
 		{
 			if (!hasManuallySetStartValue) startValue = tweenPlugin.ConvertToStartValue(this, getter());
-			if (isRelative) tweenPlugin.SetRelativeEndValue(this);
 			tweenPlugin.SetChangeValue(this);
 		}
 
-		internal override void ApplyAt(float position, bool backwards)
+		internal override void ApplyAt(float position)
 		{
-			float eased = EaseCurves.Evaluate(easeType, backwards ? duration - position : position, duration, easeOvershootOrAmplitude, easePeriod);
+			float eased = EaseCurves.Evaluate(easeType, position, duration, easeOvershootOrAmplitude, easePeriod);
 			tweenPlugin.EvaluateAndApply(this, eased);
-		}
-
-		internal override void Increment(int dir)
-		{
-			tweenPlugin.Increment(this, dir);
 		}
 
 		bool Convert(object value, string method, out T2 result)
@@ -307,7 +235,7 @@ namespace DG.Tweening.Core
 			if (startupDone) tweenPlugin.SetChangeValue(this);
 			if (newDuration > 0f) duration = newDuration;
 			// Rewinds without pausing, as DOTween does.
-			DoRewind(false, isPlaying || !isComplete);
+			DoRewind(isPlaying || !isComplete);
 		}
 
 		public override Tweener ChangeStartValue(object newStartValue, float newDuration = -1)
@@ -365,9 +293,9 @@ namespace DG.Tweening.Plugins
 			if (startup != null) startup();
 		}
 
-		internal override void ApplyAt(float position, bool backwards)
+		internal override void ApplyAt(float position)
 		{
-			float eased = EaseCurves.Evaluate(easeType, backwards ? duration - position : position, duration, easeOvershootOrAmplitude, easePeriod);
+			float eased = EaseCurves.Evaluate(easeType, position, duration, easeOvershootOrAmplitude, easePeriod);
 			apply(eased);
 		}
 
