@@ -152,30 +152,5 @@ namespace UnityEngine
 			}
 		}
 
-		// Destroys every object and clears the engine state (tests call it between tests).
-		public static void Reset()
-		{
-			foreach (GameObject go in GameObject.s_All.ToArray())
-				if (!go.m_Destroyed && go.transform.parent == null) Safe(go.DestroyNow);
-			foreach (GameObject go in GameObject.s_All.ToArray()) Safe(go.DestroyNow);
-			foreach (ScriptableObject so in ScriptableObject.s_All.ToArray()) Safe(so.DestroyNow);
-			GameObject.s_All.Clear();
-			ScriptableObject.s_All.Clear();
-			s_Behaviours.Clear();
-			s_Coroutines.Clear();
-			s_PendingDestroys.Clear();
-			s_FrameStartActions.Clear();
-			s_EndOfFrameActions.Clear();
-			s_FixedTime = 0f;
-			Time.ResetState();
-			Input.ResetState();
-			GUI.ResetState();
-			PlayerPrefs.DeleteAll();
-			Debug.Lines.Clear();
-			Application.ResetState();
-			SceneManagement.SceneManager.ResetState();
-			AssetBundle.ResetState();
-			AndroidJNIStandIn.Calls.Clear();
-		}
 	}
 }

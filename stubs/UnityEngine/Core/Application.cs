@@ -84,10 +84,6 @@ namespace UnityEngine
 			SceneManagement.SceneManager.LoadScene(name);
 		}
 
-		internal static void ResetState()
-		{
-			targetFrameRate = -1;
-		}
 	}
 
 	public sealed class Time
@@ -118,15 +114,6 @@ namespace UnityEngine
 			s_FrameCount++;
 		}
 
-		internal static void ResetState()
-		{
-			s_Time = 0f;
-			s_FrameCount = 0;
-			s_InFixed = false;
-			timeScale = 1f;
-			captureFramerate = 30;
-			fixedDeltaTime = 0.02f;
-		}
 	}
 
 	public sealed class SleepTimeout

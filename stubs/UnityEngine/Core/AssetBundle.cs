@@ -122,8 +122,6 @@ namespace UnityEngine
 
 		AssetBundle() { }
 
-		internal static void ResetState() { s_Loaded.Clear(); }
-
 		// Reads a bundle (a zip); null (and an error logged) when it isn't one.
 		internal static AssetBundle FromBytes(string name, byte[] data)
 		{
@@ -289,7 +287,6 @@ namespace UnityEngine
 			}
 			return list.ToArray();
 		}
-
 
 		// Unload(true) also destroys the assets loaded from the bundle.
 		public void Unload(bool unloadAllLoadedObjects)

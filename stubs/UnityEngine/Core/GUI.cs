@@ -32,14 +32,6 @@ namespace UnityEngine
 			Drawn.AddRange(s_Current);
 		}
 
-		internal static void ResetState()
-		{
-			Drawn.Clear();
-			s_Current = new List<string>();
-			s_Clicks.Clear();
-			skin = null;
-		}
-
 		static void Draw(string text) { s_Current.Add(text ?? ""); }
 
 		public static void Label(Rect position, string text) { Draw(text); }

@@ -100,15 +100,6 @@ namespace UnityEngine
 			s_KeysUp.Clear();
 		}
 
-		internal static void ResetState()
-		{
-			EndFrame();
-			s_Buttons.Clear();
-			s_Keys.Clear();
-			s_Axes.Clear();
-			s_Touches = new Touch[0];
-			mousePosition = Vector3.zero;
-		}
 	}
 
 	public struct LayerMask

@@ -178,11 +178,5 @@ namespace UnityEngine.SceneManagement
 					go.DestroyNow();
 		}
 
-		internal static void ResetState()
-		{
-			s_ActiveName = "Main";
-			s_Loaded.Clear();
-			s_Loaded.Add("Main");
-		}
 	}
 }
