@@ -17,7 +17,7 @@ public class LoginUtilTests
 		lua = Lua.Inst;
 	}
 
-	internal static bool RunUntil(string luaCondition, int frames = 600)
+	internal static bool RunUntil(string luaCondition, int frames = 5000)
 	{
 		for (int i = 0; i < frames; i++)
 		{

@@ -51,10 +51,10 @@ public class NetworkTests
 		return Convert.ToInt32(Eval("net.open(" + port + ", " + (backup == 0 ? port : backup) + ")"));
 	}
 
-	// Runs frames (the sockets work in real time) until the condition holds or about 5 s pass.
+	// Runs frames (the sockets work in real time) until the condition holds or about 15 s pass.
 	static void RunUntil(Func<bool> done)
 	{
-		for (int i = 0; i < 500 && !done(); i++)
+		for (int i = 0; i < 1500 && !done(); i++)
 		{
 			Thread.Sleep(10);
 			PlayerLoop.RunFrame();

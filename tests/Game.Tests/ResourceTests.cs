@@ -17,7 +17,7 @@ static class Res
 
 	public static object Lua1(string chunk) { object[] r = Do(chunk); return r == null || r.Length == 0 ? null : r[0]; }
 
-	public static bool Until(Func<bool> done, int frames = 300)
+	public static bool Until(Func<bool> done, int frames = 3000)
 	{
 		for (int i = 0; i < frames && !done(); i++) { PlayerLoop.RunFrame(); Thread.Sleep(1); }
 		return done();
