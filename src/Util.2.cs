@@ -197,8 +197,7 @@ public class Util
     // 移除搜索路径
     public static void RemoveSearchPath(string path)
     {
-        // The path is taken as AddSearchPath stores it, with a trailing slash.
-        if (!path.EndsWith("/")) path += "/";
+        // Needs the path exactly as stored, including the trailing slash.
         _assetsPaths.Remove(path);
     }
 

@@ -66,7 +66,7 @@ public class LoaderTests
 		object[] r = Res.Do("Util.AddSearchPath('" + a + "') Util.AddSearchPath('" + a + "') Util.AddSearchPath('" + b + "/') "
 			+ "local r = { Util.SearchPath('x.txt'), Util.LuaPath('Test.Mod'), Util.LuaPath('Test/Mod.lua'), Util.JsonPath('cfg.items.json'), "
 			+ "Util.AssetsPath('x.txt'), Util.AssetsPath('none.txt'), Util.GetFileTrueName('a/b/icon.v2.png'), Util.DataPath, Util.HotUpdatePath } "
-			+ "Util.RemoveSearchPath('" + a + "') r[#r + 1] = Util.SearchPath('x.txt') "
+			+ "Util.RemoveSearchPath('" + a + "/') r[#r + 1] = Util.SearchPath('x.txt') "
 			+ "Util.RemoveSearchPath('" + b + "/') r[#r + 1] = Util.SearchPath('x.txt') "
 			+ "Util.AddSearchPath('" + a + "') Util.resetSearchPath() r[#r + 1] = Util.SearchPath('x.txt') return table.unpack(r)");
 		Assert.Equal(new object[] { a + "/x.txt", a + "/Lua/Test/Mod.lua", a + "/Lua/Test/Mod.lua", a + "/Lua/cfg/items.json",
@@ -90,7 +90,7 @@ public class LoaderTests
 		ResManager.Inst.Load(typeof(TextAsset), got.Add, "cfg.json", "", ".json");
 		ResManager.Inst.Load(typeof(TextAsset), got.Add, "gone", "", ".txt");
 		for (int i = 0; i < 10 && got.Count < 3; i++) ResManager.Inst.Update();
-		Util.RemoveSearchPath(d);
+		Util.RemoveSearchPath(d + "/");
 
 		Assert.Equal(new[] { "is_over", "is_over", "is_over" }, got.Select(g => g.event_name));
 		Assert.Equal(8, got[0].www.texture.width);
