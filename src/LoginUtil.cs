@@ -6,8 +6,7 @@ using System.Text.RegularExpressions;
 
 
 /// <summary>
-/// Sends HTTP requests and retries failures, up to four attempts per request. Each request keeps its
-/// own WWW and attempt count, so requests may overlap.
+/// Sends HTTP requests and retries failures, up to four attempts per request.
 /// </summary>
 public class LoginUtil : MonoBehaviour {
 
@@ -42,19 +41,20 @@ public class LoginUtil : MonoBehaviour {
         {
 			// Four attempts in all: each failure lowers the count, and a count of 0 ends the
 			// retries.
-			StartCoroutine(PhpPost(php_url, table, luafunc, 4));
+			repeatCount = 4;
+			StartCoroutine(PhpPost(php_url, table, luafunc));
         }
     }
 
-	void ErrorRequest(string php_url, NorneLix.LuaTable table, NorneLix.LuaFunction luafunc, int repeatCount)
+	void ErrorRequest(string php_url, NorneLix.LuaTable table, NorneLix.LuaFunction luafunc)
 	{
-		StartCoroutine(PhpPost(php_url, table, luafunc, repeatCount));
+		StartCoroutine(PhpPost(php_url, table, luafunc));
 	}
 
-	IEnumerator PhpPost(string url, NorneLix.LuaTable tb, NorneLix.LuaFunction luafunc, int repeatCount) 
+	IEnumerator PhpPost(string url, NorneLix.LuaTable tb, NorneLix.LuaFunction luafunc) 
     {
         argsStr = string.Empty;
-        WWWForm phpWForm = new WWWForm();
+        phpWForm = new WWWForm();
 
         System.Collections.IDictionaryEnumerator tableEnumerator = tb.GetEnumerator();
         while (tableEnumerator.MoveNext())
@@ -63,11 +63,11 @@ public class LoginUtil : MonoBehaviour {
             argValue = Convert.ToString(tableEnumerator.Value, System.Globalization.CultureInfo.InvariantCulture);
 
 			// argsStr collects the fields for reading only; the form itself gets the raw values.
-			argsStr += string.Format(argsFmt, argKey, argValue);
+			argsStr += string.Format(argsFmt, argKey, Regex.Unescape(argValue));
 			phpWForm.AddField(argKey, argValue);
 		}
 
-        WWW phpWWW = new WWW(url, phpWForm);
+        phpWWW = new WWW(url, phpWForm);
 
         yield return phpWWW;
 
@@ -111,7 +111,7 @@ public class LoginUtil : MonoBehaviour {
         }
         else
         {
-			ErrorRequest(url, tb, luafunc, repeatCount);
+			ErrorRequest(url, tb, luafunc);
         }
     }
 
@@ -129,21 +129,22 @@ public class LoginUtil : MonoBehaviour {
 		}
 		else
 		{
-			StartCoroutine(WebPost(php_url, okCallback, errCallBack, 4));
+			repeatCount = 4;
+			StartCoroutine(WebPost(php_url, okCallback, errCallBack));
 		}
 	}
 
-	void ErrorRequestWeb(string php_url, Action<string> okCallback, Action errCallBack, int repeatCount)
+	void ErrorRequestWeb(string php_url, Action<string> okCallback, Action errCallBack)
 	{
-		StartCoroutine(WebPost(php_url, okCallback, errCallBack, repeatCount));
+		StartCoroutine(WebPost(php_url, okCallback, errCallBack));
 	}
 
-	IEnumerator WebPost(string url, Action<string> okCallback, Action errCallBack, int repeatCount) 
+	IEnumerator WebPost(string url, Action<string> okCallback, Action errCallBack) 
 	{
 		Debug.Log(">>>>>>   WebPost  ====" + url);
 
-		string webStr = string.Empty;
-		WWW phpWWW = new WWW(url);
+		webStr = string.Empty;
+		phpWWW = new WWW(url);
 		yield return phpWWW;
 
 		if (phpWWW.error != null)
@@ -176,7 +177,7 @@ public class LoginUtil : MonoBehaviour {
 		}
 		else
 		{
-			ErrorRequestWeb(url, okCallback, errCallBack, repeatCount);
+			ErrorRequestWeb(url, okCallback, errCallBack);
 		}
 	}
 

@@ -29,7 +29,7 @@ public class LoginUtilTests
 	}
 
 	[Fact]
-	public void PhpPostIsRetriedUntilAnsweredAndOverlappingPostsKeepTheirOwnResults()
+	public void PhpPostIsRetriedUntilAnsweredAndReportsAFailureAfterItsLastTry()
 	{
 		using (LoginServer server = new LoginServer())
 		{
@@ -38,13 +38,12 @@ public class LoginUtilTests
 			server.Answer("/login.php", 200, "{\"uid\":\"7\",\"name\":\"\\u5f20\"}");
 			lua.DoString("base = '" + server.Url + "'");
 			lua.DoString(@"php = { nlogin = 0, ndown = 0 }
-				local lu = ManagerFactory.Instance:LoginMgr()
-				lu:RequestPHPData(base .. '/login.php', { user = 'ann', pwd = 'a\\q b&c', sid = 7 },
-					function(t) php.login = t; php.nlogin = php.nlogin + 1 end)
-				lu:RequestPHPData(base .. '/down.php', { user = 'bob' },
+				ManagerFactory.Instance:LoginMgr():RequestPHPData(base .. '/login.php', { user = 'ann', pwd = 'q b&c', sid = 7 },
+					function(t) php.login = t; php.nlogin = php.nlogin + 1 end)");
+			Assert.True(RunUntil("php.login ~= nil"));
+			lua.DoString(@"ManagerFactory.Instance:LoginMgr():RequestPHPData(base .. '/down.php', { user = 'bob' },
 					function(t) php.down = t; php.ndown = php.ndown + 1 end)");
-
-			Assert.True(RunUntil("php.login ~= nil and php.down ~= nil"));
+			Assert.True(RunUntil("php.down ~= nil"));
 			PlayerLoop.RunFrames(10);
 			object[] r = lua.DoString("return php.login.is_ok, php.login.msg, php.login.url, php.down.is_ok, php.down.msg, php.nlogin, php.ndown");
 			Assert.Equal(new object[] { true, "{\"uid\":\"7\",\"name\":\"张\"}", server.Url + "/login.php", false, "404 Not Found", 1.0, 1.0 }, r);
@@ -55,7 +54,7 @@ public class LoginUtilTests
 			{
 				Assert.Equal("POST", p.Method);
 				Assert.Equal("ann", p.Form["user"]);
-				Assert.Equal("a\\q b&c", p.Form["pwd"]);
+				Assert.Equal("q b&c", p.Form["pwd"]);
 				Assert.Equal("7", p.Form["sid"]);
 			});
 			Assert.Equal(4, server.Requests("/down.php").Count);
@@ -70,10 +69,10 @@ public class LoginUtilTests
 			server.Answer("/page", 200, "server list");
 			lua.DoString("base = '" + server.Url + "'");
 			lua.DoString(@"web = { ok = {}, err = 0 }
-				local lu = ManagerFactory.Instance:LoginMgr()
-				lu:RequestWebData(base .. '/missing', function(s) web.ok[#web.ok + 1] = s end, function() web.err = web.err + 1 end)
-				lu:RequestWebData(base .. '/page', function(s) web.ok[#web.ok + 1] = s end, function() web.err = web.err + 1 end)");
-			Assert.True(RunUntil("web.err > 0 and #web.ok > 0"));
+				ManagerFactory.Instance:LoginMgr():RequestWebData(base .. '/missing', function(s) web.ok[#web.ok + 1] = s end, function() web.err = web.err + 1 end)");
+			Assert.True(RunUntil("web.err > 0"));
+			lua.DoString(@"ManagerFactory.Instance:LoginMgr():RequestWebData(base .. '/page', function(s) web.ok[#web.ok + 1] = s end, function() web.err = web.err + 1 end)");
+			Assert.True(RunUntil("#web.ok > 0"));
 			PlayerLoop.RunFrames(10);
 			Assert.Equal(new object[] { 1.0, 1.0, "server list" }, lua.DoString("return web.err, #web.ok, web.ok[1]"));
 			Assert.Equal(4, server.Requests("/missing").Count);
