@@ -9,7 +9,7 @@ public class NewFNSdk
     public static CallLuaDelegate callLuaDelegate = null;
 
     /// <summary>
-    /// Stays null until Init runs; before that IsSupportFunction answers false.
+    /// Stays null until Init runs, so IsSupportFunction must not be called before Init.
     /// </summary>
     private static Dictionary<string, bool> _supportFunction;
     
@@ -89,7 +89,7 @@ public class NewFNSdk
     /// </summary>
     public static bool IsSupportFunction(string functionName)
     {
-        if(_supportFunction != null && _supportFunction.ContainsKey(functionName))
+        if(_supportFunction.ContainsKey(functionName))
         {
             return _supportFunction[functionName];
         }
@@ -102,12 +102,12 @@ public class NewFNSdk
     }
 
     /// <summary>
-    /// Lua is told only if it has set callLuaDelegate; a later Init tells it again.
+    /// callLuaDelegate is invoked without a null check, so Lua must set it before Init can reach
+    /// here.
     /// </summary>
     private static void NotifyLua_SDKInitFinish()
     {
-        if (callLuaDelegate != null)
-            callLuaDelegate("ACT_SDK_INIT_FINISH", string.Empty);
+        callLuaDelegate("ACT_SDK_INIT_FINISH", string.Empty);
     }
 
     private static bool GetHasInitSDKSucc()
@@ -378,14 +378,14 @@ public class NewFNSdk
     /// <summary>
     /// msg holds name and flag pairs split by SeparatorChar. For example, showBBS, true, logout,
     /// false gives showBBS supported and logout not. Only the exact string "true" counts as
-    /// supported. Names not in the defaults are added; a trailing separator is ignored.
+    /// supported. Names not in the defaults are added.
     /// </summary>
     private static void GetSupprotFuncBack(string jsmsg)
     {
         JsonData js_data = JsonMapper.ToObject(jsmsg);
         string info = (string)js_data["msg"];
         string[] secs = info.Split(SeparatorChar);
-        for (int i = 0; i + 1 < secs.Length; i += 2)
+        for (int i = 0; i < secs.Length; i += 2)
         {
             string functionName = secs[i];
             string isSupport = secs[i + 1];

@@ -138,15 +138,9 @@ namespace DockingModule
             return DockingPlugin.Request(m_pContext, nReqID, szInfo1, szInfo2, szInfo3);
         }
 
-        /// <summary>
-        /// Does nothing until Initialize has made a context (the native library is not touched).
-        /// </summary>
         public static void Destroy()
         {
-            if (IntPtr.Zero == m_pContext)
-                return;
             DockingPlugin.DestroyDocking(m_pContext);
-            m_pContext = IntPtr.Zero;
         }
 
         /// <summary>

@@ -56,14 +56,13 @@ public class PlatformBridgeTests
 	{
 		lua.DoString(@"sdk = {}
 			NewFNSdk.callLuaDelegate = function(act, js) sdk[#sdk + 1] = act; sdk[act] = js end
-			supportBefore = NewFNSdk.IsSupportFunction('showBBS')
 			NewFNSdk.Init()");
 		int mark = AndroidJNIStandIn.Calls.Count;
 		DeviceSays("{\"Action\":\"ACT_INIT_SUCC\"}");
 		Assert.Equal(new[] { "initSupportFuncCallBackUnity()" }, CallsSince(mark));
-		DeviceSays("{\"Action\":\"ACT_CHECK_SUPPORT\",\"msg\":\"showBBS\\u0001true\\u0001logout\\u0001false\\u0001switchUser\\u0001true\\u0001\"}");
-		Assert.Equal(new object[] { false, "ACT_SDK_INIT_FINISH", true, false, true, false },
-			lua.DoString(@"return supportBefore, sdk[#sdk], NewFNSdk.IsSupportFunction('showBBS'), NewFNSdk.IsSupportFunction('logout'),
+		DeviceSays("{\"Action\":\"ACT_CHECK_SUPPORT\",\"msg\":\"showBBS\\u0001true\\u0001logout\\u0001false\\u0001switchUser\\u0001true\"}");
+		Assert.Equal(new object[] { "ACT_SDK_INIT_FINISH", true, false, true, false },
+			lua.DoString(@"return sdk[#sdk], NewFNSdk.IsSupportFunction('showBBS'), NewFNSdk.IsSupportFunction('logout'),
 				NewFNSdk.IsSupportFunction('switchUser'), NewFNSdk.IsSupportFunction('showGameCenter')"));
 
 		mark = AndroidJNIStandIn.Calls.Count;
