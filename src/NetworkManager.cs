@@ -61,8 +61,8 @@ public class NetworkManager
         this.timeout_count += 1;
         this._id_helper += 1;
         SocketClient client = new SocketClient();
-        // The client is staged and only moved into _clients on the next Update, so Send does not
-        // see it until then (Close does).
+        // The client is staged and only moved into _clients on the next Update, so Send and Close
+        // do not see it until then.
         this._new_clients[this._id_helper] = client;
         if (timeout_count > BACK_UP_COUNT)
         {
@@ -139,7 +139,6 @@ public class NetworkManager
         }
         SocketClient client;
         this._clients.TryGetValue(id, out client);
-        if (client == null && this._new_clients.TryGetValue(id, out client)) this._new_clients.Remove(id);
         if (client == null) return;
         client.Close();
         this._deleted_clients.Add(id);

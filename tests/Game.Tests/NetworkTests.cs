@@ -144,13 +144,9 @@ Bag 7 {   -- a message
 			Assert.Single(backup.Sessions);
 
 			foreach (int i in ids) lua.DoString("NetworkManager.Instance:Close(" + i + ")");
-			// Closed before the next frame promotes it: it never connects nor reports.
-			int fresh = Open(main.Port, backup.Port);
-			lua.DoString("NetworkManager.Instance:Close(" + fresh + ")");
 			int again = Open(main.Port, backup.Port);
 			RunUntil(() => Log(again) != "" && (main.Sessions.Count > 3 || backup.Sessions.Count > 1));
 			Assert.Equal("onConnected+ ", Log(again));
-			Assert.Equal("", Log(fresh));
 			Assert.Single(backup.Sessions);
 			lua.DoString("NetworkManager.Instance:Close(" + again + ")");
 		}

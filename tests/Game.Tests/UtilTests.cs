@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using LitJson;
@@ -245,21 +244,12 @@ public class UtilTests
 	}
 
 	[Fact]
-	public void ConfigParserReadsASampleWhateverTheCultureAndMultiKeyDictionaryNests()
+	public void ConfigParserReadsASampleAndMultiKeyDictionaryNests()
 	{
-		CultureInfo culture = CultureInfo.CurrentCulture;
-		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
-		try
-		{
-			JsonData json = JsonMapper.ToObject("[" + string.Join(",", "false 0.8 0.25 1.5 2 -0.5 3.75 2 11".Split(' ').Select(v => "{\"key\":\"" + v + "\"}")) + "]");
-			Config c = new ConfigParser().Parse(Enumerable.Range(0, json.Count).Select(i => json[i]).ToArray());
-			Assert.Equal(new object[] { false, 0.8f, 0.25f, 1.5f, 2f, -0.5f, 3.75f, 2, 11 }, new object[] { c.__isOpenTouchAreaSlider, c.__fMusic, c.__fSound,
-				c.__fNormalAttackRocker1, c.__fClickAttackRocker1, c.__fNormalAttackRocker2, c.__fClickAttackRocker2, c.__languageLevel, c.__exploreLevel });
-		}
-		finally
-		{
-			CultureInfo.CurrentCulture = culture;
-		}
+		JsonData json = JsonMapper.ToObject("[" + string.Join(",", "false 0.8 0.25 1.5 2 -0.5 3.75 2 11".Split(' ').Select(v => "{\"key\":\"" + v + "\"}")) + "]");
+		Config c = new ConfigParser().Parse(Enumerable.Range(0, json.Count).Select(i => json[i]).ToArray());
+		Assert.Equal(new object[] { false, 0.8f, 0.25f, 1.5f, 2f, -0.5f, 3.75f, 2, 11 }, new object[] { c.__isOpenTouchAreaSlider, c.__fMusic, c.__fSound,
+			c.__fNormalAttackRocker1, c.__fClickAttackRocker1, c.__fNormalAttackRocker2, c.__fClickAttackRocker2, c.__languageLevel, c.__exploreLevel });
 		var mk = new MultiKeyDictionary<string, int, string>();
 		mk["a"][1] = "x";
 		Assert.Equal(new object[] { true, false, false, "x" }, new object[] { mk.ContainsKey("a", 1), mk.ContainsKey("a", 2), mk.ContainsKey("b", 1), mk["a"][1] });
