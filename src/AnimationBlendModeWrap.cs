@@ -14,6 +14,7 @@ public class AnimationBlendModeWrap
 
 	static LuaMethod[] methods = new LuaMethod[]
 	{
+		new LuaMethod("GetClassType", GetClassType),
 		new LuaMethod("IntToEnum", IntToEnum),
 	};
 
@@ -37,6 +38,14 @@ public class AnimationBlendModeWrap
 	{
 		Lua lua = Lua.Inst;
 		lua.Translator.Push((Enum)AnimationBlendMode.Additive);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L)
+	{
+		Lua lua = Lua.Inst;
+		lua.Translator.Push(typeof(AnimationBlendMode));
 		return 1;
 	}
 

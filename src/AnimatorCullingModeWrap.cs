@@ -13,6 +13,7 @@ public class AnimatorCullingModeWrap {
 	};
 	
 	static LuaMethod[] methods = new LuaMethod[] {
+		new LuaMethod ("GetClassType", GetClassType),
 		new LuaMethod ("IntToEnum", IntToEnum),
 	};
 	
@@ -43,6 +44,13 @@ public class AnimatorCullingModeWrap {
 	static int get_CullCompletely (LuaState L) {
 		Lua lua = Lua.Inst;
 		lua.Translator.Push ((Enum) UnityEngine.AnimatorCullingMode.CullCompletely);
+		return 1;
+	}
+	
+	[MonoPInvokeCallback (typeof(LuaNativeFunction))]
+	static int GetClassType (LuaState L) {
+		Lua lua = Lua.Inst;
+		lua.Translator.Push (typeof(UnityEngine.AnimatorCullingMode));
 		return 1;
 	}
 	

@@ -16,6 +16,7 @@ public class CameraClearFlagsWrap
 	};
 
 	private static LuaMethod[] methods = new LuaMethod[]{
+	new LuaMethod("GetClassType",GetClassType),
 	new LuaMethod("IntToEnum",IntToEnum),
 	};
 
@@ -66,6 +67,14 @@ public class CameraClearFlagsWrap
 	{
 		var lua = NorneLix.Lua.Inst;
 		lua.Translator.Push((Enum)UnityEngine.CameraClearFlags.Nothing);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L)
+	{
+		var lua = NorneLix.Lua.Inst;
+		lua.Translator.Push(typeof(UnityEngine.CameraClearFlags));
 		return 1;
 	}
 

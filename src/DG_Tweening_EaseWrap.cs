@@ -60,6 +60,7 @@ public class DG_Tweening_EaseWrap {
 	/// first argument.
 	/// </summary>
 	private static LuaMethod[] methods = new LuaMethod[]{
+	new LuaMethod("GetClassType", GetClassType),
 	new LuaMethod("IntToEnum", IntToEnum),
 	};
 	public static void Regist(NorneLix.Lua lua) {
@@ -379,6 +380,14 @@ public class DG_Tweening_EaseWrap {
 	{
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
 		lua.Translator.Push((System.Enum)DG.Tweening.Ease.INTERNAL_Custom);
+		return 1;
+	}
+	
+	[AOT.MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L)
+	{
+		NorneLix.Lua lua = NorneLix.Lua.Inst;
+		lua.Translator.Push(typeof(DG.Tweening.Ease));
 		return 1;
 	}
 	

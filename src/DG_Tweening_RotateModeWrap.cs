@@ -17,6 +17,7 @@ public class DG_Tweening_RotateModeWrap {
 	new LuaField("LocalAxisAdd", get_LocalAxisAdd, null),
 	};
 	private static LuaMethod[] methods = new LuaMethod[]{
+	new LuaMethod("GetClassType", GetClassType),
 	new LuaMethod("IntToEnum", IntToEnum),
 	};
 	public static void Regist(NorneLix.Lua lua) {
@@ -54,6 +55,14 @@ public class DG_Tweening_RotateModeWrap {
 	{
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
 		lua.Translator.Push((System.Enum)DG.Tweening.RotateMode.LocalAxisAdd);
+		return 1;
+	}
+	
+	[AOT.MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L)
+	{
+		NorneLix.Lua lua = NorneLix.Lua.Inst;
+		lua.Translator.Push(typeof(DG.Tweening.RotateMode));
 		return 1;
 	}
 	

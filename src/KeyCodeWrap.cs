@@ -364,6 +364,7 @@ public class KeyCodeWrap
 	/// </summary>
 	private static LuaMethod[] methods =
 	{
+		new LuaMethod("GetClassType", GetClassType),
 		new LuaMethod("IntToEnum", IntToEnum),
 	};
 	/// <summary>
@@ -2648,6 +2649,14 @@ public class KeyCodeWrap
 	{
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
 		lua.Translator.Push(KeyCode.Joystick8Button19);
+		return 1;
+	}
+
+	[AOT.MonoPInvokeCallbackAttribute(typeof(KeraLua.LuaNativeFunction))]
+	static int GetClassType(KeraLua.LuaState L)
+	{
+		NorneLix.Lua lua = NorneLix.Lua.Inst;
+		lua.Translator.Push(typeof(KeyCode));
 		return 1;
 	}
 

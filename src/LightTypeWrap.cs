@@ -23,6 +23,7 @@ public class LightTypeWrap
 	};
 
 	static LuaMethod[] methods = new LuaMethod[]{		
+		new LuaMethod("GetClassType", GetClassType),
 		new LuaMethod("IntToEnum", IntToEnum)
 	};
 
@@ -60,6 +61,14 @@ public class LightTypeWrap
 	{
         Lua lua = Lua.Inst;
 		lua.Translator.Push(UnityEngine.LightType.Area);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L)
+	{
+		Lua lua = Lua.Inst;
+		lua.Translator.Push(typeof(UnityEngine.LightType));
 		return 1;
 	}
 

@@ -26,6 +26,7 @@ public class ObstacleAvoidanceTypeWrap
 
 	private static LuaMethod[] methods = new LuaMethod[]
 	{
+		new LuaMethod( "GetClassType", GetClassType ),
 		new LuaMethod( "IntToEnum", IntToEnum ),
 	};
 
@@ -73,6 +74,14 @@ public class ObstacleAvoidanceTypeWrap
 	{
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
 		lua.Translator.Push( UnityEngine.ObstacleAvoidanceType.HighQualityObstacleAvoidance );
+		return 1;
+	}
+
+	[MonoPInvokeCallback( typeof( LuaNativeFunction ) )]
+	private static int GetClassType( LuaState L )
+	{
+		NorneLix.Lua lua = NorneLix.Lua.Inst;
+		lua.Translator.Push( typeof( UnityEngine.ObstacleAvoidanceType ) );
 		return 1;
 	}
 

@@ -16,6 +16,7 @@ public class PlayModeWrap {
         new LuaField("StopAll", get_StopAll, null),
     };
     private static LuaMethod[] methods = new LuaMethod[]{
+            new LuaMethod("GetClassType", GetClassType),
             new LuaMethod("IntToEnum", IntToEnum),
     };
     public static void Regist(Lua lua)  {
@@ -33,6 +34,12 @@ public class PlayModeWrap {
     private static int get_StopAll(LuaState L) {
         Lua lua = Lua.Inst;
         lua.Translator.Push((Enum)PlayMode.StopAll);
+        return 1;
+    }
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    private static int GetClassType(LuaState L) {
+        Lua lua = Lua.Inst;
+        lua.Translator.Push(typeof(PlayMode));
         return 1;
     }
     [MonoPInvokeCallback(typeof(LuaNativeFunction))]

@@ -8,6 +8,7 @@ public class QueueModeWrap {
 	};
  
 	private static LuaMethod[] methods = new LuaMethod[] {
+		new LuaMethod("GetClassType", GetClassType),
 		new LuaMethod("IntToEnum", IntToEnum),
 	};
  
@@ -31,6 +32,13 @@ public class QueueModeWrap {
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
 		lua.Translator.Push((UnityEngine.QueueMode)2);
 		return 1;		
+	}
+	
+	[AOT.MonoPInvokeCallback(typeof(KeraLua.LuaNativeFunction))]
+	private static int GetClassType(KeraLua.LuaState L) {
+		NorneLix.Lua lua = NorneLix.Lua.Inst;
+		lua.Translator.Push(typeof(UnityEngine.QueueMode));
+		return 1;
 	}
 	
 	[AOT.MonoPInvokeCallback(typeof(KeraLua.LuaNativeFunction))] 

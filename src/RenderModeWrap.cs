@@ -9,6 +9,7 @@ public class RenderModeWrap
 		new LuaField("WorldSpace", get_WorldSpace, null), 
 	};
 	private static LuaMethod[] methods = new LuaMethod[] {
+		new LuaMethod("GetClassType", GetClassType),
 		new LuaMethod("IntToEnum", IntToEnum),
 	};
 
@@ -42,6 +43,13 @@ public class RenderModeWrap
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
 
 		lua.Translator.Push((System.Enum)UnityEngine.RenderMode.WorldSpace);
+		return 1;
+	}
+
+	[AOT.MonoPInvokeCallback(typeof(KeraLua.LuaNativeFunction))]
+	private static int GetClassType(KeraLua.LuaState L) {
+		NorneLix.Lua lua = NorneLix.Lua.Inst;
+		lua.Translator.Push(typeof(UnityEngine.RenderMode));
 		return 1;
 	}
 

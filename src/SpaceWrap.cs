@@ -15,6 +15,7 @@ public class SpaceWrap
 
 	private static LuaMethod[] methods = new LuaMethod[]
 	{
+		new LuaMethod("GetClassType", new KeraLua.LuaNativeFunction(SpaceWrap.GetClassType)),
 		new LuaMethod("IntToEnum", new KeraLua.LuaNativeFunction(SpaceWrap.IntToEnum))
 	};
 
@@ -36,6 +37,14 @@ public class SpaceWrap
 	{
 		Lua inst = Lua.Inst;
 		inst.Translator.Push(Space.Self);
+		return 1;
+	}
+
+	[AOT.MonoPInvokeCallback(typeof(KeraLua.LuaNativeFunction))]
+	private static int GetClassType(KeraLua.LuaState L)
+	{
+		Lua inst = Lua.Inst;
+		inst.Translator.Push(typeof(Space));
 		return 1;
 	}
 

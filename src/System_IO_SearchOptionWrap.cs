@@ -19,6 +19,7 @@ public class System_IO_SearchOptionWrap
     };
     private static LuaMethod[] methods = new LuaMethod[]
     {
+        new LuaMethod("GetClassType", GetClassType),
         new LuaMethod("IntToEnum", IntToEnum),
 
     };
@@ -41,6 +42,14 @@ public class System_IO_SearchOptionWrap
     {
         var translator = Lua.Inst;
         translator.Translator.Push((Enum)System.IO.SearchOption.AllDirectories);
+        return 1;
+    }
+
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    static int GetClassType(LuaState L)
+    {
+        var translator = Lua.Inst;
+        translator.Translator.Push(typeof(System.IO.SearchOption));
         return 1;
     }
 

@@ -32,6 +32,7 @@ public class TextAnchorWrap
     /// </summary>
     private static LuaMethod[] methods = new LuaMethod[]
     {
+        new LuaMethod("GetClassType", GetClassType),
         new LuaMethod("IntToEnum", IntToEnum),
     };
 
@@ -120,6 +121,14 @@ public class TextAnchorWrap
         Lua lua = Lua.Inst;
 
         lua.Translator.Push(UnityEngine.TextAnchor.LowerRight);
+        return 1;
+    }
+
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    static int GetClassType(LuaState L)
+    {
+        Lua lua = Lua.Inst;
+        lua.Translator.Push(typeof(UnityEngine.TextAnchor));
         return 1;
     }
 

@@ -14,6 +14,7 @@ public class TouchPhaseWrap
 	};
 	
 	static LuaMethod[] methods = new LuaMethod[] {
+		new LuaMethod("GetClassType", GetClassType),
 		new LuaMethod("IntToEnum", IntToEnum),
 	};
 	
@@ -59,6 +60,14 @@ public class TouchPhaseWrap
 	{
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
 		lua.Translator.Push(UnityEngine.TouchPhase.Canceled);
+		return 1;
+	}
+	
+	[MonoPInvokeCallback(typeof(KeraLua.LuaNativeFunction))]
+	static int GetClassType(KeraLua.LuaState L)
+	{
+		NorneLix.Lua lua = NorneLix.Lua.Inst;
+		lua.Translator.Push(typeof(UnityEngine.TouchPhase));
 		return 1;
 	}
 	

@@ -21,6 +21,7 @@ public class FontStyleWrap
 
 	static LuaMethod[] methods = new LuaMethod[]
 	{
+		new LuaMethod("GetClassType", GetClassType),
 		new LuaMethod("IntToEnum", IntToEnum),
 	};
 
@@ -59,6 +60,14 @@ public class FontStyleWrap
 	{
 		Lua lua = Lua.Inst;
 		lua.Translator.Push((Enum)UnityEngine.FontStyle.BoldAndItalic);
+		return 1;
+	}
+	
+	[MonoPInvokeCallbackAttribute(typeof(KeraLua.LuaNativeFunction))]
+	static int GetClassType(KeraLua.LuaState L)
+	{
+		Lua lua = Lua.Inst;
+		lua.Translator.Push(typeof(UnityEngine.FontStyle));
 		return 1;
 	}
 	

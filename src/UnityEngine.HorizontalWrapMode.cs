@@ -17,6 +17,7 @@ public class HorizontalWrapModeWrap
     };
     private static LuaMethod[] methods = new LuaMethod[]
     {
+        new LuaMethod("GetClassType", GetClassType),
         new LuaMethod("IntToEnum", IntToEnum),
     };
     public static void Regist(Lua lua)
@@ -39,6 +40,14 @@ public class HorizontalWrapModeWrap
     {
         Lua lua = Lua.Inst;
         lua.Translator.Push((System.Enum)HorizontalWrapMode.Overflow);
+        return 1;
+    }
+
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    static int GetClassType(LuaState L)
+    {
+        Lua lua = Lua.Inst;
+        lua.Translator.Push(typeof(HorizontalWrapMode));
         return 1;
     }
 

@@ -25,6 +25,7 @@ public class UnityEngine_UI_InputField_ContentTypeWrap
 	};
 	
 	static LuaMethod[] methods = {
+		new LuaMethod("GetClassType", GetClassType),
 		new LuaMethod("IntToEnum", IntToEnum),
 	};
 
@@ -106,6 +107,13 @@ public class UnityEngine_UI_InputField_ContentTypeWrap
 	{
 		Lua Inst = Lua.Inst;
 		Inst.Translator.Push((System.Enum)UnityEngine.UI.InputField.ContentType.Custom);
+		return 1;
+	}
+    [MonoPInvokeCallbackAttribute(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L)
+	{
+		Lua Inst = Lua.Inst;
+		Inst.Translator.Push(typeof(UnityEngine.UI.InputField.ContentType));
 		return 1;
 	}
     /// <summary>

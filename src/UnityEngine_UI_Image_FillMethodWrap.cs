@@ -29,6 +29,7 @@ public class UnityEngine_UI_Image_FillMethodWrap
 
     static LuaMethod[] methods = new LuaMethod[]
     {
+        new LuaMethod ( "GetClassType" , GetClassType ) ,
         new LuaMethod ( "IntToEnum" , IntToEnum ) ,
     };
 
@@ -77,6 +78,14 @@ public class UnityEngine_UI_Image_FillMethodWrap
     {
         Lua lua = Lua.Inst;
         lua.Translator.Push(UnityEngine.UI.Image.FillMethod.Radial360);
+        return 1;
+    }
+
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    static int GetClassType(LuaState L)
+    {
+        var lua = Lua.Inst;
+        lua.Translator.Push(typeof(UnityEngine.UI.Image.FillMethod));
         return 1;
     }
 

@@ -27,6 +27,7 @@ public class UnityEngine_UI_Image_Origin360Wrap
 
     static LuaMethod[] methods = new LuaMethod[]
     {
+        new LuaMethod ( "GetClassType" , GetClassType ) ,
         new LuaMethod ( "IntToEnum" , IntToEnum ) ,
     };
 
@@ -66,6 +67,14 @@ public class UnityEngine_UI_Image_Origin360Wrap
     {
         Lua lua = Lua.Inst;
         lua.Translator.Push(UnityEngine.UI.Image.Origin360.Left);
+        return 1;
+    }
+
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    static int GetClassType(LuaState L)
+    {
+        var lua = Lua.Inst;
+        lua.Translator.Push(typeof(UnityEngine.UI.Image.Origin360));
         return 1;
     }
 

@@ -22,6 +22,7 @@ public class UnityEngine_UI_Image_OriginVerticalWrap
 
     static LuaMethod[] methods = new LuaMethod[]
     {
+        new LuaMethod ( "GetClassType" , GetClassType ) ,
         new LuaMethod ( "IntToEnum" , IntToEnum ) ,
     };
 
@@ -48,6 +49,14 @@ public class UnityEngine_UI_Image_OriginVerticalWrap
     {
         Lua lua = Lua.Inst;
         lua.Translator.Push(UnityEngine.UI.Image.OriginVertical.Top);
+        return 1;
+    }
+
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    static int GetClassType(LuaState L)
+    {
+        var lua = Lua.Inst;
+        lua.Translator.Push(typeof(UnityEngine.UI.Image.OriginVertical));
         return 1;
     }
 

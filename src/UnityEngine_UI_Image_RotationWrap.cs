@@ -30,6 +30,7 @@ public class UnityEngine_UI_Image_RotationWrap
 
     static LuaMethod[] methods = new LuaMethod[]
     {
+        new LuaMethod ( "GetClassType" , GetClassType ) ,
         new LuaMethod ( "IntToEnum" , IntToEnum ) ,
     };
 
@@ -85,6 +86,14 @@ public class UnityEngine_UI_Image_RotationWrap
     {
         Lua lua = Lua.Inst;
         lua.Translator.Push(UnityEngine.UI.Image.Rotation.FlipVertical);
+        return 1;
+    }
+
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    static int GetClassType(LuaState L)
+    {
+        var lua = Lua.Inst;
+        lua.Translator.Push(typeof(UnityEngine.UI.Image.Rotation));
         return 1;
     }
 

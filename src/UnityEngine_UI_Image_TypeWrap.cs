@@ -27,6 +27,7 @@ public class UnityEngine_UI_Image_TypeWrap
 
     static LuaMethod[] methods = new LuaMethod[]
     {
+        new LuaMethod ( "GetClassType" , GetClassType ) ,
         new LuaMethod ( "IntToEnum" , IntToEnum ) ,
     };
 
@@ -66,6 +67,14 @@ public class UnityEngine_UI_Image_TypeWrap
     {
         Lua lua = Lua.Inst;
         lua.Translator.Push(UnityEngine.UI.Image.Type.Filled);
+        return 1;
+    }
+
+    [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+    static int GetClassType(LuaState L)
+    {
+        var lua = Lua.Inst;
+        lua.Translator.Push(typeof(UnityEngine.UI.Image.Type));
         return 1;
     }
 

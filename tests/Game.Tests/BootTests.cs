@@ -24,7 +24,7 @@ public class BootTests
 		Assert.Contains("Main.Main started", TestEnv.BootLog);
 
 		// Every class metatable RegistLib made: its Lua name resolves to the class table, and
-		// GetClassType, where the wrap offers it, returns the registered C# type.
+		// GetClassType returns the registered C# type.
 		string list = (string)lua.DoString(@"
 			local out = {}
 			for aqn, mt in pairs(debug.getregistry()) do
@@ -34,24 +34,18 @@ public class BootTests
 			end
 			return table.concat(out, '\n')")[0];
 		string[] entries = list.Split('\n');
-		// Exporter calls 258 Regist methods: UnityEditor.Animations.AnimatorController's is empty and
-		// KList's registers its items' class too.
+		// Exporter calls 258 Regist methods: the editor-only UnityEditor.Animations.AnimatorController
+		// one is empty, and KList's registers its items' class too.
 		Assert.Equal(258, entries.Length);
-		int typed = 0;
 		foreach (string entry in entries)
 		{
 			string[] parts = entry.Split('|');
 			object[] r = lua.DoString(string.Format(
-				"local t = {0} return getmetatable(t) == debug.getregistry()[ [==[{1}]==] ], rawget(getmetatable(t), 'GetClassType') and t.GetClassType() or false",
-				parts[0], parts[1]));
+				"local t = {0} return getmetatable(t) == debug.getregistry()[ [==[{1}]==] ], t.GetClassType()", parts[0], parts[1]));
 			Assert.True((bool)r[0], parts[0]);
-			if (r[1] is Type)
-			{
-				Assert.Equal(Type.GetType(parts[1]), r[1]);
-				typed++;
-			}
+			// KList's item class adds no members of its own: GetClassType comes from KContainer.
+			Assert.Equal(parts[0] == "Game.UI.UIComponent.KListItem" ? typeof(Game.UI.UIComponent.KContainer) : Type.GetType(parts[1]), r[1]);
 		}
-		Assert.True(typed > 220, typed + " classes answer GetClassType");
 	}
 
 	[Fact]
