@@ -1,6 +1,7 @@
 // Stand-in for the game's sign-in web service (the PHP pages LoginUtil posts to and reads; not available
 // here): a plain HTTP/1.1 server on 127.0.0.1 (ephemeral port) that records each request and answers
-// with what the run queued for its path, in order; a path with nothing queued gets 404.
+// with what the run queued for its path, in order; a path with nothing queued gets 404. The web player's
+// page host (WebLoader's downloads) is served the same way.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -21,7 +22,7 @@ public sealed class LoginServer : IDisposable
 	}
 
 	readonly TcpListener listener;
-	readonly Dictionary<string, Queue<KeyValuePair<int, string>>> answers = new Dictionary<string, Queue<KeyValuePair<int, string>>>();
+	readonly Dictionary<string, Queue<KeyValuePair<int, byte[]>>> answers = new Dictionary<string, Queue<KeyValuePair<int, byte[]>>>();
 	readonly List<Request> requests = new List<Request>();
 
 	public LoginServer()
@@ -39,11 +40,16 @@ public sealed class LoginServer : IDisposable
 	// Queues one answer for a path; each request to that path takes the next one.
 	public void Answer(string path, int status, string body)
 	{
+		Answer(path, status, Encoding.UTF8.GetBytes(body));
+	}
+
+	public void Answer(string path, int status, byte[] body)
+	{
 		lock (answers)
 		{
-			Queue<KeyValuePair<int, string>> q;
-			if (!answers.TryGetValue(path, out q)) answers[path] = q = new Queue<KeyValuePair<int, string>>();
-			q.Enqueue(new KeyValuePair<int, string>(status, body));
+			Queue<KeyValuePair<int, byte[]>> q;
+			if (!answers.TryGetValue(path, out q)) answers[path] = q = new Queue<KeyValuePair<int, byte[]>>();
+			q.Enqueue(new KeyValuePair<int, byte[]>(status, body));
 		}
 	}
 
@@ -73,14 +79,14 @@ public sealed class LoginServer : IDisposable
 				NetworkStream stream = client.GetStream();
 				Request req = Read(stream);
 				if (req == null) return;
-				KeyValuePair<int, string> answer = new KeyValuePair<int, string>(404, "no answer for " + req.Path);
+				KeyValuePair<int, byte[]> answer = new KeyValuePair<int, byte[]>(404, Encoding.UTF8.GetBytes("no answer for " + req.Path));
 				lock (answers)
 				{
-					Queue<KeyValuePair<int, string>> q;
+					Queue<KeyValuePair<int, byte[]>> q;
 					if (answers.TryGetValue(req.Path, out q) && q.Count > 0) answer = q.Dequeue();
 				}
 				lock (requests) requests.Add(req);
-				byte[] body = Encoding.UTF8.GetBytes(answer.Value ?? "");
+				byte[] body = answer.Value;
 				string head = "HTTP/1.1 " + answer.Key + " " + (answer.Key < 400 ? "OK" : answer.Key == 404 ? "Not Found" : "Error") +
 					"\r\nContent-Type: text/plain; charset=utf-8\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n";
 				byte[] h = Encoding.ASCII.GetBytes(head);

@@ -28,12 +28,12 @@ public class LoaderTests
 	public void WWWLoaderCallsBackWithTheFetchAndSavesDownloadsFirst()
 	{
 		string d = Dir("www", "src.txt"), save = d + "/saved/data.bin";
-		using (TinyWeb web = new TinyWeb())
+		using (LoginServer web = new LoginServer())
 		{
-			web.Files["/data.bin"] = new byte[] { 1, 2, 3 };
+			web.Answer("/data.bin", 200, new byte[] { 1, 2, 3 });
 			Res.Do("wl = {} WWWLoader.LoadAsync('file://" + d + "/src.txt', function(w) wl.file = w end) "
-				+ "WWWLoader.LoadAndSave('" + web.Url + "data.bin', '" + save + "', function(w) wl.saved = w end) "
-				+ "WWWLoader.LoadAndSave('" + web.Url + "none', '" + d + "/lost.bin', function(w) wl.lost = w end)");
+				+ "WWWLoader.LoadAndSave('" + web.Url + "/data.bin', '" + save + "', function(w) wl.saved = w end) "
+				+ "WWWLoader.LoadAndSave('" + web.Url + "/none', '" + d + "/lost.bin', function(w) wl.lost = w end)");
 			Assert.True(Res.Until(() => (bool)Res.Lua1("return wl.file ~= nil and wl.saved ~= nil and wl.lost ~= nil"), 3000));
 		}
 		Assert.Equal("www:src.txt", ((WWW)Res.Lua1("return wl.file")).text);
@@ -123,17 +123,17 @@ public class LoaderTests
 		bar.barTxt = Part<Text>(bar, "Percent");
 		try
 		{
-			using (TinyWeb server = new TinyWeb())
+			using (LoginServer server = new LoginServer())
 			{
-				server.Files["/web/sourcelc"] = Res.Zip(null, "readme.txt=no scripts");
+				server.Answer("/web/sourcelc", 200, Res.Zip(null, "readme.txt=no scripts"));
 				web.SetActive(true);
 				PlayerLoop.RunFrame();
 				// The page answers: script bundle url, its name, prefix, version list name.
-				web.SendMessage("WebRequestSuccess", server.Url + "web/#sourcelc#" + server.Url + "web/#fileVer");
+				web.SendMessage("WebRequestSuccess", server.Url + "/web/#sourcelc#" + server.Url + "/web/#fileVer");
 				Assert.True(Res.Until(() => alert.descTxt.text != "", 3000));
 				Assert.Equal("加载失败404 Not Found", alert.descTxt.text);
 
-				lock (server.Files) server.Files["/web/fileVer.txt"] = System.Text.Encoding.UTF8.GetBytes("UI/Login|7\nbad line\nlua/main|3\n");
+				server.Answer("/web/fileVer.txt", 200, "UI/Login|7\nbad line\nlua/main|3\n");
 				ExecuteEvents.Execute(alert.btnSure.gameObject, new PointerEventData(null), ExecuteEvents.pointerClickHandler);
 				Assert.True(Res.Until(() => ManagerFactory.Instance.GetFilesVerDic() != null, 3000));
 			}

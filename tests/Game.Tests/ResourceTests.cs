@@ -2,15 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
-using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using NorneLix;
 using UnityEngine;
 using Xunit;
 
-/// <summary>Bundles in the stand-in format, a frame pump, and a tiny http server on 127.0.0.1.</summary>
+/// <summary>Bundles in the stand-in format and a frame pump.</summary>
 static class Res
 {
 	public static object[] Do(string chunk) { return Lua.Inst.DoString(chunk); }
@@ -43,41 +41,6 @@ static class Res
 		if (path != null) { Directory.CreateDirectory(Path.GetDirectoryName(path)); File.WriteAllBytes(path, ms.ToArray()); }
 		return ms.ToArray();
 	}
-}
-
-/// <summary>Serves Files by url path (404 otherwise) on 127.0.0.1 until disposed.</summary>
-sealed class TinyWeb : IDisposable
-{
-	public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
-	public readonly string Url;
-	readonly HttpListener listener = new HttpListener();
-
-	public TinyWeb()
-	{
-		TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-		probe.Start();
-		Url = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port + "/";
-		probe.Stop();
-		listener.Prefixes.Add(Url);
-		listener.Start();
-		new Thread(Serve) { IsBackground = true }.Start();
-	}
-
-	void Serve()
-	{
-		try
-		{
-			for (HttpListenerContext c; (c = listener.GetContext()) != null; c.Response.Close())
-				lock (Files)
-				{
-					c.Response.StatusCode = Files.ContainsKey(c.Request.Url.AbsolutePath) ? 200 : 404;
-					c.Response.OutputStream.Write(c.Response.StatusCode == 200 ? Files[c.Request.Url.AbsolutePath] : new byte[0]);
-				}
-		}
-		catch (Exception) { }
-	}
-
-	public void Dispose() { listener.Close(); }
 }
 
 public class ResourceManagerTests : IDisposable
