@@ -1,8 +1,10 @@
 // Stand-in for NLua's LuaLib (NLua and KeraLua are not used here): the static Lua API calls that src
 // makes, as P/Invoke into Debian's Lua 5.2 (liblua5.2.so.0), with the C macros written in C#.
 // LuaLError raises a managed LuaException; every C function pushed through LuaPushStdCallCFunction
-// runs in a trampoline that turns any managed exception into a Lua error, so no exception crosses into
-// native code, and an error raised at the top level (outside any Lua call) reaches the C# caller.
+// runs in a trampoline that catches any managed exception and returns normally, after setting a Lua
+// return hook that raises the message as a Lua error once the C# frame is gone. No native longjmp
+// passes over a managed frame: the calls that can run a metamethod (gettable, settable, getglobal,
+// setglobal, equal) run under lua_pcall and throw a LuaException on error. An error raised at the top level (outside any Lua call) reaches the C# caller.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -40,29 +42,26 @@ namespace NLua
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern IntPtr lua_tolstring(IntPtr L, int idx, out UIntPtr len);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern UIntPtr lua_rawlen(IntPtr L, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern IntPtr lua_touserdata(IntPtr L, int idx);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int lua_compare(IntPtr L, int idx1, int idx2, int op);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_pushnil(IntPtr L);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_pushnumber(IntPtr L, double n);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern IntPtr lua_pushlstring(IntPtr L, byte[] s, UIntPtr len);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_pushcclosure(IntPtr L, IntPtr fn, int n);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_pushboolean(IntPtr L, int b);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_getglobal(IntPtr L, string name);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_setglobal(IntPtr L, string name);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_gettable(IntPtr L, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_getfield(IntPtr L, int idx, string k);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_rawget(IntPtr L, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_rawgeti(IntPtr L, int idx, int n);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_createtable(IntPtr L, int narr, int nrec);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern IntPtr lua_newuserdata(IntPtr L, UIntPtr sz);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_settable(IntPtr L, int idx);
+        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_setfield(IntPtr L, int idx, string k);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_rawset(IntPtr L, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_rawseti(IntPtr L, int idx, int n);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int lua_setmetatable(IntPtr L, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int lua_pcallk(IntPtr L, int nargs, int nresults, int errfunc, int ctx, IntPtr k);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int lua_gc(IntPtr L, int what, int data);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int lua_error(IntPtr L);
+        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_insert(IntPtr L, int idx);
+        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int lua_rawequal(IntPtr L, int idx1, int idx2);
+        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int lua_getmetatable(IntPtr L, int idx);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int lua_next(IntPtr L, int idx);
-        [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void lua_concat(IntPtr L, int n);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int luaL_newmetatable(IntPtr L, string tname);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern void luaL_where(IntPtr L, int lvl);
         [DllImport(LIB, CallingConvention = CallingConvention.Cdecl)] static extern int luaL_ref(IntPtr L, int t);
@@ -131,6 +130,43 @@ namespace NLua
             lua_pushlstring(L.Handle, b, (UIntPtr)b.Length);
         }
 
+        // Run once per state: returns the function a trampoline calls (protected) with the message of
+        // an error, and the protected table operations. That function sets a return hook, which raises
+        // the message as a Lua error once the C function returns, from Lua's side.
+        const string HelperChunk = @"
+local sethook, gethook, getinfo, error = debug.sethook, debug.gethook, debug.getinfo, error
+local target, message, old
+local function hook()
+    if getinfo(2, 'f').func ~= target then return end
+    local m = message
+    target, message = nil, nil
+    sethook(old[1], old[2], old[3])
+    error(m, 0)
+end
+return function(m)
+    target, message, old = getinfo(2, 'f').func, m, { gethook() }
+    sethook(hook, 'r')
+end,
+{ get = function(t, k) return t[k] end, set = function(t, k, v) t[k] = v end,
+  eq = function(a, b) return a == b end }";
+        const string RaiseKey = "NLua.raise";
+        const string OpsKey = "NLua.ops";
+
+        // Pushes the registry value under key, loading the helper chunk the first time.
+        static void PushHelper(IntPtr h, string key)
+        {
+            lua_getfield(h, LuaIndexes.Registry, key);
+            if (lua_type(h, -1) != (int)LuaTypes.Nil)
+                return;
+            lua_settop(h, -2);
+            byte[] chunk = Encoding.UTF8.GetBytes(HelperChunk);
+            luaL_loadbufferx(h, chunk, (UIntPtr)chunk.Length, "NLua", null);
+            lua_pcallk(h, 0, 2, 0, 0, IntPtr.Zero);
+            lua_setfield(h, LuaIndexes.Registry, OpsKey);
+            lua_setfield(h, LuaIndexes.Registry, RaiseKey);
+            lua_getfield(h, LuaIndexes.Registry, key);
+        }
+
         public static void LuaPushStdCallCFunction(LuaState L, LuaNativeFunction function)
         {
             IntPtr fn;
@@ -140,6 +176,9 @@ namespace NLua
                 keepAlive.Add(f);
                 fn = Marshal.GetFunctionPointerForDelegate(f);
                 trampolines[function] = fn;
+                // Loaded now, before any script can change the debug library.
+                PushHelper(L.Handle, RaiseKey);
+                lua_settop(L.Handle, -2);
             }
             lua_pushcclosure(L.Handle, fn, 0);
         }
@@ -159,11 +198,45 @@ namespace NLua
             {
                 message = e.GetType().Name + ": " + e.Message;
             }
-            // Raised outside the catch block: lua_error jumps back into Lua over this frame.
+            // Never raised here: the hook raises it once this function has returned.
             luaL_where(p, 1);
+            message = LuaToString(new LuaState(p), -1) + message;
+            PushHelper(p, RaiseKey);
             LuaPushString(new LuaState(p), message);
-            lua_concat(p, 2);
-            return lua_error(p);
+            lua_pcallk(p, 1, 0, 0, 0, IntPtr.Zero);
+            return 0;
+        }
+
+        // Calls the helper operation name with the nargs values on top, leaving nresults; an error
+        // becomes a LuaException.
+        static void ProtectedOp(IntPtr h, string name, int nargs, int nresults)
+        {
+            PushHelper(h, OpsKey);
+            lua_getfield(h, -1, name);
+            lua_remove(h, -2);
+            lua_insert(h, -nargs - 1);
+            if (lua_pcallk(h, nargs, nresults, 0, 0, IntPtr.Zero) != 0)
+            {
+                string message = LuaToString(new LuaState(h), -1);
+                lua_settop(h, -2);
+                throw new LuaException(message);
+            }
+        }
+
+        static int AbsIndex(IntPtr h, int idx)
+        {
+            return idx > 0 || idx <= LuaIndexes.Registry ? idx : lua_gettop(h) + idx + 1;
+        }
+
+        // A table with no metatable is read and written raw: no metamethod can run.
+        static bool IsPlainTable(IntPtr h, int idx)
+        {
+            if (lua_type(h, idx) != (int)LuaTypes.Table)
+                return false;
+            if (lua_getmetatable(h, idx) == 0)
+                return true;
+            lua_settop(h, -2);
+            return false;
         }
 
         public static void LuaLError(LuaState L, string message)
@@ -171,8 +244,21 @@ namespace NLua
             throw new LuaException(message);
         }
 
-        public static void LuaGetGlobal(LuaState L, string name) { lua_getglobal(L.Handle, name); }
-        public static void LuaSetGlobal(LuaState L, string name) { lua_setglobal(L.Handle, name); }
+        public static void LuaGetGlobal(LuaState L, string name)
+        {
+            lua_rawgeti(L.Handle, LuaIndexes.Registry, LUA_RIDX_GLOBALS);
+            LuaGetField(L, -1, name);
+            lua_remove(L.Handle, -2);
+        }
+
+        public static void LuaSetGlobal(LuaState L, string name)
+        {
+            lua_rawgeti(L.Handle, LuaIndexes.Registry, LUA_RIDX_GLOBALS);
+            LuaPushString(L, name);
+            lua_pushvalue(L.Handle, -3);
+            LuaSetTable(L, -3);
+            lua_settop(L.Handle, -3);
+        }
 
         /// <summary>
         /// Pops the top value into the dotted global path, creating the missing tables with rawget and
@@ -204,9 +290,48 @@ namespace NLua
             lua_settop(h, -3);
         }
 
-        public static void LuaGetField(LuaState L, int idx, string key) { lua_getfield(L.Handle, idx, key); }
-        public static void LuaGetTable(LuaState L, int idx) { lua_gettable(L.Handle, idx); }
-        public static void LuaSetTable(LuaState L, int idx) { lua_settable(L.Handle, idx); }
+        public static void LuaGetField(LuaState L, int idx, string key)
+        {
+            idx = AbsIndex(L.Handle, idx);
+            LuaPushString(L, key);
+            LuaGetTable(L, idx);
+        }
+
+        public static void LuaGetTable(LuaState L, int idx)
+        {
+            IntPtr h = L.Handle;
+            idx = AbsIndex(h, idx);
+            if (lua_type(h, idx) == (int)LuaTypes.Table)
+            {
+                lua_pushvalue(h, -1);
+                lua_rawget(h, idx);
+                if (lua_type(h, -1) != (int)LuaTypes.Nil || IsPlainTable(h, idx))
+                {
+                    lua_remove(h, -2);
+                    return;
+                }
+                lua_settop(h, -2);
+            }
+            lua_pushvalue(h, idx);
+            lua_insert(h, -2);
+            ProtectedOp(h, "get", 2, 1);
+        }
+
+        public static void LuaSetTable(LuaState L, int idx)
+        {
+            IntPtr h = L.Handle;
+            idx = AbsIndex(h, idx);
+            LuaTypes key = (LuaTypes)lua_type(h, -2);
+            if (key != LuaTypes.Nil && !(key == LuaTypes.Number && double.IsNaN(lua_tonumberx(h, -2, IntPtr.Zero)))
+                && IsPlainTable(h, idx))
+            {
+                lua_rawset(h, idx);
+                return;
+            }
+            lua_pushvalue(h, idx);
+            lua_insert(h, -3);
+            ProtectedOp(h, "set", 3, 0);
+        }
         public static void LuaRawGet(LuaState L, int idx) { lua_rawget(L.Handle, idx); }
         public static void LuaRawSet(LuaState L, int idx) { lua_rawset(L.Handle, idx); }
         public static void LuaRawGetI(LuaState L, int idx, int n) { lua_rawgeti(L.Handle, idx, n); }
@@ -251,8 +376,26 @@ namespace NLua
         }
 
         public static int LuaGC(LuaState L, GCOptions what, int data) { return lua_gc(L.Handle, (int)what, data); }
+        // lua_next cannot raise here: the keys it is given come from the traversal itself.
         public static int LuaNext(LuaState L, int idx) { return lua_next(L.Handle, idx); }
-        public static int LuaEqual(LuaState L, int idx1, int idx2) { return lua_compare(L.Handle, idx1, idx2, 0); }
+
+        public static int LuaEqual(LuaState L, int idx1, int idx2)
+        {
+            IntPtr h = L.Handle;
+            int type = lua_type(h, idx1);
+            if (lua_rawequal(h, idx1, idx2) != 0)
+                return 1;
+            if (type != lua_type(h, idx2) || (type != (int)LuaTypes.Table && type != (int)LuaTypes.UserData))
+                return 0;
+            idx1 = AbsIndex(h, idx1);
+            idx2 = AbsIndex(h, idx2);
+            lua_pushvalue(h, idx1);
+            lua_pushvalue(h, idx2);
+            ProtectedOp(h, "eq", 2, 1);
+            int result = lua_toboolean(h, -1);
+            lua_settop(h, -2);
+            return result;
+        }
 
         /// <summary>
         /// Pushes a new full userdata holding the object id, with no metatable.

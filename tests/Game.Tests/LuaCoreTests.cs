@@ -91,4 +91,34 @@ public class LuaCoreTests
 		lua.DoString("print('hello', 12, nil)");
 		Assert.Contains("hello\t12\tnil", TestEnv.LogSince(mark));
 	}
+
+	[Fact]
+	public void WrapErrorsAreCaughtByPcallAsOftenAsScriptsLike()
+	{
+		TestEnv.Boot();
+		// A wrap's argument check (LuaLError), a managed exception inside a wrap, a loader error.
+		object[] r = lua.DoString(@"
+			local _, e1 = pcall(function() return UnityEngine.GameObject.New(1, 2, 3) end)
+			local _, e2 = pcall(function() return System.String.Substring('ab', 5) end)
+			local _, e3 = pcall(require, 'Missing.Module')
+			-- A metamethod that raises while a wrap reads the table.
+			local bad = setmetatable({}, { __index = function(t, k) error('no ' .. k) end })
+			local _, e4 = pcall(function() return UnityEngine.Ray.New(bad, bad) end)
+			local t = {} for i = 1, 100000 do t[i] = { i } end
+			collectgarbage()
+			return e1, e2, e3, e4, bad", "errors");
+		Assert.Equal("[string \"errors\"]:2: invalid arguments to method: GameObject.New", r[0]);
+		Assert.StartsWith("[string \"errors\"]:3: ArgumentOutOfRangeException", (string)r[1]);
+		Assert.Contains("no file", (string)r[2]);
+		Assert.EndsWith(":6: no x", (string)r[3]);
+		// Outside any Lua call the same error reaches the C# caller.
+		Assert.Throws<NLua.Exceptions.LuaException>(() => ((LuaTable)r[4])["y"]);
+
+		for (int i = 0; i < 100; i++)
+			new byte[100000].ToString();
+		System.GC.Collect();
+		r = lua.DoString("return pcall(function() return UnityEngine.GameObject.New(1, 2, 3) end)", "again");
+		Assert.Equal(new object[] { false, "[string \"again\"]:1: invalid arguments to method: GameObject.New" }, r);
+		TestEnv.UseTestData();
+	}
 }
