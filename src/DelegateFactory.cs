@@ -23,6 +23,9 @@ public static class DelegateFactory
 		dict.Add(typeof(UnityEngine.Events.UnityAction<Game.UI.UIComponent.KToggleGroup, int>), new DelegateValue(UnityAction_Game_UI_UIComponent_KToggleGroup_int));
 		dict.Add(typeof(UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage>), new DelegateValue(UnityAction_Game_UI_UIComponent_KScrollPage));
 		dict.Add(typeof(UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>), new DelegateValue(UnityAction_Game_UI_UIComponent_KButton_UnityEngine_EventSystems_PointerEventData));
+		dict.Add(typeof(UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float>), new DelegateValue(UnityAction_Game_UI_UIComponent_KSlider_float));
+		dict.Add(typeof(UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, int>), new DelegateValue(UnityAction_Game_UI_UIComponent_KList_int));
+		dict.Add(typeof(UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>), new DelegateValue(UnityAction_Game_UI_UIComponent_KList_Game_UI_UIComponent_KListItem));
 	}
 	[NoToLua]
 	public static Delegate CreateDelegate(Type t, LuaFunction func)
@@ -108,6 +111,33 @@ public static class DelegateFactory
 	{
 		Lua lua = Lua.Inst;
 		UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData> action = delegate (Game.UI.UIComponent.KButton param0, UnityEngine.EventSystems.PointerEventData param1) 
+		{
+			object[] ret = lua.CallFunction(func, param0, param1 );
+		};
+		return action;
+	}
+	public static Delegate UnityAction_Game_UI_UIComponent_KSlider_float(LuaFunction func)
+	{
+		Lua lua = Lua.Inst;
+		UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float> action = delegate (Game.UI.UIComponent.KSlider param0, float param1) 
+		{
+			object[] ret = lua.CallFunction(func, param0, param1 );
+		};
+		return action;
+	}
+	public static Delegate UnityAction_Game_UI_UIComponent_KList_int(LuaFunction func)
+	{
+		Lua lua = Lua.Inst;
+		UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, int> action = delegate (Game.UI.UIComponent.KList param0, int param1) 
+		{
+			object[] ret = lua.CallFunction(func, param0, param1 );
+		};
+		return action;
+	}
+	public static Delegate UnityAction_Game_UI_UIComponent_KList_Game_UI_UIComponent_KListItem(LuaFunction func)
+	{
+		Lua lua = Lua.Inst;
+		UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem> action = delegate (Game.UI.UIComponent.KList param0, Game.UI.UIComponent.KListItem param1) 
 		{
 			object[] ret = lua.CallFunction(func, param0, param1 );
 		};

@@ -27,6 +27,9 @@ public class DelegateFactoryWrap
             new LuaMethod("UnityAction_Game_UI_UIComponent_KToggleGroup_int",new LuaNativeFunction(UnityAction_Game_UI_UIComponent_KToggleGroup_int)),  
             new LuaMethod("UnityAction_Game_UI_UIComponent_KScrollPage",new LuaNativeFunction(UnityAction_Game_UI_UIComponent_KScrollPage)),  
             new LuaMethod("UnityAction_Game_UI_UIComponent_KButton_UnityEngine_EventSystems_PointerEventData",new LuaNativeFunction(UnityAction_Game_UI_UIComponent_KButton_UnityEngine_EventSystems_PointerEventData)),  
+            new LuaMethod("UnityAction_Game_UI_UIComponent_KSlider_float",new LuaNativeFunction(UnityAction_Game_UI_UIComponent_KSlider_float)),  
+            new LuaMethod("UnityAction_Game_UI_UIComponent_KList_int",new LuaNativeFunction(UnityAction_Game_UI_UIComponent_KList_int)),  
+            new LuaMethod("UnityAction_Game_UI_UIComponent_KList_Game_UI_UIComponent_KListItem",new LuaNativeFunction(UnityAction_Game_UI_UIComponent_KList_Game_UI_UIComponent_KListItem)),  
             new LuaMethod("Clear",new LuaNativeFunction(Clear)),  
         };
 
@@ -118,6 +121,39 @@ public class DelegateFactoryWrap
 
             NorneLix.LuaFunction arg0 = mylua.Translator.ToFunction(1);
             System.Delegate o = DelegateFactory.UnityAction_Game_UI_UIComponent_KToggleGroup_int(arg0);
+			mylua.Translator.Push(o);
+			return 1;
+        }
+        [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+        static int UnityAction_Game_UI_UIComponent_KSlider_float(KeraLua.LuaState L)
+        {
+            NorneLix.Lua mylua = NorneLix.Lua.Inst;
+			mylua.CheckArgsCount(1);
+
+            NorneLix.LuaFunction arg0 = mylua.Translator.ToFunction(1);
+            System.Delegate o = DelegateFactory.UnityAction_Game_UI_UIComponent_KSlider_float(arg0);
+			mylua.Translator.Push(o);
+			return 1;
+        }
+        [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+        static int UnityAction_Game_UI_UIComponent_KList_int(KeraLua.LuaState L)
+        {
+            NorneLix.Lua mylua = NorneLix.Lua.Inst;
+			mylua.CheckArgsCount(1);
+
+            NorneLix.LuaFunction arg0 = mylua.Translator.ToFunction(1);
+            System.Delegate o = DelegateFactory.UnityAction_Game_UI_UIComponent_KList_int(arg0);
+			mylua.Translator.Push(o);
+			return 1;
+        }
+        [MonoPInvokeCallback(typeof(LuaNativeFunction))]
+        static int UnityAction_Game_UI_UIComponent_KList_Game_UI_UIComponent_KListItem(KeraLua.LuaState L)
+        {
+            NorneLix.Lua mylua = NorneLix.Lua.Inst;
+			mylua.CheckArgsCount(1);
+
+            NorneLix.LuaFunction arg0 = mylua.Translator.ToFunction(1);
+            System.Delegate o = DelegateFactory.UnityAction_Game_UI_UIComponent_KList_Game_UI_UIComponent_KListItem(arg0);
 			mylua.Translator.Push(o);
 			return 1;
         }

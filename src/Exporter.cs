@@ -129,6 +129,7 @@ public struct Exporter
 		CanvasGroupWrap.Regist(lua);
 		ICanvasRaycastFilterWrap.Regist(lua);
 		CoroutineWrap.Regist(lua);
+		UnityEngine_CharacterInfoWrap.Regist(lua);
 		FontWrap.Regist(lua);
 		NavMeshAgentWrap.Regist(lua);
 		PlayerPrefsWrap.Regist(lua);
@@ -217,6 +218,9 @@ public struct Exporter
 		KComponentEvent_Game_UI_UIComponent_KToggle_boolWrap.Regist(lua);
 		UnityEvent_Game_UI_UIComponent_KToggleGroup_intWrap.Regist(lua);
 		KComponentEvent_Game_UI_UIComponent_KToggleGroup_intWrap.Regist(lua);
+		KComponentEvent_Game_UI_UIComponent_KSlider_floatWrap.Regist(lua);
+		KComponentEvent_Game_UI_UIComponent_KList_intWrap.Regist(lua);
+		KComponentEvent_Game_UI_UIComponent_KList_Game_UI_UIComponent_KListItemWrap.Regist(lua);
 		UnityEngine_EventSystems_ExecuteEventsWrap.Regist(lua);
 		ExecuteEventsExWrap.Regist(lua);
 		NetworkManagerWrap.Regist(lua);
@@ -273,6 +277,7 @@ public struct Exporter
 		SystemInfoWrap.Regist(lua);
 		FightLand_LandDataWrap.Regist(lua);
 		FightLand_LandData_LandBorderWrap.Regist(lua);
+		FightLand_LandData_LandSizeWrap.Regist(lua);
 		FightLand_LandPosWrap.Regist(lua);
 		FightLand_LandWrap.Regist(lua);
 		FightLand_WalkOnLandResultWrap.Regist(lua);

@@ -49,9 +49,6 @@ public class Game_UI_UIComponent_KListWrap
 		};
 
 		lua.RegistLib("Game.UI.UIComponent.KList", typeof(Game.UI.UIComponent.KList), methods, fields, typeof(Game.UI.UIComponent.KContainer));
-		// The items (the indexer, SelectedItem, the refreshUI argument) reach Lua as KListItem, which
-		// needs its own metatable; it adds nothing for Lua to KContainer's members.
-		lua.RegistLib("Game.UI.UIComponent.KListItem", typeof(Game.UI.UIComponent.KListItem), new LuaMethod[0], null, typeof(Game.UI.UIComponent.KContainer));
 	}
 	/// <summary>
 	/// MonoPInvokeCallback marks the method for ahead-of-time compiled builds, where native code

@@ -144,6 +144,82 @@ public class FightLand_LandData_LandBorderWrap {
 }
 
 /// <summary>
+/// Exposes FightLand.LandData.LandSize to Lua, as LandBorder is: New, GetClassType and the width and
+/// height in land cells.
+/// </summary>
+public class FightLand_LandData_LandSizeWrap {
+	public FightLand_LandData_LandSizeWrap()
+	{
+	}
+
+	static Type classType = typeof(FightLand.LandData.LandSize);
+
+	public static void Regist(Lua lua){
+		LuaMethod[] methods = new LuaMethod[]{
+		new LuaMethod("New", _CreateFightLand_LandData_LandSize),
+		new LuaMethod("GetClassType", GetClassType),
+		};
+
+		LuaField[] fields = new LuaField[]{
+		new LuaField("width", get_width, set_width),
+		new LuaField("height", get_height, set_height),
+		};
+
+		lua.RegistLib("FightLand.LandData.LandSize", typeof(FightLand.LandData.LandSize), methods, fields, null);
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int _CreateFightLand_LandData_LandSize(LuaState L){
+		Lua lua = NorneLix.Lua.Inst;
+		lua.CheckArgsCount(0);
+		lua.Translator.PushValue(new FightLand.LandData.LandSize());
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int GetClassType(LuaState L)
+	{
+		NorneLix.Lua.Inst.Translator.Push(classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int get_width(LuaState L) {
+		Lua lua = NorneLix.Lua.Inst;
+		FightLand.LandData.LandSize obj = lua.Translator.ToObject<FightLand.LandData.LandSize>(1);
+		lua.Translator.Push(obj.width);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int get_height(LuaState L) {
+		Lua lua = NorneLix.Lua.Inst;
+		FightLand.LandData.LandSize obj = lua.Translator.ToObject<FightLand.LandData.LandSize>(1);
+		lua.Translator.Push(obj.height);
+		return 1;
+	}
+
+	// Each setter edits a copy of the struct and writes it back into stack slot 1, as LandBorder's do.
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int set_width(LuaState L) {
+		Lua lua = NorneLix.Lua.Inst;
+		FightLand.LandData.LandSize structObj = (FightLand.LandData.LandSize)lua.Translator.ToObject(1);
+		structObj.width = (int)lua.Translator.ToNumber(2);
+		lua.Translator.SetValue(1, (object)structObj);
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int set_height(LuaState L) {
+		Lua lua = NorneLix.Lua.Inst;
+		FightLand.LandData.LandSize structObj = (FightLand.LandData.LandSize)lua.Translator.ToObject(1);
+		structObj.height = (int)lua.Translator.ToNumber(2);
+		lua.Translator.SetValue(1, (object)structObj);
+		return 0;
+	}
+}
+
+/// <summary>
 /// Exposes FightLand.LandPos to Lua: a grid position with integer x and y.
 /// </summary>
 public class FightLand_LandPosWrap {

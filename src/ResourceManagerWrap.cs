@@ -144,26 +144,9 @@ public class ResourceManagerWrap
 		string arg0 = lua.Translator.GetString(1);
 		string arg1 = null;
 		AssetBundleInfo o = ResourceManager.GetLoadedAssetBundle(arg0, out arg1);
-		PushInfo(L, o);
+		lua.Translator.PushObject(o);
 		lua.Translator.Push(arg1);
 		return 2;
-	}
-
-	static bool infoMeta;
-
-	/// <summary>
-	/// AssetBundleInfo has no wrap of its own, so PushObject would find no metatable for it: scripts
-	/// get it as a plain object, with System.Object's metatable.
-	/// </summary>
-	static void PushInfo(KeraLua.LuaState L, AssetBundleInfo o)
-	{
-		if (o != null && !infoMeta)
-		{
-			NLua.LuaLib.LuaLGetMetatable(L, typeof(object).AssemblyQualifiedName);
-			NorneLix.Lua.Inst.Translator.CacheMetaRef(typeof(object).AssemblyQualifiedName, typeof(AssetBundleInfo));
-			infoMeta = true;
-		}
-		NorneLix.Lua.Inst.Translator.PushObject(o);
 	}
 
 	[AOT.MonoPInvokeCallback(typeof(KeraLua.LuaNativeFunction))]
@@ -174,7 +157,7 @@ public class ResourceManagerWrap
 		string arg0 = lua.Translator.GetString(1);
 		string arg1 = null;
 		AssetBundleInfo o = ResourceManager.GetLoadedAssetBundleIgnoreDenpendence(arg0, out arg1);
-		PushInfo(L, o);
+		lua.Translator.PushObject(o);
 		lua.Translator.Push(arg1);
 		return 2;
 	}

@@ -271,7 +271,12 @@ namespace NorneLix
 		{
 			if (o != null)
 			{
-				string meta_name = GetTypeAssemblyName(o.GetType());
+				// A type with no metatable of its own takes its nearest base type's, up to
+				// System.Object's.
+				Type t = o.GetType();
+				while (t.BaseType != null && !meta_refs.ContainsKey(GetTypeAssemblyName(t)))
+					t = t.BaseType;
+				string meta_name = GetTypeAssemblyName(t);
 				PushObjectWithMeta(o, meta_name);
 			}
 			else
@@ -712,6 +717,23 @@ namespace NorneLix
 		public T[] ToArray<T>(int stackPos)
 		{
 			LuaTypes type = LuaLib.LuaType(_state, stackPos);
+			// A C# array that Lua got from a call is taken as it is.
+			if (type == LuaTypes.UserData && ToObject(stackPos) is T[])
+				return (T[])ToObject(stackPos);
+			// The params form: the elements stand one by one from stackPos to the top, and are
+			// gathered into a table that is read as below.
+			if (type == LuaTypes.Number)
+			{
+				int top = LuaLib.LuaGetTop(_state);
+				LuaLib.LuaCreateTable(_state, top - stackPos + 1, 0);
+				for (int n = stackPos; n <= top; n++)
+				{
+					LuaLib.LuaPushValue(_state, n);
+					LuaLib.LuaRawSetI(_state, -2, n - stackPos + 1);
+				}
+				stackPos = top + 1;
+				type = LuaTypes.Table;
+			}
 			if (type != LuaTypes.Table)
 			{
 				LuaLib.LuaLError(_state, $"invalid arguments to method:  pos {stackPos}");
@@ -731,8 +753,8 @@ namespace NorneLix
 			T arg = default(T);
 			List<T> l = new List<T>();
 			// Reads table[1], table[2], … until the first nil, so a table with holes stops early.
-			// For example, {1, 2, nil, 4} gives two items. The cast to T throws for a number when
-			// T is not double.
+			// For example, {1, 2, nil, 4} gives two items. A number is converted to a primitive T
+			// (a char by its code).
 			for (;;)
 			{
 				LuaLib.LuaRawGetI(_state, -1, i);
@@ -745,7 +767,10 @@ namespace NorneLix
 					return l.ToArray();
 				}
 
-				arg = (T) ToAny(-1);
+				object o = ToAny(-1);
+				if (o is double && typeof(T).IsPrimitive)
+					o = typeof(T) == typeof(char) ? (char)(double)o : Convert.ChangeType(o, typeof(T));
+				arg = (T) o;
 				l.Add(arg);
 				LuaLib.LuaPop(_state, 1); // pop table[i]
 				++i;
@@ -1244,6 +1269,9 @@ namespace NorneLix
 		public bool CheckParamsType(Type t, int begin, int count)
 		{
 			if (t == typeof (System.Object))
+				return true;
+			// The elements may also come as one array (a Lua table or a C# array).
+			if (count == 1 && LuaLib.LuaType(_state, begin) != LuaTypes.Number && CheckType(t.MakeArrayType(), begin))
 				return true;
 			for (int i = 0; i < count; i++)
 			{

@@ -34,17 +34,16 @@ public class BootTests
 			end
 			return table.concat(out, '\n')")[0];
 		string[] entries = list.Split('\n');
-		// Exporter calls 258 Regist methods: the editor-only UnityEditor.Animations.AnimatorController
-		// one is empty, and KList's registers its items' class too.
-		Assert.Equal(258, entries.Length);
+		// Exporter calls 263 Regist methods: the editor-only UnityEditor.Animations.AnimatorController
+		// one is empty.
+		Assert.Equal(262, entries.Length);
 		foreach (string entry in entries)
 		{
 			string[] parts = entry.Split('|');
 			object[] r = lua.DoString(string.Format(
 				"local t = {0} return getmetatable(t) == debug.getregistry()[ [==[{1}]==] ], t.GetClassType()", parts[0], parts[1]));
 			Assert.True((bool)r[0], parts[0]);
-			// KList's item class adds no members of its own: GetClassType comes from KContainer.
-			Assert.Equal(parts[0] == "Game.UI.UIComponent.KListItem" ? typeof(Game.UI.UIComponent.KContainer) : Type.GetType(parts[1]), r[1]);
+			Assert.Equal(Type.GetType(parts[1]), r[1]);
 		}
 	}
 

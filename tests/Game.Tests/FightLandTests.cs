@@ -28,6 +28,16 @@ public class FightLandTests
 	}
 
 	[Fact]
+	public void LandSizeIsReadAndSetFromLua()
+	{
+		Assert.Equal("32 16 5 16", Run(@"local size = ld.land_size
+			local before = s(size.width, size.height)
+			size.width = 5
+			ld.land_size = size
+			return before .. ' ' .. s(ld.land_size.width, ld.land_size.height)"));
+	}
+
+	[Fact]
 	public void LoadReadsTheGridAndCallsBackIntoLua()
 	{
 		Assert.Equal("true FightLand/sample.land 32 255 1 0 1 0 2 0 true true false 7",

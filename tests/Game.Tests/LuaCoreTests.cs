@@ -121,4 +121,21 @@ public class LuaCoreTests
 		Assert.Equal(new object[] { false, "[string \"again\"]:1: invalid arguments to method: GameObject.New" }, r);
 		TestEnv.UseTestData();
 	}
+
+	[Fact]
+	public void StructsAndArraysCrossBetweenLuaAndCSharp()
+	{
+		TestEnv.Boot();
+		UnityEngine.Font font = new UnityEngine.Font("x");
+		font.characterInfo = new[] { new UnityEngine.CharacterInfo { index = 65, size = 12, advance = 7 } };
+		object[] r = lua.CallFunction((LuaFunction)lua.DoString("return function(font) local ok, ci = font:GetCharacterInfo(65, nil) return ok, ci.advance, ci.size end")[0], font);
+		Assert.Equal(new object[] { true, 7.0, 12.0 }, r);
+
+		// A char[] from a Lua table of codes and from a C# array; a string[] from C# back to Join.
+		r = lua.DoString(@"local fromTable = System.String.Split('a,b;c', { 44, 59 }, 0)
+			local fromArray = System.String.Split('a,b;c', System.String.ToCharArray(',;'), 0)
+			return fromTable.Length, System.String.Join('-', fromTable), System.String.Join('+', fromArray)");
+		Assert.Equal(new object[] { 3.0, "a-b-c", "a+b+c" }, r);
+		TestEnv.UseTestData();
+	}
 }

@@ -149,6 +149,36 @@ public class UIWidgetTests : IDisposable
 	}
 
 	[Fact]
+	public void ASliderChangeIsHeardByALuaListenerUntilItIsRemoved()
+	{
+		KSlider slider = null;
+		Ui.Build("Container_s(Slider_v(Image_fill Image_handle))", f =>
+		{
+			RectTransform rt = Ui.Rt(f("Slider_v"), 200, 20);
+			rt.pivot = rt.anchorMin = rt.anchorMax = new Vector2(0, 0.5f);
+			slider = f("Slider_v").AddComponent<KSlider>();
+		});
+		PlayerLoop.RunFrame();
+		Ui.Lua(@"heard = {}
+			sliderHandler = DelegateFactory.UnityAction_Game_UI_UIComponent_KSlider_float(function(s, v) heard[#heard + 1] = v end)
+			a.onValueChanged:AddListener(sliderHandler)", slider);
+		Ui.Send(slider.gameObject, ExecuteEvents.pointerDownHandler, 100);
+		Ui.Lua("a.onValueChanged:RemoveListener(sliderHandler)", slider);
+		Ui.Send(slider.gameObject, ExecuteEvents.pointerDownHandler, 50);
+		Assert.Equal(new object[] { 1.0, 0.75 }, Ui.Lua("return #heard, heard[1]"));
+	}
+
+	[Fact]
+	public void AShrinkableButtonReachesLuaWithKButtonsMembers()
+	{
+		GameObject go = Ui.Build("Container_c(Button_buy_shrink(Label_t))");
+		GameObject button = Ui.F(go, "Button_buy_shrink");
+		Ui.Lua("a.onClick:AddListener(function(btn) shrinkClicked = btn.name end)", button.GetComponent<KShrinkableButton>());
+		Ui.Click(button);
+		Assert.Equal("Button_buy_shrink", Ui.Lua("return shrinkClicked")[0]);
+	}
+
+	[Fact]
 	public void ScrollViewMovesItsContentAndKeepsArrowsAndSliderInStep()
 	{
 		KSlider slider = null;

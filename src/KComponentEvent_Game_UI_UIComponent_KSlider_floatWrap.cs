@@ -1,0 +1,147 @@
+using System;
+using NorneLix;
+using KeraLua;
+using AOT;
+using NLua;
+
+
+
+/// <summary>
+/// Binds KComponentEvent&lt;KSlider, float&gt; for Lua; listeners receive the slider and its new
+/// value.
+/// </summary>
+public class KComponentEvent_Game_UI_UIComponent_KSlider_floatWrap
+{
+	public KComponentEvent_Game_UI_UIComponent_KSlider_floatWrap(){}
+
+    private static System.Type classType = typeof(Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>);
+	
+	public static void Regist(Lua lua)
+    {
+        LuaMethod[] methods = new LuaMethod[]
+        {
+            new LuaMethod("New", _CreateKComponentEvent_Game_UI_UIComponent_KSlider_float),
+            new LuaMethod("GetClassType", GetClassType),
+            new LuaMethod("AddListener", AddListener),
+            new LuaMethod("RemoveListener", RemoveListener),
+            new LuaMethod("InvokeEvent", InvokeEvent),
+        };
+
+        LuaField[] fields = new LuaField[]
+        {
+        };
+
+        // Registered under the dotted name; UnityEvent<KSlider, float> has no wrap, so UnityEventBase
+        // is the registered base type.
+        lua.RegistLib("KComponentEvent_Game.UI.UIComponent.KSlider_float", typeof(Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>), methods, fields, typeof(UnityEngine.Events.UnityEventBase));
+    }
+
+    [MonoPInvokeCallback(typeof (LuaNativeFunction))]
+    static int _CreateKComponentEvent_Game_UI_UIComponent_KSlider_float(LuaState L)
+    {
+        Lua lua = Lua.Inst;
+
+        int count = LuaLib.LuaGetTop(L);
+	    // Only the zero-argument constructor is bound; any argument raises a Lua error.
+	    if (count == 0)
+		{
+	    	var ret = new Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>();
+		    
+			lua.Translator.PushObject(ret);
+			return 1;
+		}
+		else
+		{
+			LuaLib.LuaLError(L, "invalid arguments to method: Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider,float>.New");
+			return 0;
+		}
+    }
+
+    [MonoPInvokeCallback(typeof (LuaNativeFunction))]
+    static int GetClassType(LuaState L)
+    {
+        Lua lua = Lua.Inst;
+
+        lua.Translator.Push(classType);
+        return 1;
+    }
+    
+    
+    [MonoPInvokeCallback(typeof (LuaNativeFunction))]
+    static int AddListener(LuaState L)
+    {
+        Lua lua = Lua.Inst;
+
+        lua.CheckArgsCount(2);
+
+        var self = (Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>)lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>>(1);
+
+        UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float> aa = null;
+        LuaTypes luatype = LuaLib.LuaType(L, 2);
+        if (luatype != LuaTypes.Function)
+        {
+            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float>)lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float>>(2);
+        }
+        else
+        {
+            var func = lua.Translator.ToFunction(2);
+            // The Lua function receives the KSlider and the float, and its returns are ignored.
+            aa = (param0, param1) => 
+            {
+                var rets = lua.CallFunction(func, param0, param1);                    
+            };
+        }
+        
+        self.AddListener(aa);
+
+        return 0;
+    }    
+    
+    [MonoPInvokeCallback(typeof (LuaNativeFunction))]
+    static int RemoveListener(LuaState L)
+    {
+        Lua lua = Lua.Inst;
+
+        lua.CheckArgsCount(2);
+
+        var self = (Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>)lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>>(1);
+
+        UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float> aa = null;
+        LuaTypes luatype = LuaLib.LuaType(L, 2);
+        if (luatype != LuaTypes.Function)
+        {
+            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float>)lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float>>(2);
+        }
+        else
+        {
+            var func = lua.Translator.ToFunction(2);
+            // Removing by a Lua function creates a delegate distinct from the one added, so the
+            // earlier listener may remain.
+            aa = (param0, param1) => 
+            {
+                var rets = lua.CallFunction(func, param0, param1);                    
+            };
+        }
+        
+        self.RemoveListener(aa);
+
+        return 0;
+    }    
+    
+    [MonoPInvokeCallback(typeof (LuaNativeFunction))]
+    static int InvokeEvent(LuaState L)
+    {
+        Lua lua = Lua.Inst;
+
+        lua.CheckArgsCount(3);
+
+        var holder = (Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>)lua.Translator.ToAny(1);
+        var arg0 = (Game.UI.UIComponent.KSlider)lua.Translator.ToAny(2);
+        // A Lua number reaches C# as a double and is narrowed to the float type parameter.
+        var arg1 = (float)lua.Translator.ToNumber(3);
+
+        Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>.InvokeEvent(holder, arg0, arg1);
+
+        return 0;
+    }    
+}
