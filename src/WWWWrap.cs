@@ -7,7 +7,7 @@ using LuaLib = NLua.LuaLib;
 
 /// <summary>
 /// Registers UnityEngine.WWW. New starts a request: a url alone downloads it, a url and a WWWForm
-/// posts the form.
+/// posts the form. error, text and bytes read what came back.
 /// </summary>
 public class WWWWrap
 {
@@ -23,6 +23,9 @@ public class WWWWrap
 
 		LuaField[] fields = new LuaField[]
 		{
+			new LuaField("error", get_error, null),
+			new LuaField("text", get_text, null),
+			new LuaField("bytes", get_bytes, null),
 		};
 
 		// System.Object is the super, so members registered on it resolve for WWW too.
@@ -52,6 +55,49 @@ public class WWWWrap
 
 		LuaLib.LuaLError(L, "invalid arguments to method: WWW.New");
 		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int get_error(LuaState L)
+	{
+		UnityEngine.WWW obj = Lua.Inst.Translator.ToObject<UnityEngine.WWW>(1);
+
+		if (obj == null)
+		{
+			LuaLib.LuaLError(L, "attempt to index error on a nil(c#) value");
+		}
+
+		Lua.Inst.Translator.Push(obj.error);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int get_text(LuaState L)
+	{
+		UnityEngine.WWW obj = Lua.Inst.Translator.ToObject<UnityEngine.WWW>(1);
+
+		if (obj == null)
+		{
+			LuaLib.LuaLError(L, "attempt to index text on a nil(c#) value");
+		}
+
+		Lua.Inst.Translator.Push(obj.text);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaNativeFunction))]
+	static int get_bytes(LuaState L)
+	{
+		UnityEngine.WWW obj = Lua.Inst.Translator.ToObject<UnityEngine.WWW>(1);
+
+		if (obj == null)
+		{
+			LuaLib.LuaLError(L, "attempt to index bytes on a nil(c#) value");
+		}
+
+		// Pushed as a C# array (SystemArray), not converted to a Lua string.
+		Lua.Inst.Translator.Push((System.Array)obj.bytes);
+		return 1;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaNativeFunction))]

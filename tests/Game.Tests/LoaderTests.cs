@@ -43,6 +43,39 @@ public class LoaderTests
 	}
 
 	[Fact]
+	public void LuaReadsTheTextOfADownloadAndTheErrorOfA404()
+	{
+		string d = Dir("www-lua", "src.txt");
+		using (LoginServer web = new LoginServer())
+		{
+			Res.Do("wr = {} WWWLoader.LoadAsync('file://" + d + "/src.txt', function(w) wr.file = { w.text, w.bytes.Length, w.error == nil } end) "
+				+ "WWWLoader.LoadAsync('" + web.Url + "/none', function(w) wr.lost = w.error end)");
+			Assert.True(Res.Until(() => (bool)Res.Lua1("return wr.file ~= nil and wr.lost ~= nil"), 3000));
+		}
+		Assert.Equal(new object[] { "www-lua:src.txt", 15.0, true, "404 Not Found" }, Res.Do("return wr.file[1], wr.file[2], wr.file[3], wr.lost"));
+	}
+
+	[Fact]
+	public void LoadAssetGoReadsABundleThatSitsOnlyInTheHotUpdateFolder()
+	{
+		// On Linux Util.HotUpdatePath is the relative name "c:\ddsms\Assets\", so its files sit in the working folder.
+		string[] files = { Util.HotUpdatePath + "android", Util.HotUpdatePath + "hotkit.assetbundle" };
+		Res.Zip(Path.Combine(TestEnv.WorkDir, files[0]), "AssetBundleManifest=hotkit.assetbundle:\n");
+		Res.Zip(Path.Combine(TestEnv.WorkDir, files[1]), "hero.prefab");
+		try
+		{
+			Res.Do("ResourceManager.UnloadAllLoadedAB() hot = nil ResourceManager.instance:LoadAssetGo('hero', function(go) hot = go or false end, 'hotkit')");
+			Assert.True(Res.Until(() => (bool)Res.Lua1("return hot ~= nil")));
+			Assert.Equal("hero", Assert.IsType<GameObject>(Res.Lua1("return hot")).name);
+		}
+		finally
+		{
+			Res.Do("ResourceManager.UnloadAllLoadedAB()");
+			Array.ForEach(files, File.Delete);
+		}
+	}
+
+	[Fact]
 	public void LevelLoaderLoadsTheSceneThenCallsBackAndUnloadsIt()
 	{
 		GameObject prop = new GameObject("prop");

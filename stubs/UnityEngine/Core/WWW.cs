@@ -73,10 +73,11 @@ namespace UnityEngine
 
 		public static WWW LoadFromCacheOrDownload(string url, Hash128 hash, uint crc) { return new WWW(url); }
 
-		// The file a file://, jar:file:// or plain path names (null for other schemes).
+		// The file a file://, jar:file:// or plain path names (null for other schemes). A path that
+		// exists as given (a Windows-style name on this system) is opened as given.
 		internal static string LocalPath(string url)
 		{
-			if (url == null) return null;
+			if (url == null || File.Exists(url)) return url;
 			string u = url.Replace('\\', '/');
 			if (u.StartsWith("jar:file://", StringComparison.OrdinalIgnoreCase))
 			{
