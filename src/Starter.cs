@@ -15,6 +15,7 @@ public class Starter : MonoBehaviour
 
     void Start()
     {                
+        lua.OnBundleLoaded();
         lua.Start();
     }
 

@@ -118,4 +118,19 @@ public class BootTests
 		UnityEngine.Object.Destroy(go);
 		PlayerLoop.RunFrame();
 	}
+
+	[Fact]
+	public void StarterLoadsTheFrameFunctionsAndItsFramesReachLuaUpdateWithTheFrameTime()
+	{
+		// Starter requires System.Main itself: unloaded, it comes back with a new Frame table, whose
+		// Update StartUp's frame and Starter's both call.
+		lua.DoString("package.loaded['System.Main'] = nil Frame = nil");
+		GameObject go = new GameObject("Starter");
+		go.AddComponent<Starter>();
+		PlayerLoop.RunFrame();
+		Assert.Equal(2, Number("Frame.updates"));
+		Assert.Equal(Time.deltaTime, Number("Frame.deltaTime"), 5);
+		UnityEngine.Object.Destroy(go);
+		PlayerLoop.RunFrame();
+	}
 }

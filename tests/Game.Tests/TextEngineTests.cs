@@ -126,6 +126,29 @@ public class TextEngineTests
 	}
 
 	[Fact]
+	public void DemoTextBlockAnimatesAnEmojiWithSeveralFramesInTheData()
+	{
+		// Assets/Resources/Emoji/emoji.txt gives [e1] the frames e1_0, e1_1 and e1_2.
+		object[] r = lua.DoString(Font + @"
+			local old = DemoTextBlock.GRAPHIC_PATTERN
+			DemoTextBlock.GRAPHIC_PATTERN = '\\[e\\d{1,2}\\]'
+			local b = DemoTextBlock.New(200, fd, Color.New(0, 0, 0, 1))
+			DemoTextBlock.GRAPHIC_PATTERN = old
+			b:show('[e1]')
+			return b.GameObject");
+		GameObject root = (GameObject)r[0];
+		Image image = root.transform.GetChild(0).GetChild(0).GetComponent<Image>();
+		string seen = "";
+		for (int i = 0; i < 4; i++)
+		{
+			PlayerLoop.RunFrame();
+			seen += image.sprite.name + " ";
+		}
+		Assert.Equal("e1_0 e1_1 e1_2 e1_0 ", seen);
+		Object.Destroy(root);
+	}
+
+	[Fact]
 	public void MotionTextLinksGetTheirOwnHitAreasAndEmojiGetOverlays()
 	{
 		GameObject go = new GameObject("motion");
