@@ -33,11 +33,19 @@ public class AppConst
     public const string MainABManifestName_WebPlayer = "webplayer";
 
     /// <summary>
-    /// Returns the Android manifest name on every platform.
+    /// Returns the main manifest name for the current build platform.
     /// </summary>
     public static string GetMainABManifestName()
     {
+#if UNITY_IOS || UNITY_IPHONE
+        return MainABManifestName_IOS;
+#elif UNITY_STANDALONE_WIN
+        return MainABManifestName_Win;
+#elif UNITY_WEBPLAYER
+        return MainABManifestName_WebPlayer;
+#else
         return MainABManifestName_Android;
+#endif
     }
 
 }
