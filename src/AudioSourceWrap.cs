@@ -1022,7 +1022,7 @@ public class AudioSourceWrap
 	static int GetSpatializerFloat(LuaState L)
 	{
 		var lua = NorneLix.Lua.Inst;
-        lua.CheckArgsCount(3);
+        lua.CheckArgsCount(2);
         
         var self = lua.Translator.ToObject<UnityEngine.AudioSource>(1);
         var index = (int)lua.Translator.ToNumber(2);
