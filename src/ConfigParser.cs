@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using LitJson;
 /// <summary>
 /// Reads player settings from a fixed-order JSON array: each element's "key" value is taken by
@@ -26,14 +27,14 @@ public class ConfigParser :IParser<JsonData[]>
             default:
                 break;
         }
-        // float.Parse uses the current culture, so "0.5" can fail where the decimal separator is a
-        // comma; a non-numeric value throws instead of falling back.
-        con.__fMusic = float.Parse(configXml[1]["key"].ToString());
-        con.__fSound = float.Parse(configXml[2]["key"].ToString());
-        con.__fNormalAttackRocker1 = float.Parse(configXml[3]["key"].ToString());
-        con.__fClickAttackRocker1 = float.Parse(configXml[4]["key"].ToString());
-        con.__fNormalAttackRocker2 = float.Parse(configXml[5]["key"].ToString());
-        con.__fClickAttackRocker2 = float.Parse(configXml[6]["key"].ToString());
+        // Values are parsed with the invariant culture, so "0.5" reads the same on every device;
+        // a non-numeric value throws instead of falling back.
+        con.__fMusic = float.Parse(configXml[1]["key"].ToString(), CultureInfo.InvariantCulture);
+        con.__fSound = float.Parse(configXml[2]["key"].ToString(), CultureInfo.InvariantCulture);
+        con.__fNormalAttackRocker1 = float.Parse(configXml[3]["key"].ToString(), CultureInfo.InvariantCulture);
+        con.__fClickAttackRocker1 = float.Parse(configXml[4]["key"].ToString(), CultureInfo.InvariantCulture);
+        con.__fNormalAttackRocker2 = float.Parse(configXml[5]["key"].ToString(), CultureInfo.InvariantCulture);
+        con.__fClickAttackRocker2 = float.Parse(configXml[6]["key"].ToString(), CultureInfo.InvariantCulture);
 
         // Elements 7 and 8 must hold whole numbers; fewer than nine elements throws on indexing.
         con.__languageLevel = Int32.Parse(configXml[7]["key"].ToString());

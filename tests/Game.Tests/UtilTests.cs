@@ -247,7 +247,10 @@ public class UtilTests
 	public void ConfigParserReadsASampleAndMultiKeyDictionaryNests()
 	{
 		JsonData json = JsonMapper.ToObject("[" + string.Join(",", "false 0.8 0.25 1.5 2 -0.5 3.75 2 11".Split(' ').Select(v => "{\"key\":\"" + v + "\"}")) + "]");
+		System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
+		System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
 		Config c = new ConfigParser().Parse(Enumerable.Range(0, json.Count).Select(i => json[i]).ToArray());
+		System.Globalization.CultureInfo.CurrentCulture = culture;
 		Assert.Equal(new object[] { false, 0.8f, 0.25f, 1.5f, 2f, -0.5f, 3.75f, 2, 11 }, new object[] { c.__isOpenTouchAreaSlider, c.__fMusic, c.__fSound,
 			c.__fNormalAttackRocker1, c.__fClickAttackRocker1, c.__fNormalAttackRocker2, c.__fClickAttackRocker2, c.__languageLevel, c.__exploreLevel });
 		var mk = new MultiKeyDictionary<string, int, string>();
