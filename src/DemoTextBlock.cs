@@ -12,7 +12,7 @@ public class DemoTextBlock : TextBlock
     public delegate void LinkClickEvtDelegate(string param);
     public LinkClickEvtDelegate onClickLink;
     //对于非纯文本，比如包含链接、emoji
-    public static Regex GRAPHIC_PATTERN = new Regex(@"(\[(link_.*?:_:).*?\]\])");
+    public static Regex GRAPHIC_PATTERN = new Regex(@"(\[(link_.*?:_:).*?\]\]|\[e\d{1,2}\])");
     public static Regex EMOJI_PATTERN = new Regex(@"\[e\d{1,2}\]");
     public static Regex LINK_PATTERN = new Regex(@"\[(link:).*?\]");
     
