@@ -42,6 +42,7 @@ namespace DockingModule
         protected static IntPtr m_pContext = IntPtr.Zero;
         private static MessageQueue sMessageQueue = new MessageQueue();
         private static JsonData m_jsonValue = new JsonData();
+        private static DockingPlugin.ResponseFunc s_responseFunc = OnResponse;
 
         /// <summary>
         /// Parses the query of Application.srcValue into webData, then creates the plugin and sends
@@ -116,7 +117,7 @@ namespace DockingModule
             if (IntPtr.Zero != m_pContext)
                 return true;
 
-            m_pContext = DockingPlugin.CreateDocking(OnResponse, "D:\\pellador\\qjphs\\game");
+            m_pContext = DockingPlugin.CreateDocking(s_responseFunc, "D:\\pellador\\qjphs\\game");
 
             Debug.Log("        DockingService      Intialize success!!!" + loginData);
 
@@ -364,24 +365,24 @@ namespace DockingModule
             // Goes out through the same request-4 path as the other logs, under event
             // "ShareEnterGameLog".
             ClearJson();
-            SetJsonValue("roleId", "1000000001");
-            SetJsonValue("roleName", "测试角色");
-            SetJsonValue("uid", "1000000002");
-            SetJsonValue("serverName", "新999服");
-            SetJsonValue("serverId", "999");
-            SetJsonValue("roleLevel", "1");
-            SetJsonValue("did", "1");
+            SetJsonValue("roleId", roleId);
+            SetJsonValue("roleName", roleName);
+            SetJsonValue("uid", uid);
+            SetJsonValue("serverName", serverName);
+            SetJsonValue("serverId", serverId);
+            SetJsonValue("roleLevel", roleLevel);
+            SetJsonValue("did", did);
 
             SetJsonValue("gameId", "YOUR_CLIENT_ID");
-            SetJsonValue("appVersion", String.Empty);
-            SetJsonValue("sdkVersion", String.Empty);
-            SetJsonValue("device", String.Empty);
-            SetJsonValue("osVersion", String.Empty);
-            SetJsonValue("nm", String.Empty);
-            SetJsonValue("mno", String.Empty);
-            SetJsonValue("areaId", String.Empty);
-            SetJsonValue("screen", String.Empty);
-            SetJsonValue("deviceType", String.Empty);
+            SetJsonValue("appVersion", appversion);
+            SetJsonValue("sdkVersion", sdkVersion);
+            SetJsonValue("device", device);
+            SetJsonValue("osVersion", osVersion);
+            SetJsonValue("nm", nm);
+            SetJsonValue("mno", mno);
+            SetJsonValue("areaId", areaId);
+            SetJsonValue("screen", screen);
+            SetJsonValue("deviceType", deviceType);
             SendLogByEventName("ShareEnterGameLog");
         }
 
