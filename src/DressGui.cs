@@ -85,6 +85,7 @@ public class DressGui : MonoBehaviour {
         }
         if (model != null) {
             DestroyImmediate(model);
+            componentDataMap.Clear();
         }
         cur_sex = sex;
         string resPath = outPutPath2 + sex;
