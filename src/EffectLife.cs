@@ -22,9 +22,10 @@ public class EffectLife : EffectTool
 	void Update ()
     {
         _time += Time.deltaTime;
-        // _time is never reset, so a reactivated object hides again on its next frame.
+        // _time restarts at zero on hiding, so a reactivated object runs its full life.
         if(_time >= life)
         {
+            _time = 0f;
             gameObject.SetActive(false);
         }
     }

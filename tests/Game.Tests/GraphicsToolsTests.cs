@@ -248,6 +248,9 @@ public class GraphicsToolsTests : IDisposable
 		Assert.True(kid.activeSelf);
 		Assert.False(life.activeSelf);
 		Near(0.1f, m.mainTextureOffset.x);
+		life.SetActive(true);
+		PlayerLoop.RunFrame();
+		Assert.True(life.activeSelf);
 		delay.restart();
 		Assert.False(kid.activeSelf);
 		UnityEngine.Object.Destroy(wrap);
