@@ -59,7 +59,7 @@ public class TextEngineTests
 		Assert.Contains("Html validation failed", (string)r[4]);
 
 		LuaFunction again = (LuaFunction)lua.DoString(@"return function(b)
-			b:SetBlockWidth(50); b:SetFontColor(Color.New(0, 0, 1, 1)); b:show('abcdefg')
+			b:SetBlockWidth(50); b:SetFontColor(Color.New(0, 0, 1, 1)); b:show('<color=red>abcdefg</color>')
 			return b.GameObject end")[0];
 		root = (GameObject)lua.CallFunction(again, r[0])[0];
 		Assert.Equal(new Vector2(50, 60), Size(root.transform));

@@ -10,7 +10,7 @@ namespace Game.TextEngine
 		/// Group order decides group indices, and GetRightTag builds closing tags from the group
 		/// names, so names must equal the tag names.
 		/// </summary>
-		Regex _leftTagPattern = new Regex("(?<color><color=#[a-f0-9]{6}>)|(?<size><size=\\d+>)|(?<b><b>)|(?<i><i>)", RegexOptions.IgnoreCase);
+		Regex _leftTagPattern = new Regex("(?<color><color=(?:#[a-f0-9]{6}(?:[a-f0-9]{2})?|[a-z]+)>)|(?<size><size=\\d+>)|(?<b><b>)|(?<i><i>)", RegexOptions.IgnoreCase);
 		Regex _rightTagPattern = new Regex("(?<color></color>)|(?<size></size>)|(?<b></b>)|(?<i></i>)", RegexOptions.IgnoreCase);
 		string[] _matchGroupNames;
 		Stack<Match> _blockTagStack;
