@@ -71,6 +71,9 @@ public class Game_UI_UIComponent_KProgressBarWrap
 		NorneLix.Lua Lua_Inst = NorneLix.Lua.Inst;
 		
 		Game.UI.UIComponent.KProgressBar obj = Lua_Inst.Translator.ToObject<Game.UI.UIComponent.KProgressBar>(1);
+		if(obj == null) {
+			NLua.LuaLib.LuaLError(L, "attempt to set Percent on a nil(c#) value");
+		}
 		// Percent takes an int, so 49.9 from Lua becomes 49.
 		obj.Percent = (System.Int32)Lua_Inst.Translator.ToNumber(2);
 		return 0;
@@ -81,6 +84,9 @@ public class Game_UI_UIComponent_KProgressBarWrap
 		NorneLix.Lua Lua_Inst = NorneLix.Lua.Inst;
 		
 		Game.UI.UIComponent.KProgressBar obj = Lua_Inst.Translator.ToObject<Game.UI.UIComponent.KProgressBar>(1);
+		if(obj == null) {
+			NLua.LuaLib.LuaLError(L, "attempt to set Value on a nil(c#) value");
+		}
 		// Narrowing to float rounds to the nearest float, so a value read back may differ slightly
 		// from the one written, as with 0.1.
 		obj.Value = (System.Single)Lua_Inst.Translator.ToNumber(2);
