@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using NorneLix;
 
 public static class DelegateFactory
@@ -10,6 +11,32 @@ public static class DelegateFactory
 	/// </summary>
 	delegate Delegate DelegateValue(LuaFunction func);
 	private static Dictionary<Type, DelegateValue> dict = new Dictionary<Type, DelegateValue>();
+	// Delegates that the event wraps made for Lua functions, per event, so RemoveListener with the
+	// same function finds the delegate that AddListener added.
+	private static ConditionalWeakTable<object, List<KeyValuePair<LuaFunction, Delegate>>> luaListeners = new ConditionalWeakTable<object, List<KeyValuePair<LuaFunction, Delegate>>>();
+
+	[NoToLua]
+	public static void AddLuaListener(object evt, LuaFunction func, Delegate listener)
+	{
+		luaListeners.GetOrCreateValue(evt).Add(new KeyValuePair<LuaFunction, Delegate>(func, listener));
+	}
+
+	/// <summary>
+	/// Returns and forgets the delegate added last for this function on this event, or null.
+	/// </summary>
+	[NoToLua]
+	public static Delegate TakeLuaListener(object evt, LuaFunction func)
+	{
+		List<KeyValuePair<LuaFunction, Delegate>> listeners;
+		if (!luaListeners.TryGetValue(evt, out listeners))
+			return null;
+		int index = listeners.FindLastIndex(p => p.Key.Equals(func));
+		if (index < 0)
+			return null;
+		Delegate listener = listeners[index].Value;
+		listeners.RemoveAt(index);
+		return listener;
+	}
 	[NoToLua]
 	public static void Regist(KeraLua.LuaState L)
 	{

@@ -87,6 +87,7 @@ public class KComponentEvent_Game_UI_UIComponent_KButtonWrap
 						);
 
 			};
+			DelegateFactory.AddLuaListener(obj, func, _unityevent_invoke);
 		}
 
 		obj.AddListener(_unityevent_invoke);
@@ -113,14 +114,9 @@ public class KComponentEvent_Game_UI_UIComponent_KButtonWrap
 		else
 		{
 			LuaFunction func = lua.Translator.ToFunction(2);
-			_unityevent_invoke = (param0) =>
-			{
-				object[] objs = lua.CallFunction(
-						func,
-						param0
-						);
-
-			};
+			_unityevent_invoke = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton>)DelegateFactory.TakeLuaListener(obj, func);
+			if (_unityevent_invoke == null)
+				return 0;
 		}
 
 		obj.RemoveListener(_unityevent_invoke);

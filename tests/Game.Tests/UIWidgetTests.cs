@@ -71,6 +71,12 @@ public class UIWidgetTests : IDisposable
 		Ui.Click(go);
 		Assert.Equal(1.0, Ui.Lua("return clicks")[0]);
 		Assert.Equal(2, baseClicks);
+
+		Ui.Lua("luaClicks = 0; onLuaClick = function(btn) luaClicks = luaClicks + 1 end; a.onClick:AddListener(onLuaClick)", button);
+		Ui.Click(go);
+		Ui.Lua("a.onClick:RemoveListener(onLuaClick)", button);
+		Ui.Click(go);
+		Assert.Equal(1.0, Ui.Lua("return luaClicks")[0]);
 	}
 
 	[Fact]
