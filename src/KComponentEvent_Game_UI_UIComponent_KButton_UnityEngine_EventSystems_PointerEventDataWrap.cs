@@ -103,6 +103,7 @@ public class KComponentEvent_Game_UI_UIComponent_KButton_UnityEngine_EventSystem
             {
                 var rets = lua.CallFunction(func, param0, param1);                    
             };
+            DelegateFactory.AddLuaListener(self, func, aa);
         }
         
         self.AddListener(aa);
@@ -128,14 +129,12 @@ public class KComponentEvent_Game_UI_UIComponent_KButton_UnityEngine_EventSystem
         else
         {
             var func = lua.Translator.ToFunction(2);
-            aa = (param0, param1) => 
-            {
-                var rets = lua.CallFunction(func, param0, param1);                    
-            };
+            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>)DelegateFactory.TakeLuaListener(self, func);
+            if (aa == null)
+                return 0;
         }
         
-        // This closure is a new delegate that is not the same as the one made when the listener
-        // was added, so removing by a Lua function may not match that listener.
+        // The delegate that AddListener made for this function, if any, is the one removed.
         self.RemoveListener(aa);
 
         return 0;
