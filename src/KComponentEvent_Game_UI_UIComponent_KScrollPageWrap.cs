@@ -92,6 +92,7 @@ public class KComponentEvent_Game_UI_UIComponent_KScrollPageWrap
             {
                 var rets = lua.CallFunction(func, param0);                    
             };
+            DelegateFactory.AddLuaListener(self, func, aa);
         }
         
         self.AddListener(aa);
@@ -117,12 +118,10 @@ public class KComponentEvent_Game_UI_UIComponent_KScrollPageWrap
         else
         {
             var func = lua.Translator.ToFunction(2);
-            // This wrapper is a fresh delegate, unlike the one made at add time, so removing by a
-            // Lua function may leave that listener attached.
-            aa = (param0) => 
-            {
-                var rets = lua.CallFunction(func, param0);                    
-            };
+            // The delegate that AddListener made for this function, if any, is the one removed.
+            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage>)DelegateFactory.TakeLuaListener(self, func);
+            if (aa == null)
+                return 0;
         }
         
         self.RemoveListener(aa);
