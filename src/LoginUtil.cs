@@ -53,6 +53,7 @@ public class LoginUtil : MonoBehaviour {
 
 	IEnumerator PhpPost(string url, NorneLix.LuaTable tb, NorneLix.LuaFunction luafunc) 
     {
+        int tries = repeatCount;
         argsStr = string.Empty;
         phpWForm = new WWWForm();
 
@@ -67,7 +68,7 @@ public class LoginUtil : MonoBehaviour {
 			phpWForm.AddField(argKey, argValue);
 		}
 
-        phpWWW = new WWW(url, phpWForm);
+        WWW phpWWW = new WWW(url, phpWForm);
 
         yield return phpWWW;
 
@@ -84,7 +85,7 @@ public class LoginUtil : MonoBehaviour {
         {
             // Success sets the count to 0, so the same check below delivers both the success and
             // the final failure.
-            repeatCount = 0;
+            tries = 0;
 			table ["is_ok"] = true;
 			table ["msg"] = Regex.Unescape(phpWWW.text);
 
@@ -92,7 +93,7 @@ public class LoginUtil : MonoBehaviour {
         }
         else
         {
-            repeatCount--;
+            tries--;
 			table ["is_ok"] = false;
 			table ["msg"] = phpWWW.error;
 
@@ -105,12 +106,13 @@ public class LoginUtil : MonoBehaviour {
 
         // The callback runs only once, with the last result; earlier failures just restart the
         // coroutine.
-        if (repeatCount == 0)
+        if (tries == 0)
         {
 			NorneLix.Lua.Inst.CallFunctionWithoutRet(luafunc, new object[]{table});
         }
         else
         {
+			repeatCount = tries;
 			ErrorRequest(url, tb, luafunc);
         }
     }
@@ -141,21 +143,22 @@ public class LoginUtil : MonoBehaviour {
 
 	IEnumerator WebPost(string url, Action<string> okCallback, Action errCallBack) 
 	{
+		int tries = repeatCount;
 		Debug.Log(">>>>>>   WebPost  ====" + url);
 
 		webStr = string.Empty;
-		phpWWW = new WWW(url);
+		WWW phpWWW = new WWW(url);
 		yield return phpWWW;
 
 		if (phpWWW.error != null)
 		{
-			repeatCount--;
+			tries--;
 			Debug.Log(">>>>>>   WebPost  error  ====" + phpWWW.error);
 		}
 		else
 		{
 			// -1 marks success and sets it apart from 0, which means the attempts ran out.
-			repeatCount = -1;
+			tries = -1;
 
 			webStr = phpWWW.text;
 			Debug.Log(">>>>>>   WebPost  ok  ====" + webStr);
@@ -167,16 +170,17 @@ public class LoginUtil : MonoBehaviour {
 
 		// Example: three failures then a success give counts 3, 2, 1, then -1, so okCallback runs
 		// once.
-		if (repeatCount == -1)
+		if (tries == -1)
 		{
 			okCallback(webStr);
 		}
-		else if (repeatCount == 0)
+		else if (tries == 0)
 		{
 			errCallBack();
 		}
 		else
 		{
+			repeatCount = tries;
 			ErrorRequestWeb(url, okCallback, errCallBack);
 		}
 	}
