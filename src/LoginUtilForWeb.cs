@@ -46,20 +46,21 @@ public class LoginUtilForWeb : MonoBehaviour {
 
 	IEnumerator WebPost(string url, Action<string> okCallback, Action errCallBack) 
 	{
+		int tries = repeatCount;
 		Debug.Log(">>>>>>   WebPost  ====" + url);
 
 		webStr = string.Empty;
-		phpWWW = new WWW(url);
+		WWW phpWWW = new WWW(url);
 		yield return phpWWW;
 
 		if (phpWWW.error != null)
 		{
-			repeatCount--;
+			tries--;
 			Debug.Log(">>>>>>   WebPost  error  ====" + phpWWW.error);
 		}
 		else
 		{
-			repeatCount = -1;
+			tries = -1;
 
 			webStr = phpWWW.text;
 			Debug.Log(">>>>>>   WebPost  ok  ====" + webStr);
@@ -69,16 +70,17 @@ public class LoginUtilForWeb : MonoBehaviour {
 		phpWWW.Dispose();
 		phpWWW = null;
 
-		if (repeatCount == -1)
+		if (tries == -1)
 		{
 			okCallback(webStr);
 		}
-		else if (repeatCount == 0)
+		else if (tries == 0)
 		{
 			errCallBack();
 		}
 		else
 		{
+			repeatCount = tries;
 			ErrorRequestWeb(url, okCallback, errCallBack);
 		}
 	}
