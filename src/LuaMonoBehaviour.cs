@@ -163,7 +163,7 @@ public class LuaMonoBehaviour : MonoBehaviour
 
 	void OnTriggerEnter( Collider other )
 	{
-		CallFunc( lfOnTriggerEnter , inst ,other.attachedRigidbody.gameObject );
+		CallFunc( lfOnTriggerEnter , inst , other.attachedRigidbody != null ? other.attachedRigidbody.gameObject : other.gameObject );
 	}
 
 	void OnDrawGizmos()
