@@ -196,7 +196,7 @@ public class ManagerFactory
 
     public void InitFilesVerDicForWeb(Dictionary<string, string> dic)
     {
-        if (filesVerDic != null)
+        if (filesVerDic != null && !ReferenceEquals(filesVerDic, dic))
         {
             filesVerDic.Clear();
             filesVerDic = null;
