@@ -180,9 +180,11 @@ namespace NorneLix {
                 lua.Translator.PushVarObject(obj);
             } else if (t == NLua.LuaTypes.String) {
                 string key = LuaLib.LuaToString(L, 2);
-                // Any string key other than "Length" pushes nothing.
+                // Any string key other than "Length" pushes nil.
                 if (key == "Length") {
                     LuaLib.LuaPushNumber(L, array.Length);
+                } else {
+                    LuaLib.LuaPushNil(L);
                 }
             }
 
@@ -199,8 +201,12 @@ namespace NorneLix {
                 return 1;
             }
 
-            // The index is not range-checked here; an out-of-range index makes SetValue throw.
+            // An out-of-range index raises a Lua error.
             int index = (int)LuaLib.LuaToNumber(L, 2);
+            if (index < 0 || index >= array.Length) {
+                LuaLib.LuaLError(L, "array index out of bounds: " + index + " " + array.Length);
+                return 0;
+            }
             var val = lua.Translator.ToAny(3);
 
             // The value must match the element type, then Convert.ChangeType coerces it, e.g. a

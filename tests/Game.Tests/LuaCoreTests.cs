@@ -70,8 +70,8 @@ public class LuaCoreTests
 	[Fact]
 	public void ArraysAreZeroBasedWithLengthAndBoundsCheck()
 	{
-		LuaFunction read = (LuaFunction)lua.DoString("return function(a) return a[0], a[2], a.Length end")[0];
-		Assert.Equal(new object[] { 5.0, 7.0, 3.0 }, lua.CallFunction(read, new object[] { new int[] { 5, 6, 7 } }));
+		LuaFunction read = (LuaFunction)lua.DoString("return function(a) return a[0], a[2], a.Length, a.Count == nil end")[0];
+		Assert.Equal(new object[] { 5.0, 7.0, 3.0, true }, lua.CallFunction(read, new object[] { new int[] { 5, 6, 7 } }));
 
 		LuaFunction write = (LuaFunction)lua.DoString("return function(a) a[1] = 9 end")[0];
 		int[] arr = { 1, 2, 3 };
