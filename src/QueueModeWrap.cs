@@ -30,7 +30,7 @@ public class QueueModeWrap {
 	[AOT.MonoPInvokeCallback(typeof(KeraLua.LuaNativeFunction))]
 	private static int get_PlayNow(KeraLua.LuaState L) {
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
-		lua.Translator.Push((UnityEngine.QueueMode)2);
+		lua.Translator.Push(UnityEngine.QueueMode.PlayNow);
 		return 1;		
 	}
 	

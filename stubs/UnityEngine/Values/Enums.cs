@@ -31,7 +31,7 @@ namespace UnityEngine
 	public enum QueueMode
 	{
 		CompleteOthers = 0,
-		PlayNow = 2,
+		PlayNow = 4,
 	}
 
 	public enum PlayMode
