@@ -199,18 +199,6 @@ public class ResManager {
 
     //UpdateResults
     void UpdateResults() {
-        int msize = _results.Count;
-
-        // This first loop always reads _results[0] and never removes it.
-        for (int i = 0; i < msize; ++i) {
-            WaitingResult result = _results[0];
-            if (result._task._is_over) {
-                continue;
-            }
-
-            CallbackResult(result);
-        }
-
         // Results are delivered in queue order only. A finished result stays behind an unfinished
         // one at the head.
         while (_results.Count > 0) {
