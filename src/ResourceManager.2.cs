@@ -351,6 +351,10 @@ public class ResourceManager : MonoBehaviour
 
         if (m_waitingLoadDenfenceNames.Contains(assetBundleName) || m_waitingLoadPrefabNames.ContainsKey(assetBundleName))
         {
+            if (isDependence)
+            {
+                addDependenceReferenceCount(assetBundleName);
+            }
             return CurLoadState.HadWarting;
         }
 
