@@ -44,7 +44,7 @@ public class StringHolderWrap
 
 		if (count == 0)
 		{
-			var obj = new StringHolder();
+			var obj = ScriptableObject.CreateInstance<StringHolder>();
 			translator.Translator.Push(obj);
 			return 1;
 		}

@@ -165,6 +165,13 @@ namespace UnityEngine
 
 		public ScriptableObject() { }
 
+		public static T CreateInstance<T>() where T : ScriptableObject, new()
+		{
+			T so = new T();
+			s_All.Add(so);
+			return so;
+		}
+
 		internal override void DestroyNow()
 		{
 			if (m_Destroyed) return;
