@@ -259,7 +259,7 @@ public class TextPic : Text, IPointerClickHandler
             }
 
             string abname = match.Groups[2].Value;
-            float size = float.Parse(match.Groups[3].Value);
+            float size = float.Parse(match.Groups[3].Value.TrimEnd('%'));
 
             Image image = m_ImagesPool[m_ImagesVertexIndex.Count - 1];
             if (image.sprite == null || image.sprite.name != name)
