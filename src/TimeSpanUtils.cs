@@ -9,6 +9,6 @@ public class TimeSpanUtils
 
 	public static uint ConvertDateTimeToUInt(DateTime time)
 	{
-		return (uint)(time - StartTime).TotalSeconds;
+		return (uint)(time.ToUniversalTime() - new DateTime(1970,1,1,0,0,0,DateTimeKind.Utc)).TotalSeconds;
 	}
 }
