@@ -75,9 +75,14 @@ public class TimerManger
     public void Update(float deltaTime)
     {
         // Walks backwards so removing a finished timer does not skip the next one.
-        for (int i = timerList.Count - 1; i >= 0; i--)
+        List<Timer> snapshot = new List<Timer>(timerList);
+        for (int i = snapshot.Count - 1; i >= 0; i--)
         {
-            Timer timer = timerList[i];
+            Timer timer = snapshot[i];
+            if (!HasTimer(timer))
+            {
+                continue;
+            }
             if (timer.Update(deltaTime))
             {
                 timerList.Remove(timer);

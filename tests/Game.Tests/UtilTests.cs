@@ -180,6 +180,13 @@ public class UtilTests
 		tm.RemoveTimer(rep);
 		PlayerLoop.RunFrames(5);
 		Assert.Equal(3, thrice);
+		// A callback that removes another timer leaves the others to fire once in that pass.
+		Timer gone = tm.AddTimer(100f, 1, p => { });
+		int fired = 0;
+		tm.AddTimer(0f, 2, p => { fired++; tm.RemoveTimer(gone); });
+		tm.Update(0.01f);
+		Assert.Equal(new[] { 1, before + 1 }, new[] { fired, tm.TimerCount() });
+		tm.Update(0.01f);
 	}
 
 	[Fact]
