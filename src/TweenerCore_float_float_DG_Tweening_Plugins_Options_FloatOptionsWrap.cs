@@ -292,10 +292,9 @@ public class TweenerCore_float_float_DG_Tweening_Plugins_Options_FloatOptionsWra
             __cs_obj.getter = delegate ()
             {
                 object[] objs = lua.CallFunction(func, new object[0]);
-                // Only the first return value is used, and it is unboxed as float. A Lua number
-                // that arrives boxed as another numeric type, or no return value at all, makes
-                // this line throw inside the tween update.
-                return (float)objs[0];
+                // Only the first return value is used, and it is converted to float. No return
+                // value at all makes this line throw inside the tween update.
+                return Convert.ToSingle(objs[0]);
             };
         }
 
