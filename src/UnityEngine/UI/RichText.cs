@@ -108,8 +108,8 @@ namespace UnityEngine.UI
 				}
 				else if (base.text != value)
 				{
-					// A colour-only change stores the value as given, without parsing; OnFillVBO
-					// then keeps the existing link areas.
+					// A colour-only change is parsed without a full rebuild; OnFillVBO then keeps
+					// the existing link areas.
 					if (!onlyColorChanged) {
 						base.text = OnBeforeValueChange(value);
 						if (Application.platform == RuntimePlatform.WindowsEditor) {
@@ -118,6 +118,7 @@ namespace UnityEngine.UI
 						SetAllDirty();
 					} else {
 						base.text = value;
+						OnBeforeValueChange(value);
 					}
                 }
             }
@@ -508,7 +509,7 @@ namespace UnityEngine.UI
                                     {
                                         if (arr[1] < cTextGen.lines[j + 1].startCharIdx)
                                         {
-                                            areaForClass[kv.Key][opportunity].Add(new Rect(cTextGen.verts[arr[1] * 4].position.x,
+                                            areaForClass[kv.Key][opportunity].Add(new Rect(cTextGen.verts[cTextGen.lines[j].startCharIdx * 4].position.x,
                                                     cTextGen.verts[arr[1] * 4 + 3].position.y,
                                                     cTextGen.verts[arr[1] * 4 + 1].position.x - cTextGen.verts[cTextGen.lines[j].startCharIdx * 4].position.x,
                                                     cTextGen.lines[j].height));
