@@ -617,7 +617,16 @@ public class UnityEngine_UI_InputFieldWrap {
 				// This call runs synchronously on every validated keystroke, so the Lua function's
 				// cost adds to typing latency.
 				object[] objs = lua.CallFunction(func, param0, param1, param2);
-				return (char)objs[0];
+				if (objs == null || objs.Length == 0 || objs[0] == null)
+				{
+					return '\0';
+				}
+				string s = objs[0] as string;
+				if (s != null)
+				{
+					return s.Length > 0 ? s[0] : '\0';
+				}
+				return (char)Convert.ToInt32(objs[0]);
 			};
 		}
 		return 0;

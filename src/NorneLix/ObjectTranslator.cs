@@ -152,7 +152,7 @@ namespace NorneLix
 				}
 				else if (type.IsPrimitive)
 				{
-					double v = Convert.ToDouble(o);
+					double v = type == typeof(char) ? (char)o : Convert.ToDouble(o);
 					LuaLib.LuaPushNumber(_state, v);
 				}
 				else if (type == typeof (Vector3))

@@ -134,6 +134,8 @@ public class UIKitTests : IDisposable
 		InputField input = Ui.F(main, "Input_name_line,multisubmit").GetComponent<InputField>();
 		Assert.Equal(InputField.LineType.MultiLineSubmit, input.lineType);
 		Assert.Same(Ui.F(main, "Label_text").GetComponent<Text>(), input.textComponent);
+		Ui.Lua("a.onValidateInput = function(text, i, c) if i == 0 then return c - 32 end return 'z' end a.text = 'ab'", input);
+		Assert.Equal("Az", input.text);
 
 		Ui.F(main, "Container_later").SetActive(true);
 		Assert.Equal("KContainer", Last(main, "Container_later"));
