@@ -72,6 +72,7 @@ public class UnityEvent_Game_UI_UIComponent_KButtonWrap
             {
                 object[] objs1 = lua.CallFunction(func, param0);
             };
+            DelegateFactory.AddLuaListener(obj, func, arg0);
         }
 
         obj.AddListener(arg0);
@@ -93,10 +94,9 @@ public class UnityEvent_Game_UI_UIComponent_KButtonWrap
         else
         {
             LuaFunction func = lua.Translator.ToFunction(2);
-            arg0 = (Game.UI.UIComponent.KButton param0) =>
-            {
-                object[] objs1 = lua.CallFunction(func, param0);
-            };
+            arg0 = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton>)DelegateFactory.TakeLuaListener(obj, func);
+            if (arg0 == null)
+                return 0;
         }
 
         obj.RemoveListener(arg0);
