@@ -70,6 +70,7 @@ public class UnityEvent_Game_UI_UIComponent_KButton_UnityEngine_EventSystems_Poi
             {
                 object[] objs1 = lua.CallFunction(func, param0, param1);
             };
+            DelegateFactory.AddLuaListener(obj, func, arg0);
         }
 
         obj.AddListener(arg0);
@@ -91,10 +92,9 @@ public class UnityEvent_Game_UI_UIComponent_KButton_UnityEngine_EventSystems_Poi
         else
         {
             LuaFunction func = lua.Translator.ToFunction(2);
-            arg0 = (Game.UI.UIComponent.KButton param0, UnityEngine.EventSystems.PointerEventData param1) =>
-            {
-                object[] objs1 = lua.CallFunction(func, param0, param1);
-            };
+            arg0 = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>)DelegateFactory.TakeLuaListener(obj, func);
+            if (arg0 == null)
+                return 0;
         }
 
         obj.RemoveListener(arg0);
