@@ -74,6 +74,7 @@ public class UnityEvent_Game_UI_UIComponent_KToggleGroup_intWrap {
 			{
 				    object[] objs = lua.CallFunction(func, param0, param1);
 			};
+			DelegateFactory.AddLuaListener(obj, func, arg0);
 		}
 
 		obj.AddListener(arg0);
@@ -92,10 +93,9 @@ public class UnityEvent_Game_UI_UIComponent_KToggleGroup_intWrap {
 			arg0 = lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KToggleGroup,System.Int32>>(2);
 		} else {
 			LuaFunction func = lua.Translator.ToFunction(2);
-			arg0 = (KToggleGroup param0, System.Int32 param1) =>
-			{
-				    object[] objs = lua.CallFunction(func, param0, param1);
-			};
+			arg0 = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KToggleGroup,System.Int32>)DelegateFactory.TakeLuaListener(obj, func);
+			if (arg0 == null)
+				return 0;
 		}
 
 		obj.RemoveListener(arg0);
