@@ -41,9 +41,7 @@ public class LightMapAssetWrap
 		// Only the zero-argument form is accepted; any arguments raise a Lua error.
 		if (count == 0)
 		{
-            // Created with new rather than ScriptableObject.CreateInstance, so Unity may warn and
-            // the object lacks normal asset setup.
-            LightMapAsset obj = new LightMapAsset();
+            LightMapAsset obj = ScriptableObject.CreateInstance<LightMapAsset>();
 			lua.Translator.Push(obj);
 			return 1;
 		}

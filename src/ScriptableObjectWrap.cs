@@ -40,7 +40,7 @@ public class ScriptableObjectWrap
 		// Only the argument-less constructor is offered; any argument raises a Lua error.
 		if (count == 0)
 		{
-			UnityEngine.ScriptableObject obj = new UnityEngine.ScriptableObject();
+			UnityEngine.ScriptableObject obj = UnityEngine.ScriptableObject.CreateInstance<UnityEngine.ScriptableObject>();
 			lua.Translator.Push(obj);
 			return 1;
 		}
