@@ -90,6 +90,7 @@ public class KComponentEvent_Game_UI_UIComponent_KList_Game_UI_UIComponent_KList
             {
                 var rets = lua.CallFunction(func, param0, param1);                    
             };
+            DelegateFactory.AddLuaListener(self, func, aa);
         }
         
         self.AddListener(aa);
@@ -115,12 +116,10 @@ public class KComponentEvent_Game_UI_UIComponent_KList_Game_UI_UIComponent_KList
         else
         {
             var func = lua.Translator.ToFunction(2);
-            // Removing by a Lua function creates a delegate distinct from the one added, so the
-            // earlier listener may remain.
-            aa = (param0, param1) => 
-            {
-                var rets = lua.CallFunction(func, param0, param1);                    
-            };
+            // The delegate that AddListener made for this function, if any, is the one removed.
+            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>)DelegateFactory.TakeLuaListener(self, func);
+            if (aa == null)
+                return 0;
         }
         
         self.RemoveListener(aa);

@@ -91,6 +91,7 @@ public class KComponentEvent_Game_UI_UIComponent_KToggleGroup_intWrap
             {
                 var rets = lua.CallFunction(func, param0, param1);                    
             };
+            DelegateFactory.AddLuaListener(self, func, aa);
         }
         
         self.AddListener(aa);
@@ -116,12 +117,10 @@ public class KComponentEvent_Game_UI_UIComponent_KToggleGroup_intWrap
         else
         {
             var func = lua.Translator.ToFunction(2);
-            // Removing by a Lua function builds a new delegate, which may not match the one added
-            // earlier.
-            aa = (param0, param1) => 
-            {
-                var rets = lua.CallFunction(func, param0, param1);                    
-            };
+            // The delegate that AddListener made for this function, if any, is the one removed.
+            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KToggleGroup, int>)DelegateFactory.TakeLuaListener(self, func);
+            if (aa == null)
+                return 0;
         }
         
         self.RemoveListener(aa);

@@ -75,6 +75,7 @@ public class UnityEvent_Game_UI_UIComponent_KScrollPageWrap {
 			{
 				    object[] objs = lua.CallFunction(func, param0);
 			};
+			DelegateFactory.AddLuaListener(obj, func, arg0);
 		}
 
 		obj.AddListener(arg0);
@@ -93,10 +94,9 @@ public class UnityEvent_Game_UI_UIComponent_KScrollPageWrap {
 			arg0 = lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage>>(2);
 		} else {
 			LuaFunction func = lua.Translator.ToFunction(2);
-			arg0 = (KScrollPage param0) =>
-			{
-				    object[] objs = lua.CallFunction(func, param0);
-			};
+			arg0 = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage>)DelegateFactory.TakeLuaListener(obj, func);
+			if (arg0 == null)
+				return 0;
 		}
 
 		obj.RemoveListener(arg0);

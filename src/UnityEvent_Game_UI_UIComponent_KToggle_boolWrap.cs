@@ -72,6 +72,7 @@ public class UnityEvent_Game_UI_UIComponent_KToggle_boolWrap {
 			{
 				    object[] objs = lua.CallFunction(func, param0, param1);
 			};
+			DelegateFactory.AddLuaListener(obj, func, arg0);
 		}
 
 		obj.AddListener(arg0);
@@ -90,10 +91,9 @@ public class UnityEvent_Game_UI_UIComponent_KToggle_boolWrap {
 			arg0 = lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KToggle,System.Boolean>>(2);
 		} else {
 			LuaFunction func = lua.Translator.ToFunction(2);
-			arg0 = (KToggle param0, System.Boolean param1) =>
-			{
-				    object[] objs = lua.CallFunction(func, param0, param1);
-			};
+			arg0 = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KToggle,System.Boolean>)DelegateFactory.TakeLuaListener(obj, func);
+			if (arg0 == null)
+				return 0;
 		}
 
 		obj.RemoveListener(arg0);

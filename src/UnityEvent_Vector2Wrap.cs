@@ -66,6 +66,7 @@ public class UnityEvent_Vector2Wrap {
 			{
 				    object[] objs = lua.CallFunction(func, param0);
 			};
+			DelegateFactory.AddLuaListener(obj, func, arg0);
 		}
 
 		obj.AddListener(arg0);
@@ -84,10 +85,9 @@ public class UnityEvent_Vector2Wrap {
 			arg0 = lua.Translator.ToObject<UnityEngine.Events.UnityAction<UnityEngine.Vector2>>(2);
 		} else {
 			LuaFunction func = lua.Translator.ToFunction(2);
-			arg0 = (Vector2 param0) =>
-			{
-				    object[] objs = lua.CallFunction(func, param0);
-			};
+			arg0 = (UnityEngine.Events.UnityAction<UnityEngine.Vector2>)DelegateFactory.TakeLuaListener(obj, func);
+			if (arg0 == null)
+				return 0;
 		}
 
 		obj.RemoveListener(arg0);

@@ -65,6 +65,7 @@ public class UnityEvent_floatWrap {
 			{
 				    object[] objs = lua.CallFunction(func, param0);
 			};
+			DelegateFactory.AddLuaListener(obj, func, arg0);
 		}
 
 		obj.AddListener(arg0);
@@ -83,10 +84,9 @@ public class UnityEvent_floatWrap {
 			arg0 = lua.Translator.ToObject<UnityEngine.Events.UnityAction<System.Single>>(2);
 		} else {
 			LuaFunction func = lua.Translator.ToFunction(2);
-			arg0 = (Single param0) =>
-			{
-				    object[] objs = lua.CallFunction(func, param0);
-			};
+			arg0 = (UnityEngine.Events.UnityAction<System.Single>)DelegateFactory.TakeLuaListener(obj, func);
+			if (arg0 == null)
+				return 0;
 		}
 
 		obj.RemoveListener(arg0);
