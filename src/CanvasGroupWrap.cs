@@ -74,7 +74,7 @@ public class CanvasGroupWrap
 	{
 		var lua = Lua.Inst;
 		// Stack index 1 is always the self object. Setters read the new value from index 2.
-		var obj = (UnityEngine.CanvasGroup)lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
+		var obj = lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
 
 		// Raising here stops the call before obj.alpha is read.
 		if(obj == null)
@@ -90,7 +90,7 @@ public class CanvasGroupWrap
 	static int get_interactable(LuaState L)
 	{
 		var lua = Lua.Inst;
-		var obj = (UnityEngine.CanvasGroup)lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
+		var obj = lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
 
 		if(obj == null)
 		{
@@ -105,7 +105,7 @@ public class CanvasGroupWrap
 	static int get_blocksRaycasts(LuaState L)
 	{
 		var lua = Lua.Inst;
-		var obj = (UnityEngine.CanvasGroup)lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
+		var obj = lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
 
 		if(obj == null)
 		{
@@ -120,7 +120,7 @@ public class CanvasGroupWrap
 	static int get_ignoreParentGroups(LuaState L)
 	{
 		var lua = Lua.Inst;
-		var obj = (UnityEngine.CanvasGroup)lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
+		var obj = lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
 
 		if(obj == null)
 		{
@@ -135,7 +135,7 @@ public class CanvasGroupWrap
 	static int set_alpha(LuaState L)
 	{
 		var lua = Lua.Inst;
-		var obj = (UnityEngine.CanvasGroup)lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
+		var obj = lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
 
 		// Lua numbers are doubles and are narrowed to float, so 0.1 is stored as the nearest
 		// float.
@@ -147,7 +147,7 @@ public class CanvasGroupWrap
 	static int set_interactable(LuaState L)
 	{
 		var lua = Lua.Inst;
-		var obj = (UnityEngine.CanvasGroup)lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
+		var obj = lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
 
 		obj.interactable = lua.Translator.ToBoolean( 2 );
 		return 0;
@@ -157,7 +157,7 @@ public class CanvasGroupWrap
 	static int set_blocksRaycasts(LuaState L)
 	{
 		var lua = Lua.Inst;
-		var obj = (UnityEngine.CanvasGroup)lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
+		var obj = lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
 
 		obj.blocksRaycasts = lua.Translator.ToBoolean( 2 );
 		return 0;
@@ -167,7 +167,7 @@ public class CanvasGroupWrap
 	static int set_ignoreParentGroups(LuaState L)
 	{
 		var lua = Lua.Inst;
-		var obj = (UnityEngine.CanvasGroup)lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
+		var obj = lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
 
 		obj.ignoreParentGroups = lua.Translator.ToBoolean( 2 );
 		return 0;
@@ -181,7 +181,7 @@ public class CanvasGroupWrap
 		// Exactly three values are expected: self, a screen point and a camera.
 		lua.CheckArgsCount(3);
 
-		var obj = (UnityEngine.CanvasGroup)lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
+		var obj = lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
 
 		var sP = lua.Translator.ToVector2(2);
 
@@ -221,7 +221,7 @@ public class CanvasGroupWrap
 		var lua = Lua.Inst;
 
 		lua.CheckArgsCount(3);
-		var self  = (UnityEngine.CanvasGroup)lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
+		var self  = lua.Translator.ToObject<UnityEngine.CanvasGroup>(1);
 		// Argument 2 is the target alpha and argument 3 is the duration in seconds.
 		var arg0 = (float)lua.Translator.ToNumber(2);
 		var arg1 = (float)lua.Translator.ToNumber(3);

@@ -111,7 +111,7 @@ public class CommonUtilWrap
 		// therefore runs before the Ease check.
 		if (count == 2 && lua.Translator.CheckTypes(1, typeof(DG.Tweening.Tweener), typeof(System.Int32)))
 		{
-			DG.Tweening.Tweener arg0 = (DG.Tweening.Tweener)lua.Translator.ToObject<DG.Tweening.Tweener>(1);
+			DG.Tweening.Tweener arg0 = lua.Translator.ToObject<DG.Tweening.Tweener>(1);
 			// The cast to int truncates a fractional Lua number, so 2.7 becomes 2.
 			System.Int32 arg1 = (int)NLua.LuaLib.LuaToNumber(L, 2);
 			
@@ -122,7 +122,7 @@ public class CommonUtilWrap
 		}
 		else if (count == 2 && lua.Translator.CheckTypes(1, typeof(DG.Tweening.Tweener), typeof(DG.Tweening.Ease)))
 		{
-			DG.Tweening.Tweener arg0 = (DG.Tweening.Tweener)lua.Translator.ToObject<DG.Tweening.Tweener>(1);
+			DG.Tweening.Tweener arg0 = lua.Translator.ToObject<DG.Tweening.Tweener>(1);
 			 
 			// The ease is built from the truncated integer value of argument 2, not from an Ease
 			// object.

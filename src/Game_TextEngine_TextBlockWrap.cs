@@ -156,7 +156,7 @@ public class Game_TextEngine_TextBlockWrap
         // Checks the argument count only. A non-TextBlock first argument still yields null and
         // fails inside SetBlockWidth.
         lua.CheckArgsCount(2);
-        Game.TextEngine.TextBlock obj = (Game.TextEngine.TextBlock)lua.Translator.ToObject<Game.TextEngine.TextBlock>(1);
+        Game.TextEngine.TextBlock obj = lua.Translator.ToObject<Game.TextEngine.TextBlock>(1);
         System.Single arg0 = (System.Single)lua.Translator.ToNumber(2);
         
         obj.SetBlockWidth( arg0);
@@ -170,7 +170,7 @@ public class Game_TextEngine_TextBlockWrap
     {
         Lua lua = Lua.Inst;
         lua.CheckArgsCount(2);
-        Game.TextEngine.TextBlock obj = (Game.TextEngine.TextBlock)lua.Translator.ToObject<Game.TextEngine.TextBlock>(1);
+        Game.TextEngine.TextBlock obj = lua.Translator.ToObject<Game.TextEngine.TextBlock>(1);
         UnityEngine.Color arg0 = lua.Translator.ToColor(2);
         
         obj.SetFontColor( arg0);
@@ -184,7 +184,7 @@ public class Game_TextEngine_TextBlockWrap
     {
         Lua lua = Lua.Inst;
         lua.CheckArgsCount(2);
-        Game.TextEngine.TextBlock obj = (Game.TextEngine.TextBlock)lua.Translator.ToObject<Game.TextEngine.TextBlock>(1);
+        Game.TextEngine.TextBlock obj = lua.Translator.ToObject<Game.TextEngine.TextBlock>(1);
         System.String arg0 = lua.Translator.GetString(2);
         
         obj.show( arg0);
@@ -198,7 +198,7 @@ public class Game_TextEngine_TextBlockWrap
     {
         Lua lua = Lua.Inst;
         lua.CheckArgsCount(1);
-        Game.TextEngine.TextBlock obj = (Game.TextEngine.TextBlock)lua.Translator.ToObject<Game.TextEngine.TextBlock>(1);
+        Game.TextEngine.TextBlock obj = lua.Translator.ToObject<Game.TextEngine.TextBlock>(1);
         
         obj.clear();
         

@@ -214,7 +214,7 @@ public class Game_UI_TextWrapperWrap
         // Only the count is checked. A wrong first argument leaves obj null and throws on the
         // call.
         lua.CheckArgsCount(1);
-        Game.UI.TextWrapper obj = (Game.UI.TextWrapper)lua.Translator.ToObject<Game.UI.TextWrapper>(1);
+        Game.UI.TextWrapper obj = lua.Translator.ToObject<Game.UI.TextWrapper>(1);
         
         obj.OnAfterDeserialize();
         
@@ -227,7 +227,7 @@ public class Game_UI_TextWrapperWrap
     {
         Lua lua = Lua.Inst;
         lua.CheckArgsCount(1);
-        Game.UI.TextWrapper obj = (Game.UI.TextWrapper)lua.Translator.ToObject<Game.UI.TextWrapper>(1);
+        Game.UI.TextWrapper obj = lua.Translator.ToObject<Game.UI.TextWrapper>(1);
         
         obj.OnBeforeSerialize();
         

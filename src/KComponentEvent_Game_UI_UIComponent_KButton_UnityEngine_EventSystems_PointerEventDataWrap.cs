@@ -84,7 +84,7 @@ public class KComponentEvent_Game_UI_UIComponent_KButton_UnityEngine_EventSystem
 
         lua.CheckArgsCount(2);
 
-        var self = (Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>)lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>>(1);
+        var self = lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>>(1);
 
         UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData> aa = null;
         LuaTypes luatype = LuaLib.LuaType(L, 2);
@@ -92,7 +92,7 @@ public class KComponentEvent_Game_UI_UIComponent_KButton_UnityEngine_EventSystem
         // passed through unchanged.
         if (luatype != LuaTypes.Function)
         {
-            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>)lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>>(2);
+            aa = lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>>(2);
         }
         else
         {
@@ -118,13 +118,13 @@ public class KComponentEvent_Game_UI_UIComponent_KButton_UnityEngine_EventSystem
 
         lua.CheckArgsCount(2);
 
-        var self = (Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>)lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>>(1);
+        var self = lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>>(1);
 
         UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData> aa = null;
         LuaTypes luatype = LuaLib.LuaType(L, 2);
         if (luatype != LuaTypes.Function)
         {
-            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>)lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>>(2);
+            aa = lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KButton, UnityEngine.EventSystems.PointerEventData>>(2);
         }
         else
         {

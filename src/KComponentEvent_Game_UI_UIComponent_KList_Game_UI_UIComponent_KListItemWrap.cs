@@ -74,13 +74,13 @@ public class KComponentEvent_Game_UI_UIComponent_KList_Game_UI_UIComponent_KList
 
         lua.CheckArgsCount(2);
 
-        var self = (Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>)lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>>(1);
+        var self = lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>>(1);
 
         UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem> aa = null;
         LuaTypes luatype = LuaLib.LuaType(L, 2);
         if (luatype != LuaTypes.Function)
         {
-            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>)lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>>(2);
+            aa = lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>>(2);
         }
         else
         {
@@ -105,13 +105,13 @@ public class KComponentEvent_Game_UI_UIComponent_KList_Game_UI_UIComponent_KList
 
         lua.CheckArgsCount(2);
 
-        var self = (Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>)lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>>(1);
+        var self = lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>>(1);
 
         UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem> aa = null;
         LuaTypes luatype = LuaLib.LuaType(L, 2);
         if (luatype != LuaTypes.Function)
         {
-            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>)lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>>(2);
+            aa = lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KList, Game.UI.UIComponent.KListItem>>(2);
         }
         else
         {

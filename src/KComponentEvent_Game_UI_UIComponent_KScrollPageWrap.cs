@@ -74,14 +74,14 @@ public class KComponentEvent_Game_UI_UIComponent_KScrollPageWrap
 
         lua.CheckArgsCount(2);
 
-        var self = (Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KScrollPage>)lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KScrollPage>>(1);
+        var self = lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KScrollPage>>(1);
 
         UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage> aa = null;
         LuaTypes luatype = LuaLib.LuaType(L, 2);
         // A value that is not a Lua function is converted as a native UnityAction<KScrollPage>.
         if (luatype != LuaTypes.Function)
         {
-            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage>)lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage>>(2);
+            aa = lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage>>(2);
         }
         else
         {
@@ -107,13 +107,13 @@ public class KComponentEvent_Game_UI_UIComponent_KScrollPageWrap
 
         lua.CheckArgsCount(2);
 
-        var self = (Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KScrollPage>)lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KScrollPage>>(1);
+        var self = lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KScrollPage>>(1);
 
         UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage> aa = null;
         LuaTypes luatype = LuaLib.LuaType(L, 2);
         if (luatype != LuaTypes.Function)
         {
-            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage>)lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage>>(2);
+            aa = lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KScrollPage>>(2);
         }
         else
         {

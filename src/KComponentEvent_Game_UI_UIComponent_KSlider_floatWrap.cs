@@ -74,13 +74,13 @@ public class KComponentEvent_Game_UI_UIComponent_KSlider_floatWrap
 
         lua.CheckArgsCount(2);
 
-        var self = (Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>)lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>>(1);
+        var self = lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>>(1);
 
         UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float> aa = null;
         LuaTypes luatype = LuaLib.LuaType(L, 2);
         if (luatype != LuaTypes.Function)
         {
-            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float>)lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float>>(2);
+            aa = lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float>>(2);
         }
         else
         {
@@ -105,13 +105,13 @@ public class KComponentEvent_Game_UI_UIComponent_KSlider_floatWrap
 
         lua.CheckArgsCount(2);
 
-        var self = (Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>)lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>>(1);
+        var self = lua.Translator.ToObject<Game.UI.UIComponent.KComponentEvent<Game.UI.UIComponent.KSlider, float>>(1);
 
         UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float> aa = null;
         LuaTypes luatype = LuaLib.LuaType(L, 2);
         if (luatype != LuaTypes.Function)
         {
-            aa = (UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float>)lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float>>(2);
+            aa = lua.Translator.ToObject<UnityEngine.Events.UnityAction<Game.UI.UIComponent.KSlider, float>>(2);
         }
         else
         {

@@ -56,7 +56,7 @@ public class LuaMonoBehaviourWrap
 	private static int get_luaPath(LuaState L)
 	{
         Lua lua = Lua.Inst;        
-		LuaMonoBehaviour self = (LuaMonoBehaviour)lua.Translator.ToObject<LuaMonoBehaviour>(1);		
+		LuaMonoBehaviour self = lua.Translator.ToObject<LuaMonoBehaviour>(1);		
 		// LuaLError raises a Lua error and does not return normally, so the Push below is reached
 		// only with a non-null self.
 		if (self == null) 
@@ -75,7 +75,7 @@ public class LuaMonoBehaviourWrap
 	{
         Lua lua = Lua.Inst;        
         object o = lua.Translator.ToObject(1);
-		LuaMonoBehaviour self = (LuaMonoBehaviour)lua.Translator.ToObject<LuaMonoBehaviour>(1);		
+		LuaMonoBehaviour self = lua.Translator.ToObject<LuaMonoBehaviour>(1);		
 		if (self == null) 
 		{
             LuaLib.LuaLError(L, "attempt to index luaPath on a nil(c#) value");

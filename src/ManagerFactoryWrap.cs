@@ -90,7 +90,7 @@ public class ManagerFactoryWrap
 	private static int get_RootGameObject(LuaState L)
 	{
         Lua lua = Lua.Inst;        
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		// A missing or nil self raises a Lua error here, which does not return, so the field read
 		// below never sees null.
 		if (self == null) 
@@ -107,7 +107,7 @@ public class ManagerFactoryWrap
 	private static int get_OnApplicationPauseFunc(LuaState L)
 	{
         Lua lua = Lua.Inst;        
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		if (self == null) 
 		{
             LuaLib.LuaLError(L, "attempt to index OnApplicationPauseFunc on a nil(c#) value");
@@ -124,7 +124,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;        
 		// Unlike the getters, the setters do not check self, so a nil self fails as a null
 		// reference in C# rather than with a Lua error message.
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		// The assigned value must already be a GameObject or nil; any other type throws an invalid
 		// cast.
 		self.RootGameObject = (UnityEngine.GameObject)lua.Translator.ToAny(2);
@@ -136,7 +136,7 @@ public class ManagerFactoryWrap
 	private static int set_OnApplicationPauseFunc(LuaState L)
 	{
         Lua lua = Lua.Inst;        
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		// The stored LuaFunction is kept by the factory and is called later from C#.
 		self.OnApplicationPauseFunc = lua.Translator.ToFunction(2);
 		return 0;
@@ -149,7 +149,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(1);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		self.Setup();		
 		return 0;
 	}
@@ -161,7 +161,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(1);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		self.Clear();		
 		return 0;
 	}
@@ -173,7 +173,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(1);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		// Returns the factory's LoginUtil, the route by which Lua obtains one since LoginUtil.New
 		// always errors.
 		LoginUtil o = self.LoginMgr();		
@@ -188,7 +188,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(1);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		self.Update();		
 		return 0;
 	}
@@ -200,7 +200,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(1);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		self.LateUpdate();		
 		return 0;
 	}
@@ -212,7 +212,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(1);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		self.FixedUpdate();		
 		return 0;
 	}
@@ -224,7 +224,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(2);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		// The argument must be a C# Dictionary<string, byte[]> passed back from C#; a plain Lua
 		// table does not cast and throws.
 		System.Collections.Generic.Dictionary<string, byte[]> luaDic = (System.Collections.Generic.Dictionary<string, byte[]>)lua.Translator.ToAny(2);
@@ -240,7 +240,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(2);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		string name = lua.Translator.GetString(2);
 
 		byte[] o = self.GetLuaFile(name);		
@@ -257,7 +257,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(2);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		// As with the script dictionary, only a C# Dictionary<string, string> is accepted here,
 		// not a Lua table.
 		System.Collections.Generic.Dictionary<string, string> listDic = (System.Collections.Generic.Dictionary<string, string>)lua.Translator.ToAny(2);
@@ -273,7 +273,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(1);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		System.Collections.Generic.Dictionary<string, string> o = self.GetFilesVerDic();		
 		// PushObject hands Lua the dictionary object itself, so Lua reads it through the C#
 		// dictionary API rather than as a table.
@@ -288,7 +288,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(2);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		// The prefix is read as a string from slot 2 and stored by the factory; GetPrefix returns
 		// it.
 		string tprefix = lua.Translator.GetString(2);
@@ -304,7 +304,7 @@ public class ManagerFactoryWrap
         Lua lua = Lua.Inst;		
 		lua.CheckArgsCount(1);
 
-		ManagerFactory self = (ManagerFactory)lua.Translator.ToObject<ManagerFactory>(1);		
+		ManagerFactory self = lua.Translator.ToObject<ManagerFactory>(1);		
 		string o = self.GetPrefix();		
 		lua.Translator.Push(o);
 		return 1;

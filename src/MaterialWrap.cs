@@ -115,7 +115,7 @@ public class MaterialWrap
         Lua lua = Lua.Inst;
         // The getters check for null because the Lua value may be nil, or may be a
         // UnityEngine.Object that has been destroyed. Unity's overloaded == treats both as null.
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         if (obj == null)
         {
             LuaLib.LuaLError(L, "attempt to index shader on a nil(c#) value");
@@ -128,7 +128,7 @@ public class MaterialWrap
     static int get_color(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         if (obj == null)
         {
             LuaLib.LuaLError(L, "attempt to index color on a nil(c#) value");
@@ -141,7 +141,7 @@ public class MaterialWrap
     static int get_mainTexture(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         if (obj == null)
         {
             LuaLib.LuaLError(L, "attempt to index mainTexture on a nil(c#) value");
@@ -154,7 +154,7 @@ public class MaterialWrap
     static int get_mainTextureOffset(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         if (obj == null)
         {
             LuaLib.LuaLError(L, "attempt to index mainTextureOffset on a nil(c#) value");
@@ -167,7 +167,7 @@ public class MaterialWrap
     static int get_mainTextureScale(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         if (obj == null)
         {
             LuaLib.LuaLError(L, "attempt to index mainTextureScale on a nil(c#) value");
@@ -180,7 +180,7 @@ public class MaterialWrap
     static int get_passCount(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         if (obj == null)
         {
             LuaLib.LuaLError(L, "attempt to index passCount on a nil(c#) value");
@@ -193,7 +193,7 @@ public class MaterialWrap
     static int get_renderQueue(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         if (obj == null)
         {
             LuaLib.LuaLError(L, "attempt to index renderQueue on a nil(c#) value");
@@ -206,7 +206,7 @@ public class MaterialWrap
     static int get_shaderKeywords(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         if (obj == null)
         {
             LuaLib.LuaLError(L, "attempt to index shaderKeywords on a nil(c#) value");
@@ -221,7 +221,7 @@ public class MaterialWrap
     static int get_globalIlluminationFlags(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         if (obj == null)
         {
             LuaLib.LuaLError(L, "attempt to index globalIlluminationFlags on a nil(c#) value");
@@ -240,7 +240,7 @@ public class MaterialWrap
     static int set_shader(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         // The cast throws if argument 2 is anything other than a Shader or nil.
         obj.shader = (UnityEngine.Shader)lua.Translator.ToAny(2);
         return 0;
@@ -250,7 +250,7 @@ public class MaterialWrap
     static int set_color(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         obj.color = lua.Translator.ToColor(2);
         return 0;
     }
@@ -259,7 +259,7 @@ public class MaterialWrap
     static int set_mainTexture(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         obj.mainTexture = (UnityEngine.Texture)lua.Translator.ToAny(2);
         return 0;
     }
@@ -268,7 +268,7 @@ public class MaterialWrap
     static int set_mainTextureOffset(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         obj.mainTextureOffset = lua.Translator.ToVector2(2);
         return 0;
     }
@@ -277,7 +277,7 @@ public class MaterialWrap
     static int set_mainTextureScale(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         obj.mainTextureScale = lua.Translator.ToVector2(2);
         return 0;
     }
@@ -286,7 +286,7 @@ public class MaterialWrap
     static int set_renderQueue(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         // The Lua number is truncated toward zero, so 2500.9 becomes 2500 and -1.5 becomes -1.
         obj.renderQueue = (int)lua.Translator.ToNumber(2);
         return 0;
@@ -296,7 +296,7 @@ public class MaterialWrap
     static int set_shaderKeywords(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         obj.shaderKeywords = lua.Translator.ToArray<string>(2);
         return 0;
     }
@@ -305,7 +305,7 @@ public class MaterialWrap
     static int set_globalIlluminationFlags(LuaState L)
     {
         Lua lua = Lua.Inst;
-        UnityEngine.Material obj = (UnityEngine.Material)lua.Translator.ToObject<UnityEngine.Material>(1);
+        UnityEngine.Material obj = lua.Translator.ToObject<UnityEngine.Material>(1);
         // The number is truncated to int and then cast to the flags enum. Any integer is accepted,
         // even one that matches no defined flag combination.
         obj.globalIlluminationFlags = (UnityEngine.MaterialGlobalIlluminationFlags)(int)lua.Translator.ToNumber(2);

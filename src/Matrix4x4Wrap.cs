@@ -117,7 +117,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m00);
         return 1;
     }
@@ -126,7 +126,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m10);
         return 1;
     }
@@ -135,7 +135,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m20);
         return 1;
     }
@@ -144,7 +144,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m30);
         return 1;
     }
@@ -153,7 +153,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m01);
         return 1;
     }
@@ -162,7 +162,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m11);
         return 1;
     }
@@ -171,7 +171,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m21);
         return 1;
     }
@@ -180,7 +180,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m31);
         return 1;
     }
@@ -189,7 +189,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m02);
         return 1;
     }
@@ -198,7 +198,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m12);
         return 1;
     }
@@ -207,7 +207,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m22);
         return 1;
     }
@@ -216,7 +216,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m32);
         return 1;
     }
@@ -225,7 +225,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m03);
         return 1;
     }
@@ -234,7 +234,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m13);
         return 1;
     }
@@ -243,7 +243,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m23);
         return 1;
     }
@@ -252,7 +252,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.m33);
         return 1;
     }
@@ -265,7 +265,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.PushValue(obj0.inverse);
         return 1;
     }
@@ -274,7 +274,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.PushValue(obj0.transpose);
         return 1;
     }
@@ -283,7 +283,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push(obj0.isIdentity);
         return 1;
     }
@@ -292,7 +292,7 @@ public class Matrix4x4Wrap {
     {
 		var lua2 = Lua.Inst;
         var translator2 = lua2.Translator;
-        var obj0 = (UnityEngine.Matrix4x4)translator2.ToObject<UnityEngine.Matrix4x4>(1);
+        var obj0 = translator2.ToObject<UnityEngine.Matrix4x4>(1);
         translator2.Push((double)obj0.determinant);
         return 1;
     }
@@ -911,7 +911,7 @@ public class Matrix4x4Wrap {
 		// through to the error, because slot 1 must be a matrix.
 		if(count == 2 && lua2.Translator.CheckTypes(1, typeof(UnityEngine.Matrix4x4), typeof(NorneLix.LuaTable)))
 		{
-			UnityEngine.Matrix4x4 arg0 = (UnityEngine.Matrix4x4)lua2.Translator.ToObject<UnityEngine.Matrix4x4>(1);
+			UnityEngine.Matrix4x4 arg0 = lua2.Translator.ToObject<UnityEngine.Matrix4x4>(1);
 			UnityEngine.Vector4 arg1 = lua2.Translator.ToVector4(2);
 			UnityEngine.Vector4 res0 = arg0 * arg1;
 			lua2.Translator.Push(res0);
@@ -919,8 +919,8 @@ public class Matrix4x4Wrap {
 		}
 		else if(count == 2 && lua2.Translator.CheckTypes(1, typeof(UnityEngine.Matrix4x4), typeof(UnityEngine.Matrix4x4)))
 		{
-			UnityEngine.Matrix4x4 arg0 = (UnityEngine.Matrix4x4)lua2.Translator.ToObject<UnityEngine.Matrix4x4>(1);
-			UnityEngine.Matrix4x4 arg1 = (UnityEngine.Matrix4x4)lua2.Translator.ToObject<UnityEngine.Matrix4x4>(2);
+			UnityEngine.Matrix4x4 arg0 = lua2.Translator.ToObject<UnityEngine.Matrix4x4>(1);
+			UnityEngine.Matrix4x4 arg1 = lua2.Translator.ToObject<UnityEngine.Matrix4x4>(2);
 			// The product is arg0 * arg1 in that order, so a * b in Lua applies b first when
 			// transforming a point. Swapping the operands changes the result.
 			UnityEngine.Matrix4x4 res0 = arg0 * arg1;

@@ -64,7 +64,7 @@ public class StringHolderWrap
 	static int get_content(LuaState L)
 	{
 		var translator = Lua.Inst;
-		StringHolder obj = (StringHolder)translator.Translator.ToObject<StringHolder>(1);
+		StringHolder obj = translator.Translator.ToObject<StringHolder>(1);
 
 		if (obj == null)
 		{
@@ -86,7 +86,7 @@ public class StringHolderWrap
 		object o;
 
 		o = translator.Translator.ToObject(1);
-		StringHolder obj = (StringHolder)translator.Translator.ToObject<StringHolder>(1);
+		StringHolder obj = translator.Translator.ToObject<StringHolder>(1);
 
 		if (obj == null)
 		{

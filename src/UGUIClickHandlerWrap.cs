@@ -53,7 +53,7 @@ public class UGUIClickHandlerWrap
     static int get_onPointerClick(KeraLua.LuaState L)
     {
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
-        UGUIClickHandler obj = (UGUIClickHandler)lua.Translator.ToObject<UGUIClickHandler>(1);
+        UGUIClickHandler obj = lua.Translator.ToObject<UGUIClickHandler>(1);
 
         if (obj == null)
         {

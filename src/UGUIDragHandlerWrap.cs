@@ -57,7 +57,7 @@ public class UGUIDragHandlerWrap
     static int get_onDrag(KeraLua.LuaState L)
     {
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
-        UGUIDragHandler obj = (UGUIDragHandler)lua.Translator.ToObject<UGUIDragHandler>(1);
+        UGUIDragHandler obj = lua.Translator.ToObject<UGUIDragHandler>(1);
 
         if (obj == null)
         {
@@ -75,7 +75,7 @@ public class UGUIDragHandlerWrap
     static int get_onBeginDrag(KeraLua.LuaState L)
     {
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
-        UGUIDragHandler obj = (UGUIDragHandler)lua.Translator.ToObject<UGUIDragHandler>(1);
+        UGUIDragHandler obj = lua.Translator.ToObject<UGUIDragHandler>(1);
 
         if (obj == null)
         {
@@ -91,7 +91,7 @@ public class UGUIDragHandlerWrap
     static int get_onEndDrag(KeraLua.LuaState L)
     {
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
-        UGUIDragHandler obj = (UGUIDragHandler)lua.Translator.ToObject<UGUIDragHandler>(1);
+        UGUIDragHandler obj = lua.Translator.ToObject<UGUIDragHandler>(1);
 
         if (obj == null)
         {

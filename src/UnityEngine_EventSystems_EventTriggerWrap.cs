@@ -79,7 +79,7 @@ public class UnityEngine_EventSystems_EventTriggerWrap
 	static int get_triggers(KeraLua.LuaState L)
     {
 		Lua l = Lua.Inst;
-		UnityEngine.EventSystems.EventTrigger o = (UnityEngine.EventSystems.EventTrigger)l.Translator.ToObject<UnityEngine.EventSystems.EventTrigger>( 1);
+		UnityEngine.EventSystems.EventTrigger o = l.Translator.ToObject<UnityEngine.EventSystems.EventTrigger>( 1);
 		
 		// A missing or destroyed component becomes a Lua error naming the field instead of a C#
 		// exception on the next line.
@@ -96,7 +96,7 @@ public class UnityEngine_EventSystems_EventTriggerWrap
 	static int set_triggers(KeraLua.LuaState L) 
 	{
 		Lua l = Lua.Inst;
-		UnityEngine.EventSystems.EventTrigger o=(UnityEngine.EventSystems.EventTrigger)l.Translator.ToObject<UnityEngine.EventSystems.EventTrigger>( 1);
+		UnityEngine.EventSystems.EventTrigger o=l.Translator.ToObject<UnityEngine.EventSystems.EventTrigger>( 1);
         // Replaces the whole list; a Lua value that is not a List of Entry makes the cast throw.
         o.triggers = (System.Collections.Generic.List<UnityEngine.EventSystems.EventTrigger.Entry>)l.Translator.ToAny(2);
 		return 0;

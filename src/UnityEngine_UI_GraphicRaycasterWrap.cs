@@ -67,7 +67,7 @@ public class UnityEngine_UI_GraphicRaycasterWrap
 	static int get_sortOrderPriority(LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		UnityEngine.UI.GraphicRaycaster obj = (UnityEngine.UI.GraphicRaycaster)lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
+		UnityEngine.UI.GraphicRaycaster obj = lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
 		if(obj == null)
 		{
 			// Raises a Lua error, so the push below is not reached for a nil component.
@@ -82,7 +82,7 @@ public class UnityEngine_UI_GraphicRaycasterWrap
 	static int get_renderOrderPriority(LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		UnityEngine.UI.GraphicRaycaster obj = (UnityEngine.UI.GraphicRaycaster)lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
+		UnityEngine.UI.GraphicRaycaster obj = lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
 		if(obj == null)
 		{
 			LuaLib.LuaLError(L, "attempt to index renderOrderPriority on a nil(c#) value");
@@ -96,7 +96,7 @@ public class UnityEngine_UI_GraphicRaycasterWrap
 	static int get_ignoreReversedGraphics(LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		UnityEngine.UI.GraphicRaycaster obj = (UnityEngine.UI.GraphicRaycaster)lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
+		UnityEngine.UI.GraphicRaycaster obj = lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
 		if(obj == null)
 		{
 			LuaLib.LuaLError(L, "attempt to index ignoreReversedGraphics on a nil(c#) value");
@@ -110,7 +110,7 @@ public class UnityEngine_UI_GraphicRaycasterWrap
 	static int get_blockingObjects(LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		UnityEngine.UI.GraphicRaycaster obj = (UnityEngine.UI.GraphicRaycaster)lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
+		UnityEngine.UI.GraphicRaycaster obj = lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
 		if(obj == null)
 		{
 			LuaLib.LuaLError(L, "attempt to index blockingObjects on a nil(c#) value");
@@ -126,7 +126,7 @@ public class UnityEngine_UI_GraphicRaycasterWrap
 	static int get_eventCamera(LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		UnityEngine.UI.GraphicRaycaster obj = (UnityEngine.UI.GraphicRaycaster)lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
+		UnityEngine.UI.GraphicRaycaster obj = lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
 		if(obj == null)
 		{
 			LuaLib.LuaLError(L, "attempt to index eventCamera on a nil(c#) value");
@@ -143,7 +143,7 @@ public class UnityEngine_UI_GraphicRaycasterWrap
 	{
 		Lua lua = Lua.Inst;
 		// Unlike the getters, the setters do not check for a nil component before assigning.
-		UnityEngine.UI.GraphicRaycaster obj = (UnityEngine.UI.GraphicRaycaster)lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
+		UnityEngine.UI.GraphicRaycaster obj = lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
 		obj.ignoreReversedGraphics = lua.Translator.ToBoolean(2);
 		return 0;
 	}
@@ -152,7 +152,7 @@ public class UnityEngine_UI_GraphicRaycasterWrap
 	static int set_blockingObjects(LuaState L)
 	{
 		Lua lua = Lua.Inst;
-		UnityEngine.UI.GraphicRaycaster obj = (UnityEngine.UI.GraphicRaycaster)lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
+		UnityEngine.UI.GraphicRaycaster obj = lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
 		// The Lua number is truncated to int before the enum cast, so 2.7 becomes 2; values
 		// outside the enum are not rejected.
 		obj.blockingObjects = (UnityEngine.UI.GraphicRaycaster.BlockingObjects)(int)lua.Translator.ToNumber(2);
@@ -166,7 +166,7 @@ public class UnityEngine_UI_GraphicRaycasterWrap
 		Lua lua = Lua.Inst;
 		// Expects exactly the component, pointer data and result list.
 		lua.CheckArgsCount(3);
-		UnityEngine.UI.GraphicRaycaster obj = (UnityEngine.UI.GraphicRaycaster)lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
+		UnityEngine.UI.GraphicRaycaster obj = lua.Translator.ToObject<UnityEngine.UI.GraphicRaycaster>(1);
 		UnityEngine.EventSystems.PointerEventData arg0 = (UnityEngine.EventSystems.PointerEventData)lua.Translator.ToAny(2);
 		// Results are appended into this caller-supplied list, which is how Lua reads them, since
 		// nothing is returned.

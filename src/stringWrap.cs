@@ -457,7 +457,7 @@ public class stringWrap
         {
             string arg0 = (string)luaState.Translator.GetString(1);
             string arg1 = (string)luaState.Translator.GetString(2);
-            System.Globalization.CultureInfo arg2 = (System.Globalization.CultureInfo)luaState.Translator.ToObject<System.Globalization.CultureInfo>(3);
+            System.Globalization.CultureInfo arg2 = luaState.Translator.ToObject<System.Globalization.CultureInfo>(3);
             System.Globalization.CompareOptions arg3 = (System.Globalization.CompareOptions)(int)luaState.Translator.ToNumber(4);
             Int32 o = String.Compare(arg0, arg1, arg2, arg3);
             luaState.Translator.Push(o);
@@ -468,7 +468,7 @@ public class stringWrap
             string arg0 = (string)luaState.Translator.GetString(1);
             string arg1 = (string)luaState.Translator.GetString(2);
             bool arg2 = NLua.LuaLib.LuaToBoolean(L, 3);
-            System.Globalization.CultureInfo arg3 = (System.Globalization.CultureInfo)luaState.Translator.ToObject<System.Globalization.CultureInfo>(4);
+            System.Globalization.CultureInfo arg3 = luaState.Translator.ToObject<System.Globalization.CultureInfo>(4);
             Int32 o = String.Compare(arg0, arg1, arg2, arg3);
             luaState.Translator.Push(o);
             return 1;
@@ -517,7 +517,7 @@ public class stringWrap
             string arg2 = (string)luaState.Translator.GetString(3);
             Int32 arg3 = (Int32)NLua.LuaLib.LuaToNumber(L, 4);
             Int32 arg4 = (Int32)NLua.LuaLib.LuaToNumber(L, 5);
-            System.Globalization.CultureInfo arg5 = (System.Globalization.CultureInfo)luaState.Translator.ToObject<System.Globalization.CultureInfo>(6);
+            System.Globalization.CultureInfo arg5 = luaState.Translator.ToObject<System.Globalization.CultureInfo>(6);
             System.Globalization.CompareOptions arg6 = (System.Globalization.CompareOptions)(int)luaState.Translator.ToNumber(7);
             Int32 o = String.Compare(arg0, arg1, arg2, arg3, arg4, arg5, arg6);
             luaState.Translator.Push(o);
@@ -531,7 +531,7 @@ public class stringWrap
             Int32 arg3 = (Int32)NLua.LuaLib.LuaToNumber(L, 4);
             Int32 arg4 = (Int32)NLua.LuaLib.LuaToNumber(L, 5);
             bool arg5 = NLua.LuaLib.LuaToBoolean(L, 6);
-            System.Globalization.CultureInfo arg6 = (System.Globalization.CultureInfo)luaState.Translator.ToObject<System.Globalization.CultureInfo>(7);
+            System.Globalization.CultureInfo arg6 = luaState.Translator.ToObject<System.Globalization.CultureInfo>(7);
             Int32 o = String.Compare(arg0, arg1, arg2, arg3, arg4, arg5, arg6);
             luaState.Translator.Push(o);
             return 1;
@@ -1375,7 +1375,7 @@ public class stringWrap
         }
         else if (luaState.Translator.CheckTypes(1, typeof(System.IFormatProvider), typeof(string)) && luaState.Translator.CheckParamsType(typeof(object), 3, count - 2))
         {
-            System.IFormatProvider arg0 = (System.IFormatProvider)luaState.Translator.ToObject<System.IFormatProvider>(1);
+            System.IFormatProvider arg0 = luaState.Translator.ToObject<System.IFormatProvider>(1);
             string arg1 = (string)luaState.Translator.GetString(2);
             // ToAll takes count - 2 values starting at index 3, so Format(p, "{0}{1}", a, b) with
             // count 4 gives two arguments. A count of 4, however, is already claimed by the
