@@ -1,702 +1,477 @@
 using System;
 using System.Collections.Generic;
-
 namespace network.protocol
 {
-    /// <summary>
-    /// Schema field. Id goes in the top 5 bits of the key byte, so only ids 0..31 can be encoded.
-    /// </summary>
-    public class Field
-    {
-        public string Name;
-        public string Type;
-        public byte Id;
-        public bool IsArray;
-        public string Key;
-        public Field()
-        {
-            this.Id = 0;
-            this.IsArray = false;
-        }
-    }
+	/// <summary>
+	/// Turns protocol text into a Group. At top level, "Name id { ... }" declares a message and ".
+	/// Name { ... }" declares a struct. Inside braces a field is "Type name = id", "Type[] name =
+	/// id" or "Type&lt;Key&gt; name = id", and ". Name { ... }" nests a struct.
+	/// </summary>
+	public class ProtocolResolver
+	{
+		protected delegate void ParseFunction(string str,int line);
 
-    public class Struct
-    {
-        public string Name;
-        public Dictionary<string, Field> Fields;
-        public Dictionary<UInt16, Field> IdFields;
-        public Struct()
-        {
-            this.Fields = new Dictionary<string, Field>();
-            this.IdFields = new Dictionary<ushort, Field>();
-        }
+		private enum ParseState
+		{
+			PS_NOTHING = 0,
+			PS_WAITING	= 1,
+			PS_MSG_ID	= 2,
+			PS_TYPE_NAME= 3,
+			PS_TYPE_BEGIN = 4,
+			PS_TYPE_CONTENT	= 5,
+			PS_FIELD_NAME = 6,
+			PS_FILED_WAITING_IF_ARRAY = 7,
+			PS_FIELD_ARRAY_OVER = 8,
+            PS_FIELD_MAP_KEY = 9,
+            PS_FIELD_MAP_OVER = 10,
+            PS_FIELD_DENGHAO = 11,
+			PS_FIELD_ID = 12,
+		};
 
-        public Field GetField(ushort id)
-        {
-            if (!IdFields.ContainsKey(id))
-            {
-                return null;
-            }
-            return IdFields[id];
-        }
 
-        public Field GetField(string name)
-        {
-            if (!Fields.ContainsKey(name))
-            {
-                return null;
-            }
-            return Fields[name];
-        }
-    }
-
-    public class Msg : Struct
-    {
-        public UInt16 Id;
-        public Msg ()
-        {
-            this.Id = 0;
-        }
-    }
-
-    public class Group
-    {
-        public Dictionary<UInt16, Msg> IdMsgs;
-        public Dictionary<string, Msg> NameMsgs;
-        public Dictionary<string, Struct> Structs;
-
-        public Group()
-        {
-            this.ResetProto();
-        }
-
-        public Msg GetMsg(ushort id)
-        {
-            if (!this.IdMsgs.ContainsKey(id))
-            {
-                return null;
-            }
-            return this.IdMsgs[id];
-        }
-
-        public Msg GetMsg(string name)
-        {
-            if (!this.NameMsgs.ContainsKey(name))
-            {
-                return null;
-            }
-            return this.NameMsgs[name];
-        }
-
-        public Struct GetType(string name)
-        {
-            if (!this.Structs.ContainsKey(name))
-            {
-                return null;
-            }
-            return this.Structs[name];
-        }
-
-        public void ResetProto()
-        {
-            if (this.IdMsgs != null)
-            {
-                this.IdMsgs.Clear();
-            }
-            else
-            {
-                this.IdMsgs = new Dictionary<ushort, Msg>();
-            }
-            if (this.NameMsgs != null)
-            {
-                this.NameMsgs.Clear();
-            }
-            else
-            {
-                this.NameMsgs = new Dictionary<string, Msg>();
-            }
-            if (this.Structs != null)
-            {
-                this.Structs.Clear();
-            }
-            else
-            {
-                this.Structs = new Dictionary<string, Struct>();
-            }
-        }
-    }
-
-    public class ProtocolReadWriter
-    {
-        public enum WireType
-        {
-            WT_SMALL_NUMBER,
-            WT_MIDDLE_NUMBER,
-            WT_BIG_NUMBER,
-            WT_SUPER_NUMBER,
-            WT_LENGTH_DELIMI,
-            WT_STRING
-        };
-
-        public delegate void ProtocolReadFunc(ByteBuffer buffer);
-        public delegate void ProtocolWriteFunc(ByteBuffer buffer);
-
-        public static Dictionary<string, KeyValuePair<WireType, int>> DataTypeInfo = new Dictionary<string, KeyValuePair<WireType, int>>();
+		private ParseState state;
+		private Field fieldHelper;
+        private Group group = new Group();
         /// <summary>
-        /// Only the key set is used, to tell primitive type names from struct names; the null
-        /// values are never called.
+        /// Stack of types whose braces are still open; the last entry receives the fields being
+        /// parsed.
         /// </summary>
-        public static Dictionary<string, ProtocolReadFunc> TypeValReadFuncs = new Dictionary<string, ProtocolReadFunc>()
-        {
-            { "int8", null },
-            { "uint8", null },
-            { "bool", null },
-            { "int16", null },
-            { "uint16", null },
-            { "int32", null },
-            { "uint32", null },
-            { "int64", null },
-            { "uint64", null },
-            { "float", null },
-            { "double", null },
-            { "string", null }
-        };
+        private List<Struct> helper = new List<Struct>();
+		private Dictionary<ParseState, ParseFunction> parseFuncs = new Dictionary<ParseState, ParseFunction>();
 
-        /// <summary>
-        /// Adds keys to a static dictionary, so a second call throws on a duplicate key. A string
-        /// has a wire type of its own, as its length prefix (2 bytes) differs from the 4-byte one
-        /// of arrays and structs.
-        /// </summary>
-        public void Init()
-        {
-            DataTypeInfo.Add("int8", new KeyValuePair<WireType, int>(WireType.WT_SMALL_NUMBER, 1));
-            DataTypeInfo.Add("uint8", new KeyValuePair<WireType, int>(WireType.WT_SMALL_NUMBER, 1));
-            DataTypeInfo.Add("bool", new KeyValuePair<WireType, int>(WireType.WT_SMALL_NUMBER, 1));
-            DataTypeInfo.Add("int16", new KeyValuePair<WireType, int>(WireType.WT_MIDDLE_NUMBER, 2));
-            DataTypeInfo.Add("uint16", new KeyValuePair<WireType, int>(WireType.WT_MIDDLE_NUMBER, 2));
-            DataTypeInfo.Add("int32", new KeyValuePair<WireType, int>(WireType.WT_BIG_NUMBER, 4));
-            DataTypeInfo.Add("uint32", new KeyValuePair<WireType, int>(WireType.WT_BIG_NUMBER, 4));
-            DataTypeInfo.Add("int64", new KeyValuePair<WireType, int>(WireType.WT_SUPER_NUMBER, 8));
-            DataTypeInfo.Add("uint64", new KeyValuePair<WireType, int>(WireType.WT_SUPER_NUMBER, 8));
-            DataTypeInfo.Add("float", new KeyValuePair<WireType, int>(WireType.WT_BIG_NUMBER, 4));
-            DataTypeInfo.Add("double", new KeyValuePair<WireType, int>(WireType.WT_SUPER_NUMBER, 8));
-            DataTypeInfo.Add("string", new KeyValuePair<WireType, int>(WireType.WT_STRING, 2));
+		public ProtocolResolver()
+		{
+			state = ParseState.PS_WAITING;
+			fieldHelper = null;
+                
+			parseFuncs[ParseState.PS_WAITING] = parseWaiting;
+			parseFuncs[ParseState.PS_MSG_ID] = parseMsgId;
+			parseFuncs[ParseState.PS_TYPE_NAME] = parseTypeName;
+			parseFuncs[ParseState.PS_TYPE_BEGIN] = parseTypeBegin;
+			parseFuncs[ParseState.PS_TYPE_CONTENT] = parseTypeContent;
+			parseFuncs[ParseState.PS_FIELD_NAME] = parseFieldName;
+			parseFuncs[ParseState.PS_FILED_WAITING_IF_ARRAY] = parseWaitingIfArray;
+			parseFuncs[ParseState.PS_FIELD_ARRAY_OVER] = parseFieldArrayOver;
+            parseFuncs[ParseState.PS_FIELD_MAP_KEY] = parseFieldMapKey;
+            parseFuncs[ParseState.PS_FIELD_MAP_OVER] = parseFieldMapOver;
+            parseFuncs[ParseState.PS_FIELD_DENGHAO] = parseFieldDenghao;
+			parseFuncs[ParseState.PS_FIELD_ID] = parseFieldId;
+			
+		}
+		private bool IsBasicType(string type)
+		{
+            return ProtocolReadWriter.TypeValReadFuncs.ContainsKey(type);
+		}
+
+
+
+		private void parse(string str,int line)
+		{
+
+			// PS_NOTHING has no handler, so tokens in that state are ignored.
+			if (!parseFuncs.ContainsKey(this.state))
+			{
+				return;
+			}
+			parseFuncs[state](str,line);
+		}
+
+		private void parseWaiting(string str,int line){
+            // 收到.开头，就是一个新的类型
+			if (str.Equals("."))
+			{
+                state = ParseState.PS_TYPE_NAME;
+				return;
+			}
+		    // A repeated name is only logged here; the Add on the closing brace is what throws.
+		    if (group.NameMsgs.ContainsKey(str))
+	    	{
+		    	UnityEngine.Debug.LogError("same msg name");
+		    	OutputDebugger.Log("E", "same msg name");
+		    }
+            Msg msg = new Msg();
+            msg.Name = str;
+            helper.Add(msg);
+            state = ParseState.PS_MSG_ID;
+            
+
         }
+		/// <summary>
+		/// Nested names are qualified by the enclosing type's full name, so Inner inside message
+		/// Login is stored as "Login.Inner", and one level deeper as "Login.Inner.Deep".
+		/// </summary>
+		private void parseTypeName(string str,int line) {
+			string typeName = str;
+		    if (helper.Count != 0)
+		    {
+                Struct cur = helper[ helper.Count-1];
+		        typeName = cur.Name + "." + typeName;
+		    }
+            if (group.Structs.ContainsKey(typeName))
+		    {
+                Debugger.LogError("same type name");
+		    }
+	        Struct s = new Struct();
+            s.Name = typeName;
+            helper.Add(s);
+            state = ParseState.PS_TYPE_BEGIN;
 
-        public void Req(ushort code, ByteBuffer buff, NorneLix.LuaTable reader, Group group)
-        {
-            Msg msg = group.GetMsg(code);
-            // Request bodies use the struct named "<msg>.req"; replies use "<msg>.ret".
-            Struct st = group.GetType(msg.Name + ".req");
-            WriteCustom(reader, buff, st, group);
-        }
+		}
+		private void parseMsgId(string str,int line)
+		{
+            
+			
+			// Convert.ToUInt16 throws on non-numeric text or values above 65535; the catch in
+			// ParseProtocolString then ends the whole parse.
+			UInt16 id = Convert.ToUInt16(str);
 
-        /// <summary>
-        /// The server's side of a message (the stand-in game server uses it): Ret writes a reply
-        /// body by "&lt;msg&gt;.ret", RecvReq reads a request body by "&lt;msg&gt;.req".
-        /// </summary>
-        public void Ret(ushort code, ByteBuffer buff, NorneLix.LuaTable reader, Group group)
-        {
-            WriteCustom(reader, buff, group.GetType(group.GetMsg(code).Name + ".ret"), group);
-        }
+			if (id == 0)
+			{
+				Debugger.LogError("parse_msg_id error");
+				
+			}
+            if (helper.Count == 0)
+		    {
+                Debugger.LogError("parse_msg_id error!!");
 
-        public void RecvReq(ushort code, ByteBuffer buff, NorneLix.LuaTable writer, Group group)
-        {
-            ReadCustom(writer, buff, group.GetType(group.GetMsg(code).Name + ".req"), group, buff.LeftSize());
-        }
+		    }
+            if (group.IdMsgs.ContainsKey(id))
+		    {
+                Debugger.LogError("same msg id!!");
 
-        private void WriteCustom(NorneLix.LuaTable reader, ByteBuffer buff, Struct st, Group group, Field fieldParent = null, bool isTableObject = false)
-        {
-            // Table keys with no matching schema field are skipped silently, and field order
-            // follows Lua table iteration, not field id.
-            foreach (var lk in reader.Keys)
-            {
-                string key = lk.ToString();
-                Field field = st.GetField(key);
-                if (field == null)
+		    }
+
+            Struct cur = helper[helper.Count-1];
+		    Msg curMsg = cur as Msg;
+		    if (curMsg == null)
+		    {
+                Debugger.LogError("should be a msg");
+		    }
+		    curMsg.Id = id;
+
+            state = ParseState.PS_TYPE_BEGIN;
+
+		}
+
+		private void parseTypeBegin(string str,int line)
+		{
+			if (str != "{")
+			{
+				Debugger.LogError("wrong input,here should be {");
+			}
+			state = ParseState.PS_TYPE_CONTENT;
+		}
+
+		private void parseTypeContent(string str,int line)
+		{
+			if (str == ".")
+			{
+				state = ParseState.PS_TYPE_NAME;
+			}
+			else if (str == "}")
+			{
+                // A "}" with no open type indexes helper at -1 and throws.
+                Struct cur = helper[helper.Count - 1];
+                Msg curMsg = cur as Msg;
+                helper.RemoveAt(helper.Count - 1);
+                if (curMsg != null)
                 {
-                    continue;
-                }
-                WriteFiled(reader, buff, group, field);
-            }
-        }
-
-        private void WriteFiled(NorneLix.LuaTable reader, ByteBuffer buff, Group group, Field field)
-        {
-            WriteOneKey(field, buff);
-            if (field.IsArray)
-            {
-                // Array layout: key byte | int32 byte length (placeholders first) | ushort count |
-                // elements. The length counts the count and the elements, and is patched once they
-                // are written.
-                int indexSize = buff.ToBytes().Length;
-                buff.WriteInt(0);//写长度
-                int countIndex = buff.ToBytes().Length;
-                buff.WriteUint16(0);//写数量
-                ushort count = 0;
-                NorneLix.LuaTable tb = (NorneLix.LuaTable)reader[field.Name];
-                foreach (var key in tb.Keys)
-                {
-                    // Array keys are cast to double, so the table must have only numeric keys.
-                    WriteOneVal(tb, buff, field, group, (double)key, true);
-                    count += 1;
-                }
-                int num = buff.ToBytes().Length - indexSize - 4;
-                buff.ReplaceUshort(countIndex, count);
-                buff.ReplaceInt32(indexSize, num);
-            }
-            else
-            {
-                WriteOneVal(reader, buff, field, group);
-            }
-        }
-
-        private void WriteOneVal(NorneLix.LuaTable reader, ByteBuffer buff, Field field, Group group, double key = 0, bool isArray = false)
-        {
-            Object val = null;
-            if (!isArray)
-            {
-                val = reader[field.Name];
-            }
-            else
-            {
-                val = reader[key];
-            }
-            if (TypeValReadFuncs.ContainsKey(field.Type))
-            {
-                switch(field.Type)
-                {
-                    case "int8":
-                        {
-                            // Lua numbers come in as double. They are narrowed through a wider
-                            // integer and then truncated to one byte, so -1 becomes 0xFF.
-                            short s = (short)(double)val;
-                            buff.WriteByte((byte)s);
-                            break;
-                        }
-                    case "uint8":
-                        {
-                            ushort s = (ushort)(double)val;
-                            buff.WriteByte((byte)s);
-                            break;
-                        }
-                    case "bool":
-                        {
-                            bool temp = (bool)val;
-                            if (temp)
-                            {
-                                buff.WriteByte(1);
-                            }
-                            else
-                            {
-                                buff.WriteByte(0);
-                            }
-                            break;
-                        }
-                    case "int16":
-                        {
-                            Int16 s = (Int16)(double)val;
-                            buff.WriteInt16(s);
-                            break;
-                        }
-                    case "uint16":
-                        {
-                            UInt16 s = (UInt16)(double)val;
-                            buff.WriteUint16(s);
-                            break;
-                        }
-                    case "int32":
-                        {
-                            int s = (int)(double)val;
-                            buff.WriteInt(s);
-                            break;
-                        }
-                    case "uint32":
-                        {
-                            UInt32 s = (UInt32)(double)val;
-                            buff.WriteUint(s);
-                            break;
-                        }
-                    case "int64":
-                        {
-                            Int64 s = (Int64)(double)val;
-                            buff.WriteLong(s);
-                            break;
-                        }
-                    case "uint64":
-                        {
-                            UInt64 s = (UInt64)(double)val;
-                            buff.WriteUlong(Convert.ToUInt64(s));
-                            break;
-                        }
-                    case "float":
-                        {
-                            float s;
-                            s = (float)(double)val;
-                            buff.WriteFloat(Convert.ToSingle(s));
-                            break;
-                        }
-                    case "double":
-                        {
-                            double s = (double)val;
-                            buff.WriteDouble(s);
-                            break;
-                        }
-                    case "string":
-                        {
-                            string s = (string)val;
-                            buff.WriteString(s);
-                            break;
-                        }
-                }
-            }
-            else//struct
-            {
-                // Nested structs are written as int32 length | fields. The length is known only
-                // after the fields, so a zero is written now and patched afterward.
-                int indexSize = buff.ToBytes().Length;
-                buff.WriteInt(0);//写长度,先写个大小
-                Struct new_type = group.GetType(field.Type);
-                NorneLix.LuaTable tb = (NorneLix.LuaTable)val;
-                WriteCustom(tb, buff, new_type, group);
-                int num = (buff.ToBytes().Length - indexSize - 4);
-                buff.ReplaceInt32(indexSize, num);//替换实际的大小
-            }
-        }
-
-        private void WriteOneKey(Field field, ByteBuffer buff)
-        {
-            if (field.IsArray)
-            {
-                // Key byte = id << 3 | wire type; e.g. id 5, int32 (wire type 2) -> 0x2A.
-                byte wKey = (byte)((field.Id << 3) | (byte)WireType.WT_LENGTH_DELIMI);
-                buff.WriteUnit8(wKey);
-            }
-            else if (DataTypeInfo.ContainsKey(field.Type))
-            {
-                byte wKey = (byte)(field.Id << 3 | (byte)DataTypeInfo[field.Type].Key);
-                buff.WriteUnit8(wKey);
-            }
-            else
-            {
-                byte wKey = (byte)((field.Id << 3) | (byte)WireType.WT_LENGTH_DELIMI);
-                buff.WriteUnit8(wKey);
-            }
-        }
-
-        public void RecvRet(ushort code, ByteBuffer buff, NorneLix.LuaTable writer, Group group)
-        {
-            Msg msg = group.GetMsg(code);
-            Struct st = group.GetType(msg.Name + ".ret");
-            // The whole buffer length is passed because a message body is one top-level struct.
-            ReadCustom(writer, buff, st, group, buff.ToBytes().Length);
-        }
-
-        private void ReadCustom(NorneLix.LuaTable writer, ByteBuffer bytebuff, Struct st, Group group, int length)
-        {
-            int rleft = bytebuff.LeftSize() - length;
-            int count = 1;
-            // Stops after 32 fields or at the end of this struct's byte span, whichever comes
-            // first; fields past 32 in one struct are not read.
-            while (count <= 32 && bytebuff.LeftSize() > rleft)
-            {
-                count += 1;
-                ReadField(writer, bytebuff, st, group);
-            }
-        }
-
-        private void ReadField(NorneLix.LuaTable writer, ByteBuffer bytebuff, Struct st, Group group)
-        {
-            Field field = ReadOneKey(bytebuff, st);
-            if (field == null)
-            {
-                return;
-            }
-
-            if (field.IsArray)
-            {
-                int len = bytebuff.ReadInt();
-                ushort count = bytebuff.ReadUshort();
-                // rLeft marks where the array's bytes end, measured from just after the count, so
-                // a count larger than the data cannot read past it.
-                int rLeft = bytebuff.LeftSize() - len;
-                NorneLix.LuaTable tb = NorneLix.Lua.Inst.NewTable();
-                writer[field.Name] = tb;
-                int countRead = 1;
-                while (countRead <= count && bytebuff.LeftSize() > rLeft)
-                {
-                    ReadOneValue(tb, bytebuff, field, group, countRead, true);
-                    countRead += 1;
-                }
-            }
-            else
-            {
-                ReadOneValue(writer, bytebuff, field, group);
-            }
-        }
-
-        private Field ReadOneKey(ByteBuffer bytebuff, Struct st)
-        {
-            byte key = bytebuff.ReadByte();
-            ushort id = (ushort)(key >> 3);
-            int type = key & 7;
-            WireType tp = (WireType)type;
-            // An id with no field in this struct is skipped using its wire type, which lets older
-            // clients ignore fields they don't know.
-            Field field = st.GetField(id);
-            if (field != null)
-            {
-                return field;
-            }
-
-            int len = 0;
-            switch (tp)
-            {
-                case WireType.WT_SMALL_NUMBER:
-                    len = 1;
-                    break;
-                case WireType.WT_MIDDLE_NUMBER:
-                    len = 2;
-                    break;
-                case WireType.WT_BIG_NUMBER:
-                    len = 4;
-                    break;
-                case WireType.WT_SUPER_NUMBER:
-                    len = 8;
-                    break;
-                case WireType.WT_LENGTH_DELIMI:
-                    // Arrays and structs are skipped by their int32 prefix (for arrays it counts
-                    // the count and the elements).
-                    len = bytebuff.ReadInt();
-                    break;
-                case WireType.WT_STRING:
-                    len = bytebuff.ReadUshort();
-                    break;
-            }
-            bytebuff.Consume(len);
-            return null;
-        }
-
-        private void ReadOneValue(NorneLix.LuaTable writer, ByteBuffer bytebuff, Field field, Group group, int arryIndex = 0, bool isArray = false)
-        {
-            if (TypeValReadFuncs.ContainsKey(field.Type))
-            {
-                switch(field.Type)
-                {
-                    case "int8":
-                        {
-                            byte v = bytebuff.ReadByte();
-                            int vv = (int)v;
-                            // Converts the raw byte to a signed value: 200 -> -56.
-                            if (v >= 128)
-                            {
-                                vv -= 256;
-                            }
-                            if (isArray)
-                            {
-                                writer[arryIndex] = vv;
-                            }
-                            else
-                            {
-                                writer[field.Name] = vv;
-                            }
-                            break;
-                        }
-                    case "uint8":
-                        {
-                            byte v = bytebuff.ReadByte();
-                            if (isArray)
-                            {
-                                writer[arryIndex] = v;
-                            }
-                            else
-                            {
-                                writer[field.Name] = (uint)v;
-                            }
-                            break;
-                        }
-                    case "bool":
-                        {
-                            byte v = bytebuff.ReadByte();
-                            if (isArray)
-                            {
-                                if (v == 1)
-                                {
-                                    writer[arryIndex] = true;
-                                }
-                                else
-                                {
-                                    writer[arryIndex] = false;
-                                }
-                            }
-                            else
-                            {
-                                if (v == 1)
-                                {
-                                    writer[field.Name] = true;
-                                }
-                                else
-                                {
-                                    writer[field.Name] = false;
-                                }
-                            }
-                            break;
-                        }
-                    case "int16":
-                        {
-                            Int16 v = bytebuff.ReadShort();
-                            if (isArray)
-                            {
-                                writer[arryIndex] = v;
-                            }
-                            else
-                            {
-                                writer[field.Name] = v;
-                            }
-                            break;
-                        }
-                    case "uint16":
-                        {
-                            UInt16 v = bytebuff.ReadUshort();
-                            if (isArray)
-                            {
-                                writer[arryIndex] = v;
-                            }
-                            else
-                            {
-                                writer[field.Name] = v;
-                            }
-                            break;
-                        }
-                    case "int32":
-                        {
-                            int v = bytebuff.ReadInt();
-                            if (isArray)
-                            {
-                                writer[arryIndex] = v;
-                            }
-                            else
-                            {
-                                writer[field.Name] = v;
-                            }
-                            break;
-                        }
-                    case "uint32":
-                        {
-                            UInt32 v = bytebuff.ReadUint();
-                            if (isArray)
-                            {
-                                writer[arryIndex] = v;
-                            }
-                            else
-                            {
-                                writer[field.Name] = v;
-                            }
-                            break;
-                        }
-                    case "int64":
-                        {
-                            Int64 v = bytebuff.ReadLong();
-                            if (isArray)
-                            {
-                                writer[arryIndex] = v;
-                            }
-                            else
-                            {
-                                writer[field.Name] = v;
-                            }
-                            break;
-                        }
-                    case "uint64":
-                        {
-                            UInt64 v = bytebuff.ReadUlong();
-                            if (isArray)
-                            {
-                                writer[arryIndex] = v;
-                            }
-                            else
-                            {
-                                writer[field.Name] = v;
-                            }
-                            break;
-                        }
-                    case "string":
-                        {
-                            string v = bytebuff.ReadString();
-                            if (isArray)
-                            {
-                                writer[arryIndex] = v;
-                            }
-                            else
-                            {
-                                writer[field.Name] = v;
-                            }
-                            break;
-                        }
-                    // Lua arrays are filled from index 1, because ReadField starts countRead at 1.
-                    case "float":
-                        {
-                            float v = bytebuff.ReadFloat();
-                            if (isArray)
-                            {
-                                writer[arryIndex] = v;
-                            }
-                            else
-                            {
-                                writer[field.Name] = v;
-                            }
-                            break;
-                        }
-                    case "double":
-                        {
-                            double v = bytebuff.ReadDouble();
-                            if (isArray)
-                            {
-                                writer[arryIndex] = v;
-                            }
-                            else
-                            {
-                                writer[field.Name] = v;
-                            }
-                            break;
-                        }
-                }
-            }
-            else//struct
-            {
-                NorneLix.LuaTable tb = NorneLix.Lua.Inst.NewTable();
-                int len = bytebuff.ReadInt();
-                Struct new_type = group.GetType(field.Type);
-                if(new_type == null)
-                {
-                    // Unknown nested types are skipped by their length so the fields after them
-                    // still line up.
-                    bytebuff.Consume(len);
+                    // Dictionary.Add throws on a duplicate id or name, which aborts the parse even
+                    // though the earlier checks only log.
+                    group.IdMsgs.Add(curMsg.Id, curMsg);
+                    group.NameMsgs.Add(curMsg.Name, curMsg);
                 }
                 else
                 {
-                    ReadCustom(tb, bytebuff, new_type, group, len);
+                    group.Structs.Add(cur.Name, cur);
                 }
 
-                if (isArray)
+			    // Closing a nested type returns to the parent's body, not to top level.
+			    if (helper.Count == 0)
                 {
-                    if(String.IsNullOrEmpty(field.Key))
+                    state = ParseState.PS_WAITING;
+                }
+			}
+			else
+			{
+                if (helper.Count == 0)
+                {
+                    Debugger.LogError("parse_msg_id error!!");
+                }
+                string realtype = str;
+                // Enclosing scopes are tried from the outermost inward and the first match wins,
+                // so a nested type must already be closed before use. Inside Login.Inner, "Item"
+                // tries "Login.Item" before "Login.Inner.Item".
+                if (!IsBasicType(str))
+                {
+                    for (int i = 0; i < helper.Count; i++ )
                     {
-                        writer[arryIndex] = tb;
+                        string tryType = helper[i].Name + "." + str;
+                        if (group.Structs.ContainsKey(tryType))
+                        {
+                            realtype = tryType;
+                            break;
+                        }
                     }
-                    else
+                    // An unresolved type is logged, but the field is still created with the raw
+                    // name.
+                    if (realtype == str && !group.Structs.ContainsKey(realtype))
                     {
-                        // If Key is set, array elements are stored under the value of that field
-                        // instead of by position; a duplicate value overwrites the earlier
-                        // element.
-                        writer[tb[field.Key]] = tb;
+                        Debugger.Log("str: {0},  real_type: {1}", str, realtype);
+                        Debugger.LogError("type is not exist!!");
                     }
                 }
-                else
-                {
-                    writer[field.Name] = tb;
-                }
+                
+                fieldHelper = new Field();
+                fieldHelper.Type = realtype;
+				state = ParseState.PS_FILED_WAITING_IF_ARRAY;
+			}
+			
+		}
+
+
+		/// <summary>
+		/// Maps also set IsArray; only the Key tells a map from an array. Without a bracket this
+		/// token is already the field name.
+		/// </summary>
+		private void parseWaitingIfArray(string str,int line)
+		{
+			if (str == "[")
+			{
+				fieldHelper.IsArray = true;
+				state = ParseState.PS_FIELD_ARRAY_OVER;
+			}
+            else if (str == "<")
+            {
+                fieldHelper.IsArray = true;
+                state = ParseState.PS_FIELD_MAP_KEY;
             }
+			else
+			{
+				parseFieldName(str,line);
+			}
+		}
+		private void parseFieldArrayOver(string str,int line)
+		{
+			if (str != "]")
+			{
+				Debugger.LogError("bad grammar,here should be a ']'");
+			}
+			state = ParseState.PS_FIELD_NAME;
+		}
+        private void parseFieldMapKey(string str, int line)
+        {
+            if (string.IsNullOrEmpty(str))
+            {
+                Debugger.LogError("map key should not be empty");
+            }
+
+            // The key is stored as written, without the scope lookup used for field types.
+            fieldHelper.Key = str;
+            state = ParseState.PS_FIELD_MAP_OVER;
         }
-    }
+        private void parseFieldMapOver(string str, int line)
+        {
+            if (str != ">")
+            {
+                Debugger.LogError("bad grammar,here should be a ']'");
+            }
+            state = ParseState.PS_FIELD_NAME;
+        }
+
+        private void parseFieldName(string str,int line)
+		{
+			fieldHelper.Name = str;
+			state = ParseState.PS_FIELD_DENGHAO;
+		}
+
+        private void parseFieldDenghao(string str, int line)
+        {
+            if (str != "=")
+            {
+                Debugger.LogError("missing = here");
+            }
+
+            state = ParseState.PS_FIELD_ID;
+        }
+
+		private void parseFieldId(string str,int line)
+		{
+			UInt16 id = Convert.ToUInt16(str);
+			// Accepted field ids are 1 to 31.
+			if (id > 31 || id <= 0)
+			{
+                Debugger.LogError("parse field id error,id should in range[0,31]");
+			}
+			fieldHelper.Id = (byte)id;
+
+		    Struct cur = helper[helper.Count - 1];
+			if (cur.GetField(fieldHelper.Name) != null)
+			{
+				Debugger.LogError("same field name");
+			}
+			if (cur.GetField(id) != null)
+			{
+				Debugger.LogError("same field id");
+			}
+			// Indexer assignment, so a duplicate only logged above replaces the earlier field
+			// instead of throwing.
+			cur.Fields[fieldHelper.Name] = fieldHelper;
+			cur.IdFields[(UInt16)fieldHelper.Id] = fieldHelper;
+
+			fieldHelper = null;
+			state = ParseState.PS_TYPE_CONTENT;
+		}
+
+		
+
+		/// <summary>
+		/// The same Group instance is returned from every call, so a reference from an earlier call
+		/// is the one reset here. A caught exception ends parsing and returns whatever was
+		/// registered so far.
+		/// </summary>
+		public  Group ParseProtocolString(string str)
+		{
+            group.ResetProto();
+			int length = str.Length;
+			// Words are limited to 127 characters; a longer one writes past the buffer, and the
+			// IndexOutOfRangeException ends the parse.
+			char[] construct = new char[128];
+			bool isCommentLine = false;
+			int c = 0;
+			int realLine = 1;
+
+
+			try
+			{
+				for (int i = 0; i < length;i++)
+				{
+					char now = str[i];
+					// Only '\n' ends a line; a '\r' falls into the whitespace branch and just ends
+					// the word. The pending word is parsed before the line number is incremented.
+					if (isLine(now))
+					{
+						// 有产生的单词
+						if (c > 0)
+						{
+							construct[c] = '\0';
+							c = 0;
+							string convertStr = DeleteEnding(new string(construct));
+							parse(convertStr,realLine);
+						}
+						++realLine;
+						isCommentLine = false;
+						continue;
+					}
+					// 这一行都是注释
+					if (isCommentLine == true)
+					{
+						continue;
+					}
+					// IsLetterOrDigit also accepts non-ASCII letters and digits.
+					if (Char.IsLetterOrDigit(now) || now == '_')
+					{
+						construct[c] = now;
+						++c;
+						continue;
+					}
+					if (Char.IsWhiteSpace(now))
+					{
+						if (c > 0)
+						{
+							construct[c] = '\0';
+							c = 0;
+							string convertStr = DeleteEnding(new string(construct));
+							parse(convertStr,realLine);
+						}
+						continue;
+					}
+
+
+					// A symbol ends any pending word and is then parsed as a one-character token,
+					// so "Type[]" needs no spaces.
+					if (isSymbol(now))
+					{
+						if (c > 0)
+						{
+							construct[c] = '\0';
+							
+							string convertStr = DeleteEnding(new string(construct));
+							parse(convertStr, realLine);
+							
+						}
+						
+						construct[0] = now;
+						construct[1] = '\0';
+						c = 0;
+
+						string convert = DeleteEnding(new string(construct));
+						parse(convert, realLine);
+						continue;
+					}
+					// A single '-' starts a comment to the end of the line; the word before it is
+					// still parsed.
+					if (now == '-')
+					{
+						isCommentLine = true;
+						if (c > 0)
+						{
+							construct[c] = '\0';
+							
+							string convertStr = DeleteEnding(new string(construct));
+							parse(convertStr,realLine);
+						}
+						c = 0;
+						continue;
+					}
+					// Any other character is dropped without ending the word, so "a#b" is read as
+					// "ab".
+					Debugger.Log("wrong grammer");
+					OutputDebugger.Log("I", "wrong grammer");
+				}
+				if (c > 0)
+				{
+					construct[c] = '\0';
+					c = 0;
+					string convertStr = DeleteEnding(new string(construct));
+					parse(convertStr,realLine);
+				}
+			}
+			catch (Exception e)
+			{
+				Debugger.Log(e.Message);
+				Debugger.Log(e.StackTrace);
+                OutputDebugger.Log("E", e.Message + e.StackTrace);
+			}
+
+
+			return group;
+		}
+
+		
+		private bool isSymbol(char one)
+		{
+            return one == '.'
+                || one == '=' || one == '{'
+                || one == '}' || one == '[' || one == ']' || one == '<' || one == '>';
+		}
+		private bool isLine(char one)
+		{
+			if (one == '\n')
+				return true;
+			return false;
+		}
+
+		/// <summary>
+		/// The buffer is reused without clearing. After "Login" then "id" it holds "id\0gin", and
+		/// cutting at the first '\0' yields "id".
+		/// </summary>
+		private string DeleteEnding(string str)
+		{
+			// 删除0
+			str = str.Remove(str.IndexOf('\0'));
+			return str;
+		}
+
+	}
 }
