@@ -3,7 +3,7 @@ using NorneLix;
 using Xunit;
 
 /// <summary>
-/// The battle terrain (issue 7), driven as the game's scripts drive it: Lua calling the registered
+/// The battle terrain, driven as the game's scripts drive it: Lua calling the registered
 /// FightLand.LandData / FightLand.Land wraps on the shipped Assets/FightLand/sample.land
 /// (32x16; bedrock row y=0; soil up to y=5; a hill peaking at (20,9); a ledge of 2 on row 11, x 3..8).
 /// </summary>

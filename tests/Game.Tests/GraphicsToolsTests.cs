@@ -4,7 +4,7 @@ using NorneLix;
 using UnityEngine;
 using Xunit;
 
-// Issue 15: colour and rendering helpers, effects, dress-up and debug tools, driven by the player loop,
+// Colour and rendering helpers, effects, dress-up and debug tools, driven by the player loop,
 // the GUI device and Lua.
 public class GraphicsToolsTests : IDisposable
 {
@@ -361,10 +361,10 @@ public class GraphicsToolsTests : IDisposable
 			GameObject rep = Go("reporter");
 			rep.AddComponent<Reporter>();
 			rep.AddComponent<ReporterGUI>();
-			Debug.Log("issue15 hello");
+			Debug.Log("reporter line");
 			PlayerLoop.RunFrames(32);
 			Assert.Contains("帧数:30.0 模型数:0 延迟:87.5", GUI.Drawn);
-			Assert.Contains("[Log] issue15 hello", GUI.Drawn);
+			Assert.Contains("[Log] reporter line", GUI.Drawn);
 		}
 		finally { Lua.Inst.DoString("package.loaded['Network.Network'] = saved_net"); }
 	}

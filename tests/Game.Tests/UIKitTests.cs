@@ -102,7 +102,7 @@ static class Ui
 	}
 }
 
-/// <summary>Issue 5: the kit's builder registry, wrappers and label pool. (KButton, KList and KScrollPage
+/// <summary>The kit's builder registry, wrappers and label pool. (KButton, KList and KScrollPage
 /// are tested through Lua in UIWidgetTests.)</summary>
 public class UIKitTests : IDisposable
 {

@@ -9,7 +9,7 @@ using UnityEngine.Events;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Issue 13: each widget built from a named panel, reached from Lua through its wrap, driven by pointer
+/// <summary>Each widget built from a named panel, reached from Lua through its wrap, driven by pointer
 /// events and the player loop.</summary>
 public class UIWidgetTests : IDisposable
 {

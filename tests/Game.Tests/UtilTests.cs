@@ -9,7 +9,7 @@ using UnityEngine.UI;
 using Xunit;
 using Object = UnityEngine.Object;
 
-/// <summary>Issue 16: utilities, Lua helpers and logging, driven through their wraps and the player loop.</summary>
+/// <summary>Utilities, Lua helpers and logging, driven through their wraps and the player loop.</summary>
 public class UtilTests
 {
 	readonly Lua lua;
