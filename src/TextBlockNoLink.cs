@@ -15,9 +15,9 @@ public class TextBlockNoLink : TextBlock
     }
 
     /// <summary>
-    /// A fixed literal pattern, so only this exact tag becomes a graphic element.
+    /// This exact literal tag and emoji tags become graphic elements.
     /// </summary>
-    public static Regex GRAPHIC_PATTERN = new Regex(@"\[6319qm&rp\]");
+    public static Regex GRAPHIC_PATTERN = new Regex(@"(\[6319qm&rp\]|\[e\d{1,2}\])");
     public static Regex EMOJI_PATTERN = new Regex(@"\[e\d{1,2}\]");
 
     protected override GraphicElement CreateGraphicElement(string elementContent, TextGenerationSettings textGenerationSettings, int index)
