@@ -10,7 +10,6 @@ using System.Text.RegularExpressions;
 /// </summary>
 public class LoginUtil : MonoBehaviour {
 
-    WWW phpWWW = null;
     WWWForm phpWForm = null;
     int repeatCount = 4;
 

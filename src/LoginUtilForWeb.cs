@@ -10,7 +10,6 @@ using System.Collections.Generic;
 /// </summary>
 public class LoginUtilForWeb : MonoBehaviour {
 
-    WWW phpWWW = null;
     WWWForm phpWForm = null;
     int repeatCount = 4;
 
