@@ -74,7 +74,7 @@ public class TimerManger
     // 相等于update
     public void Update(float deltaTime)
     {
-        // Walks backwards so removing a finished timer does not skip the next one.
+        // Walks a copy, so a timer that a callback removes is skipped and no timer runs twice.
         List<Timer> snapshot = new List<Timer>(timerList);
         for (int i = snapshot.Count - 1; i >= 0; i--)
         {
