@@ -310,10 +310,14 @@ public class UIWidgetTests : IDisposable
 		});
 		KParticle particle = fx.GetComponent<KParticle>();
 		int done = 0, frames = 0;
-		particle.onComplete.AddListener(p => done++);
+		// The first completion's handler plays the effect once more.
+		particle.onComplete.AddListener(p => { if (++done == 1) p.Play(); });
 		particle.Play();
 		Ui.Frames(() => { frames++; return done > 0; });
 		Assert.InRange(frames, 7, 9);
+		Assert.True(fx.activeSelf);
+		Ui.Frames(() => { frames++; return done > 1; });
+		Assert.InRange(frames, 14, 18);
 		Assert.False(fx.activeSelf);
 
 		particle.Play(true);
@@ -322,7 +326,7 @@ public class UIWidgetTests : IDisposable
 		particle.Play();
 		particle.Stop();
 		PlayerLoop.RunFrames(20);
-		Assert.Equal(1, done);
+		Assert.Equal(2, done);
 		Assert.False(fx.activeSelf);
 		particle.Scale = 0.5f;
 		Assert.Equal(1f, Ui.F(fx, "Sparks").GetComponent<ParticleSystem>().startSize);

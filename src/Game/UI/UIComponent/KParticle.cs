@@ -86,9 +86,10 @@ namespace Game.UI.UIComponent
 				_playTime += Time.deltaTime;
 				yield return null;
 			}
-			KComponentEvent<KParticle>.InvokeEvent(this._onComplete, this);
-
+			// Stopped before the handlers run, so a handler may Play again to chain or repeat.
 			Stop();
+
+			KComponentEvent<KParticle>.InvokeEvent(this._onComplete, this);
 		}
 
 		public void Stop()
