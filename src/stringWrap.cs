@@ -1344,8 +1344,8 @@ public class stringWrap
         int count = NLua.LuaLib.LuaGetTop(L);
         NorneLix.Lua luaState = NorneLix.Lua.Inst;
 
-        // Any two-argument call lands here whatever the argument types are; only the
-        // three-argument form is type-checked.
+        // Any two-argument call lands here whatever the argument types are; the three- and
+        // four-argument forms are type-checked.
         if (count == 2)
         {
             string arg0 = (string)luaState.Translator.GetString(1);
@@ -1363,7 +1363,7 @@ public class stringWrap
             luaState.Translator.Push(o);
             return 1;
         }
-        else if (count == 4)
+        else if (count == 4 && luaState.Translator.CheckTypes(1, typeof(string), typeof(object), typeof(object), typeof(object)))
         {
             string arg0 = (string)luaState.Translator.GetString(1);
             object arg1 = (object)luaState.Translator.ToAny(2);
@@ -1378,9 +1378,7 @@ public class stringWrap
             System.IFormatProvider arg0 = luaState.Translator.ToObject<System.IFormatProvider>(1);
             string arg1 = (string)luaState.Translator.GetString(2);
             // ToAll takes count - 2 values starting at index 3, so Format(p, "{0}{1}", a, b) with
-            // count 4 gives two arguments. A count of 4, however, is already claimed by the
-            // explicit three-argument branch above, so this branch only runs when count is 5 or
-            // more, or when count is 3 and the two-object check failed.
+            // count 4 gives two arguments.
             object[] arg2 = luaState.Translator.ToAll(3, count - 2);
             string o = String.Format(arg0, arg1, arg2);
             luaState.Translator.Push(o);

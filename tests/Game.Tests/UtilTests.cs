@@ -268,7 +268,7 @@ public class UtilTests
 	[Fact]
 	public void BridgeWrapsHandCSharpValuesBackToScripts()
 	{
-		object[] r = Run(@"local msg = ...
+		object[] r = Run(@"local msg, de = ...
 			local l = List_string.New()
 			l:Add('b') l:Add('a') l:Add('c')
 			local s, it = '', l:GetEnumerator()
@@ -278,9 +278,9 @@ public class UtilTests
 			local f = UnityEngine.Font.CreateDynamicFontFromOSFont({ 'Sans', 'Serif' }, 20)
 			return s, l.Count, l:get_Item(1), l:Find(function(x) return x > 'b' end), l:IndexOf('c'), table.concat(codes, ','),
 				System.String.Substring('hello', 1, 3), System.String.Replace('a-b', '-', '+'), System.String.Format('{0}/{1}', 'x', 2),
-				f.fontSize, f.fontNames[1], f:HasCharacter(65), System.IO.SearchOption.AllDirectories, System.IO.SearchOption.IntToEnum(0),
-				msg.Message.hp, msg.Name", new NetworkMessage("login", (LuaTable)lua.DoString("return { hp = 9 }")[0], 0));
-		Assert.Equal(new object[] { "bac", 3.0, "a", "c", 2.0, "104,105", "ell", "a+b", "x/2", 20.0, "Serif", true, 1.0, 0.0, 9.0, "login" }, r);
+				System.String.Format(de, '{0}/{1}', 1.5, 'x'), f.fontSize, f.fontNames[1], f:HasCharacter(65), System.IO.SearchOption.AllDirectories, System.IO.SearchOption.IntToEnum(0),
+				msg.Message.hp, msg.Name", new NetworkMessage("login", (LuaTable)lua.DoString("return { hp = 9 }")[0], 0), new System.Globalization.CultureInfo("de-DE"));
+		Assert.Equal(new object[] { "bac", 3.0, "a", "c", 2.0, "104,105", "ell", "a+b", "x/2", "1,5/x", 20.0, "Serif", true, 1.0, 0.0, 9.0, "login" }, r);
 	}
 
 	[Fact]
