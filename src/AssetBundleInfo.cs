@@ -23,6 +23,8 @@ public class AssetBundleInfo
 
     private AssetBundleRequest m_abReq;
 
+    private string m_abReqName;
+
     private Dictionary<string, UnityEngine.Object> m_dic = new Dictionary<string, Object>();
     private Dictionary<string, AssetBundleRequest> m_abrDic = new Dictionary<string, AssetBundleRequest>();
 
@@ -158,16 +160,16 @@ public class AssetBundleInfo
     }
 
     /// <summary>
-    /// Only the first request is ever made and then cached, so later names get that same request
-    /// back.
+    /// The last request is cached: the same name gets it back, another name starts its own.
     /// </summary>
     private AssetBundleRequest getLoadABRequest(string assetName)
     {
-        if (m_abReq == null)
+        if (m_abReq == null || m_abReqName != assetName)
         {
             if (m_assetBundle != null)
             {
                 m_abReq = m_assetBundle.LoadAssetAsync(assetName);
+                m_abReqName = assetName;
             }
             return m_abReq;
         }

@@ -109,6 +109,9 @@ public class ResourceManagerTests : IDisposable
 			+ "rm:GetLoadedAssetGO('hero', 'kit') == res.go, rm:GetLoadedAssetPng('icon', 'kit').name, rm:GetLoadedAssetSprite('ghost', 'kit') == nil, "
 			+ "ResourceManager.GetLoadedAssetBundle('kit.assetbundle', nil) ~= nil, loaded('villain')");
 		Assert.Equal(new object[] { true, true, "icon", true, true, false }, r);
+		// A bundle's load request is the asked asset's, whichever was asked before.
+		AssetBundleInfo kit = ResourceManager.GetLoadedAssetBundle("kit.assetbundle", out string error);
+		Assert.Equal("icon notes", kit.getLoadRequest("icon").asset.name + " " + kit.getLoadRequest("notes").asset.name);
 	}
 
 	[Fact]
