@@ -1096,8 +1096,10 @@ namespace NorneLix
 
 		bool CheckUserData(LuaTypes luaType, Type t, int pos)
 		{
-			// ToAny returns null for userdata with no cache entry, and o.GetType() then throws.
+			// ToAny returns null for userdata with no cache entry, which fits no type.
 			object o = ToAny(pos);
+			if (o == null)
+				return false;
 			Type ot = o.GetType();
 			if (t == ot)
 				return true;
@@ -1139,9 +1141,8 @@ namespace NorneLix
 				case LuaTypes.Table:
 					return CheckTableType(t, pos);
 				case LuaTypes.Nil:
-					// Nil passes only when t is null, so a nil argument fails for any reference
-					// type.
-					return t == null;
+					// Nil passes for any reference type, as null.
+					return t == null || !t.IsValueType;
 			}
 
 			return false;

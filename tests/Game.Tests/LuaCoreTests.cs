@@ -104,13 +104,17 @@ public class LuaCoreTests
 			-- A metamethod that raises while a wrap reads the table.
 			local bad = setmetatable({}, { __index = function(t, k) error('no ' .. k) end })
 			local _, e4 = pcall(function() return UnityEngine.Ray.New(bad, bad) end)
+			-- A userdata that is no C# object fits no overload; nil fits a string.
+			local _, e5 = pcall(System.String.Compare, 'a', 'b', io.stdout)
+			local nilFirst = System.String.Compare(nil, 'a', true)
 			local t = {} for i = 1, 100000 do t[i] = { i } end
 			collectgarbage()
-			return e1, e2, e3, e4, bad", "errors");
+			return e1, e2, e3, e4, bad, e5, nilFirst", "errors");
 		Assert.Equal("[string \"errors\"]:2: invalid arguments to method: GameObject.New", r[0]);
 		Assert.StartsWith("[string \"errors\"]:3: ArgumentOutOfRangeException", (string)r[1]);
 		Assert.Contains("no file", (string)r[2]);
 		Assert.EndsWith(":6: no x", (string)r[3]);
+		Assert.Equal(new object[] { "invalid arguments to method: string.Compare", -1.0 }, r.Skip(5));
 		// Outside any Lua call the same error reaches the C# caller.
 		Assert.Throws<NLua.Exceptions.LuaException>(() => ((LuaTable)r[4])["y"]);
 
