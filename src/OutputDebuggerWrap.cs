@@ -106,7 +106,8 @@ public class OutputDebuggerWrap
 	private static int Log( LuaState L )
 	{
 		NorneLix.Lua lua = NorneLix.Lua.Inst;
-		// Exactly two strings are required: the message text, then the btn value passed with it.
+		// Exactly two strings are required, passed on in OutputDebugger.Log's order: the log type
+		// ("I", "W" or "E"), then the text.
 		lua.CheckArgsCount( 2 );
 
 		string msg = lua.Translator.GetString(1);
